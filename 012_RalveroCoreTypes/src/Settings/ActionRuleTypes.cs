@@ -1,0 +1,7 @@
+using System.Xml.Serialization;
+
+using Ralvero.Core.Controls.Languages;
+
+namespace Ralvero.Core.Types.Settings
+{
+}
