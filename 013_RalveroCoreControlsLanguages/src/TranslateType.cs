@@ -27,7 +27,7 @@ namespace Ralvero.Core.Controls.Languages
             // to get the default language instead of failing.
             if (_rm == null)
             {
-                _rm = new ResourceManager(typeof(Languages.Type.Resources.Resource));
+                _rm = new ResourceManager(typeof(global::Ralvero.Core.Controls.Languages.Type.Resources.Resource));
             }
 
             // Construction comes after the fallback so no translator receives null.

@@ -19,7 +19,7 @@ namespace Ralvero.Core.Controls.Languages
 
             if (_rm == null)
             {
-                _rm = new ResourceManager(typeof(Languages.Winform.Resources.Resource));
+                _rm = new ResourceManager(typeof(global::Ralvero.Core.Controls.Languages.Winform.Resources.Resource));
             }
 
             ctrlAdmin = new Winform.CtrlAdmin(_rm);
