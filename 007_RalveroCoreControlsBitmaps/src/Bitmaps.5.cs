@@ -7,12 +7,12 @@ namespace Ralvero.Core.Controls.Bitmaps {
     /// and reads from the Resources group of the same name, except where a getter below says
     /// otherwise. Nothing is cached here: every call goes straight to the Resources property.
     /// </summary>
-    public class Bitmaps {
+    public partial class Bitmaps {
 
         // Add a new get bitmap method for each button bitmap.
         // With button three state (norm, over, disabled), you will create three method bitmap
     
-        public static class CtrlPanel {
+        public static partial class CtrlPanel {
             
         
             /// <summary>
@@ -931,7 +931,7 @@ namespace Ralvero.Core.Controls.Bitmaps {
         /// <summary>
         /// The slideshow screen holds play, pause and map mode buttons, each with three getters.
         /// </summary>
-        public static class CtrlSlideshow {
+        public static partial class CtrlSlideshow {
     
             /// <summary>
              /// Play button bitmap.
