@@ -230,7 +230,17 @@ namespace Ralvero.Core.Syst
 			APVDDesktop,
 			RobotClient,
 			XCamToApi,
-			VideoControl
+			VideoControl,
+			APVDSUPPORT,
+
+			// Names the callers use for the modules above
+			CT_HMI = APVDDesktop,
+			APVD = APVDDesktop,
+			GET = APVDDesktop,
+			CT_MOD_WINFORM = APVDDesktop,
+			NAV_FORM_ELEM_MESSAGES_NAME = APVDDesktop,
+			AID_FILTER = AidFilter,
+			EQUIPMENT = EqtSupervision
 		}
 
 		/// <summary>
@@ -416,7 +426,24 @@ namespace Ralvero.Core.Syst
 			ET_Event = 2,
 			ET_Alarm = 3,
 			ET_Status = 4,
-			CT_EVT_TYPE_COUNT
+			CT_EVT_TYPE_COUNT,
+
+			// Names the callers use for the types above; warnings are logged as errors
+			INFO = ET_Event,
+			CT_EVT_INFO = ET_Event,
+			CT_TYPE_INFO = ET_Event,
+			CET_INF = ET_Event,
+			OPERATION = ET_Event,
+			ERROR = ET_Error,
+			Error = ET_Error,
+			CT_EVT_ERREUR = ET_Error,
+			MSG_ERREUR = ET_Error,
+			APP = ET_Error,
+			WARNING = ET_Error,
+			Warning = ET_Error,
+			CTET_EVT_WARNING = ET_Error,
+			ALARM = ET_Alarm,
+			NOT_USED = ET_None
 		}
 		/// <summary>
 		/// Exact inverse of StringToEvtType for the five real types. Any other value, including
@@ -744,8 +771,25 @@ namespace Ralvero.Core.Syst
 			EC_CONNECTED_TO_WEBSERVER = 6000,
 			EC_DISCONNECTED_TO_WEBSERVER = 6001,
 
-			CT_EVT_CODE_COUNT = 6002
+			CT_EVT_CODE_COUNT = 6002,
 
+			// Names the callers use for the codes above
+			ERR_RIEN = EC_None,
+			NOT_PROVIDED = EC_None,
+			operational = EC_None,
+			ERROR = EC_SYSTEM_EXCEPTION,
+			CTEC_EVT_ERROR = EC_SYSTEM_EXCEPTION,
+			ERROR_CODE = EC_SYSTEM_EXCEPTION,
+			WRONG_CAST = EC_SYSTEM_EXCEPTION,
+			Code1 = EC_SYSTEM_EXCEPTION,
+			E1 = EC_SYSTEM_EXCEPTION,
+			technical = EC_SYSTEM_EXCEPTION,
+			fatal_error = EC_FATAL_SYSTEM_EXCEPTION,
+			APPLICATION_LAUNCHED = EC_START_OF_INSTANCE,
+			CT_OPER_95_HMI_START_SW = EC_START_OF_INSTANCE,
+			APPLICATION_CLOSED = EC_STOP_OF_INSTANCE,
+			CT_OPER_96_HMI_EXIT_SW = EC_STOP_OF_INSTANCE,
+			ServiceTrace = EC_STOPPING_AN_INSTANCE
 		}
 
 		/// <summary>
@@ -882,8 +926,16 @@ namespace Ralvero.Core.Syst
 			API_ACCESS_ERROR = 125,
 			VMS_TEXT_DISPLAY = 126,
 			VMS_COMM = 127,
-			VMS_ERROR = 128
+			VMS_ERROR = 128,
 
+			// Names the callers use for the codes above
+			NORESPONSE = EQT_NORESPONSE,
+			ERROR = EQT_ERROR,
+			WARNING = EQT_WARNING,
+			READY = EQT_READY,
+			NA = EQT_NA,
+			OTHER = EQT_UNKNOWN,
+			XCAM_HTTP_REQ = HTTP_REQUEST
 		}
 
 		/// <summary>
@@ -904,7 +956,28 @@ namespace Ralvero.Core.Syst
 			F_ADMIN = 800,
 			F_RED = 900,
 			F_INST = 1000,
-			CT_FUNCTION_COUNT = 1001
+			CT_FUNCTION_COUNT = 1001,
+
+			// Names the callers use for the functions above
+			Lower = F_NONE,
+			NOT_PROVIDED = F_NONE,
+			Function1 = F_NONE,
+			COMPARE = F_NONE,
+			UNEXPECTED_ERROR = F_NONE,
+			OTHER = F_NONE,
+			CT_111 = F_NONE,
+			SOFT_INFO = F_NONE,
+			NAV_FORM_ELEM_MESSAGES_REFRESH = F_NONE,
+			INTERNAL_USE = F_AID,
+			CT_FUNC_UI_EVENT = F_AID,
+			_F_CLIVE = F_LIVE,
+			ANIMATE = F_REC,
+			SEQRECORDER = F_REC,
+			SUPERVISE_EQUIPMENT = F_SUP,
+			_600_COREBASE_MKV = F_SUP,
+			_700 = F_COMM,
+			CLASS_CUSTOM = F_COMM,
+			CF_FUNCTION_13 = F_ADMIN
 		}
 
 		/// <summary>
@@ -916,7 +989,11 @@ namespace Ralvero.Core.Syst
 			LEV_2 = 2,
 			LEV_Standard = 3,
 			LEV_Advanced = 4,
-			CT_LEV_COUNT = 5
+			CT_LEV_COUNT = 5,
+
+			// Names the callers use for the levels above
+			CT_LOG_LEVEL_INFO = LEV_Standard,
+			CT_LOG_LEVEL_TRACE = LEV_Advanced
 		}
 
 
@@ -1441,7 +1518,7 @@ namespace Ralvero.Core.Syst
 				CT_EVT_CODE evtCode,
 				CT_FUNCTION funct,
 				string sactor,
-				string freeText
+				string freeText = ""
 			)
 		{
 			try

@@ -5,7 +5,6 @@ using System.Threading;
 using System.Security.Principal;
 using System.Runtime.InteropServices;
 using System.Management;
-using Ralvero.Core.Cr;
 using Ralvero.Core.Net.FtpClient;
 
 namespace Ralvero.Core.Syst

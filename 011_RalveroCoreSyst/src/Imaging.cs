@@ -25,7 +25,7 @@ namespace Ralvero.Core.Syst
             }
         }
 
-        static public string ImageToJpegBase64String(Bitmap image, int quality)
+        static public string ImageToJpegBase64String(Bitmap image, int quality = 100)
         {
             try
             {

@@ -25,13 +25,13 @@ namespace Ralvero.Core.Syst
             switch (mode)
             {
                 case Mode.ShutDown:
-                    Process.Start("ShutDown", "/s /t:" + timeInSeconds);
+                    System.Diagnostics.Process.Start("ShutDown", "/s /t:" + timeInSeconds);
                     return true;
                 case Mode.LogOff:
-                    Process.Start("ShutDown", "/l /t:" + timeInSeconds);
+                    System.Diagnostics.Process.Start("ShutDown", "/l /t:" + timeInSeconds);
                     return true;
                 case Mode.ReStart:
-                    Process.Start("ShutDown", "/r /t:" + timeInSeconds);
+                    System.Diagnostics.Process.Start("ShutDown", "/r /t:" + timeInSeconds);
                     return true;
                 // A value outside the three modes launches nothing.
                 default:

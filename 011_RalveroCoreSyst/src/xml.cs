@@ -144,7 +144,7 @@ namespace Ralvero.Core.Syst
         /// </summary>
         public static XmlAttribute XML_ATTR_CreateCrypted(XmlDocument xmlDoc, string attrName, object value)
         {
-            Cr.Cryptography crypt = new Ralvero.Core.Cr.Cryptography();
+            Syst.Cryptography crypt = new Ralvero.Core.Syst.Cryptography();
 
             if (value == null)
                 return null;
@@ -275,7 +275,7 @@ namespace Ralvero.Core.Syst
                 {
                     if (node.Attributes[i].Name.CompareTo(attrName) == 0)
                     {
-                        Ralvero.Core.Cr.Cryptography cr = new Ralvero.Core.Cr.Cryptography();
+                        Ralvero.Core.Syst.Cryptography cr = new Ralvero.Core.Syst.Cryptography();
                         string s = cr.Decrypt(node.Attributes[i].Value);
                         // When Decrypt gives null, the stored text is returned unchanged, so
                         // values stored unencrypted still read back.

@@ -1,6 +1,6 @@
 using System;
 using System.Net;
-using Ralvero.Core.Cr;
+using Ralvero.Core.Syst;
 
 namespace Ralvero.Core.Net.FtpServer
 {

@@ -470,7 +470,7 @@ namespace Telvonex.UI.Controls.FineParking
                     cam.PropertyChanged += CameraDevice_PropertyChanged;
                     cam.Start();
                     _cameraDevices.Add(cam);
-                    CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.GET.ToString(), CLog.CT_EVT_TYPE.CET_INF, "Update device", CLog.CT_FUNCTION.CF_FUNCTION_13, principal: System.Security.Principal.WindowsIdentity.GetCurrent().Name, message: "Add camera Ip=" + cam.IpAddress);
+                    CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.GET.ToString(), CLog.CT_EVT_TYPE.CET_INF, "Update device", CLog.CT_FUNCTION.CF_FUNCTION_13, sactor: System.Security.Principal.WindowsIdentity.GetCurrent().Name, freeText: "Add camera Ip=" + cam.IpAddress);
                 }
                 gridControl.DataSource = _cameraDevices;
                 gridControl.RefreshDataSource();
@@ -768,7 +768,7 @@ namespace Telvonex.UI.Controls.FineParking
                 int[] rowHandles = gridView.GetSelectedRows();
 
                 CameraDeviceBase device = gridView.GetRow(rowHandles[0]) as CameraDeviceBase;
-                CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.GET.ToString(), CLog.CT_EVT_TYPE.CET_INF, "Update device", CLog.CT_FUNCTION.CF_FUNCTION_13, principal: System.Security.Principal.WindowsIdentity.GetCurrent().Name, message: "Remove camera Ip=" + device.IpAddress);
+                CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.GET.ToString(), CLog.CT_EVT_TYPE.CET_INF, "Update device", CLog.CT_FUNCTION.CF_FUNCTION_13, sactor: System.Security.Principal.WindowsIdentity.GetCurrent().Name, freeText: "Remove camera Ip=" + device.IpAddress);
                 if (OnRemoveDevice != null)
                 {
                     OnRemoveDevice(device);

@@ -1,0 +1,73 @@
+using System;
+using System.IO;
+using System.Linq;
+using Ralvero.Core.Syst;
+using Xunit;
+
+namespace Apvd.Tests
+{
+    // The programs log through CLog into *.xlog files in their AppData folder, which the bug report collects.
+    public class LoggingTests : IDisposable
+    {
+        private readonly string _base = Path.Combine(Path.GetTempPath(), "apvd-log-" + Guid.NewGuid().ToString("N"));
+
+        public LoggingTests()
+        {
+            Directory.CreateDirectory(Path.Combine(_base, "Telvonex", "App"));
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_base, true);
+        }
+
+        private string[] Lines()
+        {
+            return Directory.GetFiles(_base, "*.xlog", SearchOption.AllDirectories).SelectMany(File.ReadAllLines).ToArray();
+        }
+
+        [Fact]
+        public void LogExWritesOneLineIntoTheAppDataFolder()
+        {
+            // The folder is built the way the programs build AppDataFolder, with backslashes
+            string appData = _base + @"\Telvonex\App";
+
+            Assert.True(CLog.LogEx(appData, CLog.CT_MOD_NAMES.CT_HMI.ToString(), CLog.CT_EVT_TYPE.CT_EVT_INFO, "System info", CLog.CT_FUNCTION.CT_111, "someone", "CurrentCulture = English"));
+
+            string line = Assert.Single(Directory.GetFiles(Path.Combine(_base, "Telvonex", "App"), "*.xlog").SelectMany(File.ReadAllLines));
+            string[] fields = line.Split('\t');
+            Assert.Equal((int)CLog.CT_COL_NAMES.Count, fields.Length);
+            Assert.Equal("someone", fields[(int)CLog.CT_COL_NAMES.Actor]);
+            Assert.Equal("Event", fields[(int)CLog.CT_COL_NAMES.EvtTypeString]);
+            Assert.Equal("System info", fields[(int)CLog.CT_COL_NAMES.EvtCodeString]);
+            Assert.Equal("CurrentCulture = English", fields[(int)CLog.CT_COL_NAMES.FreeText]);
+        }
+
+        [Fact]
+        public void DesktopStartIsLoggedWithItsCodeAndNoText()
+        {
+            // As the desktop logs its start: six arguments, a numeric code
+            Assert.True(CLog.LogEx(_base, CLog.CT_MOD_NAMES.CT_HMI.ToString(), CLog.CT_EVT_TYPE.CT_EVT_INFO, CLog.CT_EVT_CODE.CT_OPER_95_HMI_START_SW, CLog.CT_FUNCTION.CT_111, "someone"));
+
+            string[] fields = Assert.Single(Lines()).Split('\t');
+            Assert.Equal(((int)CLog.CT_EVT_CODE.EC_START_OF_INSTANCE).ToString(), fields[(int)CLog.CT_COL_NAMES.EvtCode]);
+            Assert.Equal("", fields[(int)CLog.CT_COL_NAMES.FreeText]);
+        }
+
+        [Fact]
+        public void LongFreeTextIsCutTo255Characters()
+        {
+            string text = new string('a', 250) + new string('b', 50);
+
+            Assert.True(CLog.LogEx(_base, "Module", CLog.CT_EVT_TYPE.ERROR, "Load settings", CLog.CT_FUNCTION.CT_111, "someone", text));
+
+            Assert.Equal(text.Substring(0, 255), Assert.Single(Lines()).Split('\t')[(int)CLog.CT_COL_NAMES.FreeText]);
+        }
+
+        [Fact]
+        public void LogReturnsFalseInsteadOfThrowingOnNullText()
+        {
+            Assert.False(CLog.Log("Module", CLog.CT_EVT_TYPE.ERROR, "Code", CLog.CT_FUNCTION.F_NONE, "someone", null));
+        }
+    }
+}
