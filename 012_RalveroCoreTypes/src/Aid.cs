@@ -1,5 +1,4 @@
 using Ralvero.Core.Controls.Languages;
-using Ralvero.Core.Cr;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Types.Mask;

@@ -191,7 +191,7 @@ namespace Ralvero.Core.Types
             // The raw bytes are kept as Base64 so the JPEG exports can reuse them unchanged
             // instead of re-encoding.
             _imageBitsBase64=System.Convert.ToBase64String(buffer);
-            image=Syst.Imaging.ImageFromBase64String(_imageBitsBase64);
+            image=Ralvero.Core.Syst.Imaging.ImageFromBase64String(_imageBitsBase64);
         }
         
         /// <summary>
@@ -212,7 +212,7 @@ namespace Ralvero.Core.Types
             _imageBitsBase64=imageBitsBase64;
             // The size passed in is only provisional, since the image setter replaces width and
             // height with those of the decoded picture.
-            image=Syst.Imaging.ImageFromBase64String(imageBitsBase64);
+            image=Ralvero.Core.Syst.Imaging.ImageFromBase64String(imageBitsBase64);
         }
         
         /// <summary>
@@ -231,7 +231,7 @@ namespace Ralvero.Core.Types
             this.reduction=reduction;
             // No Base64 copy is kept here, so the JPEG exports re-encode from the decoded image at
             // the requested quality.
-            image=Syst.Imaging.ImageFromBytes(imageBits);
+            image=Ralvero.Core.Syst.Imaging.ImageFromBytes(imageBits);
         }
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace Ralvero.Core.Types
             {
                 // Decoding the image last means its real size overrides the Width and Height
                 // attributes read above. If decoding fails, the stored values stay in place.
-                image=Syst.Imaging.ImageFromBase64String(Ralvero.Core.Syst.xml.XML_ATTR_Get(imageNode,CFG_ATTR_IMG_BITS));
+                image=Ralvero.Core.Syst.Imaging.ImageFromBase64String(Ralvero.Core.Syst.xml.XML_ATTR_Get(imageNode,CFG_ATTR_IMG_BITS));
             }
             catch {}
         }

@@ -882,76 +882,14 @@ namespace Ralvero.Core.Types
         //-----------------------CT_Geometry--------------
         public partial class CT_Geometry
         {
-            private const string CFG_NODE_REPERE_XH1 = "TelvonexH1";
-            private const string CFG_NODE_REPERE_XH2 = "TelvonexH2";
-            private const string CFG_NODE_REPERE_XV = "TelvonexV";
-            private const string CFG_NODE_GEO_E = "Geo_E";
-            private const string CFG_NODE_GEO_A = "Geo_A";
-            private const string CFG_NODE_GEO_LIG0 = "Geo_lig0";
-            private const string CFG_NODE_GEO_CAMERAHEIGHT = "CameraHeight";
             public const int MinXvSizeM = 5;
-            public const int MaxXvSizeM = 100;
             public const int MinXhSizeM = 2;
             public const int MaxXhSizeM = 20;
-            public const int MinXvSizePixel = 50;
-            public const int MinXhSizePixel = 30;
-            /// <summary>
-            /// 15 degrees, expressed as pi/12 radians.
-            /// </summary>
-            public const double XhXvMinAngleRd = 0.2617993877991494;
             /// <summary>
             /// 22.5 degrees, expressed as pi/8 radians.
             /// </summary>
             public const double XvMaxAngleRd = 0.39269908169872414;
             public const double XhMaxAngleRd = 0.39269908169872414;
-            private CT_Repere _Xh1;
-            private CT_Repere _Xh2;
-            private CT_Repere _Xv;
-            public double E;
-            public double A;
-            public double lig0;
-            public double cameraHeight;
-
-            public CT_Repere Xh1
-            {
-                get
-                {
-                    return _Xh1;
-                }
-                // Each telvonex setter calls ComputeGeometry right away. A setter can therefore run
-                // while the other two axes are still unset.
-                set
-                {
-                    _Xh1 = value;
-                    ComputeGeometry();
-                }
-            }
-
-            public CT_Repere Xh2
-            {
-                get
-                {
-                    return _Xh2;
-                }
-                set
-                {
-                    _Xh2 = value;
-                    ComputeGeometry();
-                }
-            }
-
-            public CT_Repere Xv
-            {
-                get
-                {
-                    return _Xv;
-                }
-                set
-                {
-                    _Xv = value;
-                    ComputeGeometry();
-                }
-            }
 
             /// <summary>
             /// Gathers the Xv, Xh1 and Xh2 errors in that order. Contains removes entries that

@@ -874,7 +874,7 @@ namespace Ralvero.Core.Types
             }
             private List<CT_Lane> _lanes;
 
-            public Settings lanesSettings;
+            public Mask.Settings lanesSettings;
 
             /// <summary>
             /// Incident types defined on the lanes
@@ -1022,7 +1022,7 @@ namespace Ralvero.Core.Types
             public CT_Lanes()
             {
                 this._lanes    = new List<CT_Lane>();
-                this.lanesSettings  = new Settings();
+                this.lanesSettings  = new Mask.Settings();
                 this.UpdateIncTypes();
                 this.UpdateMesTypes();
             }
@@ -1034,7 +1034,7 @@ namespace Ralvero.Core.Types
             public CT_Lanes(XmlNode nodeLanes, CT_PossibleFunctions possibleFunctions)
             {
                 this._lanes = new List<CT_Lane>();
-                this.lanesSettings = new Settings();
+                this.lanesSettings = new Mask.Settings();
 
                 if (nodeLanes == null)
                     return;
@@ -1045,7 +1045,7 @@ namespace Ralvero.Core.Types
                 {
                     if (subNodes[i].Name == "Settings")
                     {
-                        this.lanesSettings = new Settings(subNodes[i]);
+                        this.lanesSettings = new Mask.Settings(subNodes[i]);
                     }
                     else
                     {

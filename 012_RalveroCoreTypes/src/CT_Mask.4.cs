@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Mask;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 
 namespace Ralvero.Core.Types
 {

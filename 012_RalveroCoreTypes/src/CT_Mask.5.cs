@@ -800,12 +800,12 @@ namespace Ralvero.Core.Types
                     }
                     #endregion
                 }
-                public class LaneSettings : Settings
+                public class LaneSettings : Mask.Settings
                 {
                     #region public methods
                     public LaneSettings()
                     {
-                        Settings settings = new Settings();
+                        Mask.Settings settings = new Mask.Settings();
                     }
                     /// <summary>
                     /// Only lane types whose ToInt returns 7 or 8 add settings, which are a

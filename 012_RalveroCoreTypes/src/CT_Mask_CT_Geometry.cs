@@ -11,7 +11,7 @@ namespace Ralvero.Core.Types
         /// <summary>
         /// Contain geometric informations
         /// </summary>
-        public class CT_Geometry
+        public partial class CT_Geometry
         {
             /// <summary>
             /// Name of the geometry node in the xml

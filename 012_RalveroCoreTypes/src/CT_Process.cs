@@ -10,6 +10,7 @@ using System.Linq;
 using System.Management;
 using System.ServiceProcess;
 using System.Threading;
+using Process = System.Diagnostics.Process;
 
 namespace Ralvero.Core.Types
 {
@@ -224,7 +225,7 @@ namespace Ralvero.Core.Types
                         {
                             return true;
                         }
-                        if (!File.Exists(Reg.LocalMachine.Windows.GetServicePath(serv.ServiceName)))
+                        if (!System.IO.File.Exists(Reg.LocalMachine.Windows.GetServicePath(serv.ServiceName)))
                         {
                             return true;
                         }

@@ -1534,7 +1534,7 @@ namespace Ralvero.Core.Types
 
 			try
 			{
-				List<XmlNode> list = xml.XML_NODE_GetChilds( rootNode );
+				XmlNodeList list = xml.XML_NODE_GetChilds( rootNode );
 				foreach (XmlNode node in list)
 				{
 					

@@ -24,7 +24,7 @@ namespace Ralvero.Core.Types
 			if(objectList == null || objectList.Count == 0)
 				return false;
 			
-			StreamWriter sw = File.CreateText(fileName);
+			StreamWriter sw = System.IO.File.CreateText(fileName);
 			string head = null;
 			// Column names come from the first object only; later objects of another type still
 			// write their own properties under this header.

@@ -2911,7 +2911,7 @@ namespace Ralvero.Core.Types
       }
 
       // If file not exists, write file header
-      if (!File.Exists(path + fileName))
+      if (!System.IO.File.Exists(path + fileName))
       {
         // The header is written only when the file does not exist yet; every call then appends one
         // data line.

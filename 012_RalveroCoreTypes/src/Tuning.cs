@@ -113,7 +113,7 @@ namespace Ralvero.Core.Types
 					}
 				}
 			}
-			StreamWriter sw		= File.CreateText(fileName);
+			StreamWriter sw		= System.IO.File.CreateText(fileName);
 			//Write the head
 			string lineEntry	= "";
 			for(int nColumn=0 ; nColumn<tableTuning.Columns.Count ; nColumn++)

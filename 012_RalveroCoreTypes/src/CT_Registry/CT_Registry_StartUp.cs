@@ -71,7 +71,7 @@ namespace Ralvero.Core.Types.CT_Registry {
                 }
 
 
-                if (File.Exists(fullPath))
+                if (System.IO.File.Exists(fullPath))
                     return true;
                 else
                     return false;

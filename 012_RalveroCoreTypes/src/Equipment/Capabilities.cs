@@ -8,7 +8,7 @@ using Ralvero.Core.Syst;
 using static Ralvero.Core.Syst.xml;
 
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Streams;
 
 namespace Ralvero.Core.Types.Equipment

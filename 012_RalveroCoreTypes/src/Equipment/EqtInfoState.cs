@@ -9,7 +9,7 @@ using System.Globalization;
 using Ralvero.Core.Controls.Languages;
 using System.Xml.Serialization;
 using Ralvero.Core.Types.Base;
-using Ralvero.Core.Types.Redundancy;
+using static Ralvero.Core.Types.CT_Registry.CT_Registry_DataBase;
 using Ralvero.Core.Types.Syst.Base;
 
 namespace Ralvero.Core.Types.Equipment
@@ -1360,6 +1360,7 @@ namespace Ralvero.Core.Types.Equipment
 				Node1_NotSynchronized,
 				Node2_NotSynchronized,
 				Node3_NotSynchronized,
+				INFO_UPDATED_DATE,
 			}
 			public enum Protocol
 			{
@@ -1369,6 +1370,16 @@ namespace Ralvero.Core.Types.Equipment
 				Snmp,
 				OnVif,
 				Other,
+				XCAM_HTTP,
+				HTTP_PARAM,
+				HTTP_XML,
+				USER,
+				SYSTEM,
+				dynamic,
+				fixedknowledge,
+				NTCIP,
+				PARAMETER,
+				WEB,
 				Count
 			}
 			public enum DataType
@@ -3150,7 +3161,7 @@ namespace Ralvero.Core.Types.Equipment
 			public static Tag SERVERSTATEERROR(RedMode currentServerState, Protocol protocol)
 			{
 				return new Tag(protocol, GenericTags.ServerStateError.ToString(), currentServerState.ToString(), null,
-							   RedMode.UNKOWN().ToString(), null);
+							   RedMode.Unknown.ToString(), null);
 			}
 
 			/// <summary>
@@ -3161,14 +3172,14 @@ namespace Ralvero.Core.Types.Equipment
 			/// </summary>
 			public static Tag SERVERSTATEWARNING(RedMode currentServerState, RedMode defaultServerState, Protocol protocol)
 			{
-				if (defaultServerState == RedMode.SLAVE_RUN() && currentServerState != RedMode.SLAVE_RUN())
+				if (defaultServerState == RedMode.SlaveRun && currentServerState != RedMode.SlaveRun)
 				{
 					{
 						return new Tag(protocol, GenericTags.ServerStateWarning.ToString(), currentServerState.ToString(),
 									   null, null, currentServerState.ToString());
 					}
 				}
-				else if (defaultServerState == RedMode.MASTER_RUN() && currentServerState != RedMode.MASTER_RUN())
+				else if (defaultServerState == RedMode.MasterRun && currentServerState != RedMode.MasterRun)
 				{
 					{
 						return new Tag(protocol, GenericTags.ServerStateWarning.ToString(), currentServerState.ToString(),
@@ -4064,6 +4075,8 @@ namespace Ralvero.Core.Types.Equipment
 					None, 
 					Generic,
 					Manufactor,
+					yes,
+					RW,
 					Count
 				}
 				#endregion

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Controls.Languages;
-using Ralvero.Core.Cr;
 
 namespace Ralvero.Core.Types.Equipment
 {

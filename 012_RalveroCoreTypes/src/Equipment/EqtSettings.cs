@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using Ralvero.Core.Syst;
 using System.Collections.Generic;
-using Ralvero.Core.Types.Asset;
-using Ralvero.Core.Types.Con;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Types.Equipment.Settings;
 

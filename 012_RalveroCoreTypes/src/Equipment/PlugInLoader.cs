@@ -7,7 +7,6 @@ using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Net;
 using Ralvero.Core.Syst;
 using System.Net.Sockets;
-using Ralvero.Core.Types.Reg.System;
 using Ralvero.Core.Types.Reg.LocalMachine;
 
 namespace Ralvero.Core.Types.Equipment
@@ -37,7 +36,7 @@ namespace Ralvero.Core.Types.Equipment
         {
             // Scans the current working directory, not the executable folder, for files matching
             // EqtPlugIn*.dll.
-            string      path        = Path.GetFullPath(".");
+            string      path        = System.IO.Path.GetFullPath(".");
             IEnumerable<string> filenames = Directory.EnumerateFiles(path,"EqtPlugIn*.dll");
 
             foreach (string filename in filenames)

@@ -70,7 +70,6 @@ namespace Ralvero.Core.Types.Gui
                 SettingTypeCount,
             }
 
-            public ESettingType value;
 
             /// <summary>
             /// Builds a SettingType from its persisted name. Any name that matches no member

@@ -7,7 +7,7 @@ using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Types.Base;
 using items = Ralvero.Core.Types.Base.Items;
-using Ralvero.Core.Types.Base.Items;
+using static Ralvero.Core.Types.Base.Items;
 
 namespace Ralvero.Core.Types.Gui
 {

@@ -1,4 +1,3 @@
-using Ralvero.Core.Cr;
 using Ralvero.Core.Syst;
 using System;
 using System.Collections.Generic;

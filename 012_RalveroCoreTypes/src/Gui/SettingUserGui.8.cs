@@ -65,7 +65,7 @@ namespace Ralvero.Core.Types.Gui
 
                 try
                 {
-                    List<XmlNode> propertiesXmlNodes = Ralvero.Core.Syst.xml.XML_NODE_GetChilds(node);
+                    XmlNodeList propertiesXmlNodes = Ralvero.Core.Syst.xml.XML_NODE_GetChilds(node);
                     foreach (XmlNode propertyXmlNode in propertiesXmlNodes)
                     {
                         string ret;
@@ -141,7 +141,7 @@ namespace Ralvero.Core.Types.Gui
 
                 try
                 {
-                    List<XmlNode> propertiesXmlNodes = Ralvero.Core.Syst.xml.XML_NODE_GetChilds(node);
+                    XmlNodeList propertiesXmlNodes = Ralvero.Core.Syst.xml.XML_NODE_GetChilds(node);
                     foreach (XmlNode propertyXmlNode in propertiesXmlNodes)
                     {
                         string ret;

@@ -4,8 +4,6 @@ using System.Xml;
 using System.Collections.Generic;
 using Ralvero.Core.Controls.Languages;
 using Ralvero.Core.Syst;
-using Ralvero.Core.Net.Eis;
-using Ralvero.Core.Types.Dido;
 using static Ralvero.Core.Syst.xml;
 
 namespace Ralvero.Core.Types.LogicConfig

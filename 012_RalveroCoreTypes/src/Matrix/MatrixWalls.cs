@@ -521,28 +521,28 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						// TryParse writes 0 on failure, so a monitor without an id attribute gets
 						// id 0.
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_MONITORID), out _monitorId);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITORID), out _monitorId);
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_QUADRAID), out _quadraId);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_QUADRAID), out _quadraId);
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_QUADRAMONITOR), out _quadraMonitor);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_QUADRAMONITOR), out _quadraMonitor);
 					}
 					catch
 					{
 					}
 					try
 					{
-						_monitorName = node.XML_ATTR_Get(CFG_ATTR_MONITORNAME);
+						_monitorName = xml.XML_ATTR_Get(node, CFG_ATTR_MONITORNAME);
 						if (_monitorName == null)
 						{
 							_monitorName = "";
@@ -553,21 +553,21 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_osdTransparency = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDTRANSPARENCY));
+						_osdTransparency = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDTRANSPARENCY));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_osdDisplayMask = Boolean.Parse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_DISPLAY_MASK));
+						_osdDisplayMask = Boolean.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_DISPLAY_MASK));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_osdMaskThickness = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDMASKTHICKNESS));
+						_osdMaskThickness = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDMASKTHICKNESS));
 					}
 					catch
 					{
@@ -576,21 +576,21 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						// Color.FromName does not throw on an unknown name. It returns a color
 						// with that name whose ARGB components are all zero.
-						_osdMaskColor = Color.FromName(node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDMASKCOLOR));
+						_osdMaskColor = Color.FromName(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDMASKCOLOR));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_osdArrowThickness = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDARROWTHICKNESS));
+						_osdArrowThickness = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDARROWTHICKNESS));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_osdArrowColor = Color.FromName(node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDARROWCOLOR));
+						_osdArrowColor = Color.FromName(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDARROWCOLOR));
 					}
 					catch
 					{
@@ -599,42 +599,42 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						// A missing attribute can leave the text null. Only MonitorName is reset
 						// to an empty string.
-						_osdArrowText = node.XML_ATTR_Get(CFG_ATTR_MONITOR_OSDARROWTEXT);
+						_osdArrowText = xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDARROWTEXT);
 					}
 					catch
 					{
 					}
 					try
 					{
-						_defaultOsdTopText = node.XML_ATTR_Get(CFG_ATTR_MONITOR_DEFAULT_OSD_TOP_TEXT);
+						_defaultOsdTopText = xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_DEFAULT_OSD_TOP_TEXT);
 					}
 					catch
 					{
 					}
 					try
 					{
-						_defaultOsdBottomText = node.XML_ATTR_Get(CFG_ATTR_MONITOR_DEFAULT_OSD_BOTTOM_TEXT);
+						_defaultOsdBottomText = xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_DEFAULT_OSD_BOTTOM_TEXT);
 					}
 					catch
 					{
 					}
 					try
 					{
-						_linkToMasterMonitor = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_LINKTOMASTERMONITOR));
+						_linkToMasterMonitor = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_LINKTOMASTERMONITOR));
 					}
 					catch
 					{
 					}
 					try
 					{
-						String sConditionString = node.XML_ATTR_Get(CFG_ATTR_SWITCHCONDITION);
+						String sConditionString = xml.XML_ATTR_Get(node, CFG_ATTR_SWITCHCONDITION);
 						// Older configurations have no SwitchCondition attribute. For those, the
 						// boolean AidSwitchWithAck is mapped: true becomes NotAckedIncidents and
 						// false becomes OnGoingIncidents. If neither attribute is present, the
 						// OnGoingIncidents default stays.
 						if (sConditionString == null)
 						{
-							String aidSwitchWithAck = node.XML_ATTR_Get("AidSwitchWithAck");
+							String aidSwitchWithAck = xml.XML_ATTR_Get(node, "AidSwitchWithAck");
 							if (aidSwitchWithAck != null)
 							{
 								if (Boolean.Parse(aidSwitchWithAck))
@@ -659,42 +659,42 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_incidentSwitchStreamOffset = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET));
+						_incidentSwitchStreamOffset = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_incidentRank = (int)Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_INCIDENTRANK));
+						_incidentRank = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTRANK));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_incidentSwitchCyclePeriodMSec = Int32.Parse(node.XML_ATTR_Get(CFG_ATTR_INCIDENTSWITCHCYCLEPERIOD));
+						_incidentSwitchCyclePeriodMSec = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTSWITCHCYCLEPERIOD));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_incidentTypes = Aid.IncType.GetIncTypesFromStringList(node.XML_ATTR_Get(CFG_ATTR_INCIDENTTYPES));
+						_incidentTypes = Aid.IncType.GetIncTypesFromStringList(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTTYPES));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_incidentTypeForFixedImage = new Aid.IncType(node.XML_ATTR_Get(CFG_ATTR_INCIDENTTYPEFORFIXEDIMAGE));
+						_incidentTypeForFixedImage = new Aid.IncType(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTTYPEFORFIXEDIMAGE));
 					}
 					catch
 					{
 					}					
 					try
 					{
-						_lockManualSwitch = Boolean.Parse(node.XML_ATTR_Get(CFG_ATTR_LOCKMANUALSWITCH));
+						_lockManualSwitch = Boolean.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_LOCKMANUALSWITCH));
 					}
 					catch
 					{
@@ -702,41 +702,41 @@ namespace Ralvero.Core.Types.Matrix
 					try
 					{
 						// The ShowInc attribute is stored in OsdDisplayArrow.
-						_osdDisplayArrow = Boolean.Parse(node.XML_ATTR_Get(CFG_ATTR_SHOWINC));
+						_osdDisplayArrow = Boolean.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_SHOWINC));
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_LEFT), out _left);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_LEFT), out _left);
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_TOP), out _top);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_TOP), out _top);
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_WIDTH), out _width);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_WIDTH), out _width);
 					}
 					catch
 					{
 					}
 					try
 					{
-						Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_MONITOR_HEIGHT), out _height);
+						Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_HEIGHT), out _height);
 					}
 					catch
 					{
 					}
 
-					XmlNodeList childNodes = node.XML_NODE_GetChilds();
+					XmlNodeList childNodes = xml.XML_NODE_GetChilds(node);
 					if (childNodes != null)
 					{
 						foreach (XmlNode child in childNodes)
@@ -780,32 +780,24 @@ namespace Ralvero.Core.Types.Matrix
 
 				public XmlNode ToXmlNode(XmlDocument xmlDoc)
 				{
-					XmlNode node = xmlDoc.XML_NODE_Create(CFG_NODE_MATRIXMONITOR);
+					XmlNode node = xml.XML_NODE_Create(xmlDoc, CFG_NODE_MATRIXMONITOR);
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITORID, _monitorId));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITORID, _monitorId));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_QUADRAID, _quadraId));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_QUADRAID, _quadraId));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_QUADRAMONITOR, _quadraMonitor));
-					}
-					catch
-					{
-					}
-
-					try
-					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITORNAME, _monitorName));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_QUADRAMONITOR, _quadraMonitor));
 					}
 					catch
 					{
@@ -813,14 +805,7 @@ namespace Ralvero.Core.Types.Matrix
 
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDTRANSPARENCY, _osdTransparency));
-					}
-					catch
-					{
-					}
-					try
-					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_DISPLAY_MASK, _osdDisplayMask));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITORNAME, _monitorName));
 					}
 					catch
 					{
@@ -828,7 +813,22 @@ namespace Ralvero.Core.Types.Matrix
 
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDMASKTHICKNESS, _osdMaskThickness));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDTRANSPARENCY, _osdTransparency));
+					}
+					catch
+					{
+					}
+					try
+					{
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_DISPLAY_MASK, _osdDisplayMask));
+					}
+					catch
+					{
+					}
+
+					try
+					{
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDMASKTHICKNESS, _osdMaskThickness));
 					}
 					catch
 					{
@@ -838,7 +838,7 @@ namespace Ralvero.Core.Types.Matrix
 						// The color is saved as its KnownColor name. A color that is not a known
 						// color yields "0", which FromName does not map back to the original
 						// color.
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDMASKCOLOR, _osdMaskColor.ToKnownColor().ToString()));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDMASKCOLOR, _osdMaskColor.ToKnownColor().ToString()));
 					}
 					catch
 					{
@@ -846,133 +846,133 @@ namespace Ralvero.Core.Types.Matrix
 
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDARROWTHICKNESS, _osdArrowThickness));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDARROWTHICKNESS, _osdArrowThickness));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDARROWCOLOR, _osdArrowColor.ToKnownColor().ToString()));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDARROWCOLOR, _osdArrowColor.ToKnownColor().ToString()));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_OSDARROWTEXT, _osdArrowText));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_OSDARROWTEXT, _osdArrowText));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_DEFAULT_OSD_TOP_TEXT, _defaultOsdTopText));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_DEFAULT_OSD_TOP_TEXT, _defaultOsdTopText));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_DEFAULT_OSD_BOTTOM_TEXT, _defaultOsdBottomText));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_DEFAULT_OSD_BOTTOM_TEXT, _defaultOsdBottomText));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_LINKTOMASTERMONITOR, _linkToMasterMonitor));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LINKTOMASTERMONITOR, _linkToMasterMonitor));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_SWITCHCONDITION, _switchCondition));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SWITCHCONDITION, _switchCondition));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET, _incidentSwitchStreamOffset));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET, _incidentSwitchStreamOffset));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_INCIDENTRANK, _incidentRank));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_INCIDENTRANK, _incidentRank));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_INCIDENTSWITCHCYCLEPERIOD, _incidentSwitchCyclePeriodMSec));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_INCIDENTSWITCHCYCLEPERIOD, _incidentSwitchCyclePeriodMSec));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_INCIDENTTYPES, Aid.IncType.IncTypesListToString(_incidentTypes, null)));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_INCIDENTTYPES, Aid.IncType.IncTypesListToString(_incidentTypes, null)));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_INCIDENTTYPEFORFIXEDIMAGE, _incidentTypeForFixedImage));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_INCIDENTTYPEFORFIXEDIMAGE, _incidentTypeForFixedImage));
 					}
 					catch
 					{
 					}					
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_LOCKMANUALSWITCH, _lockManualSwitch));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LOCKMANUALSWITCH, _lockManualSwitch));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_SHOWINC, _osdDisplayArrow));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SHOWINC, _osdDisplayArrow));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_LEFT, _left));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_LEFT, _left));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_TOP, _top));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_TOP, _top));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_WIDTH, _width));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_WIDTH, _width));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_MONITOR_HEIGHT, _height));
+						xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MONITOR_HEIGHT, _height));
 					}
 					catch
 					{
 					}
 					try
 					{
-						node.XML_NODE_AppendChildNode(OsdInfo.ToXmlNode(xmlDoc));
+						xml.XML_NODE_AppendChildNode(node, OsdInfo.ToXmlNode(xmlDoc));
 					}
 					catch
 					{
@@ -984,7 +984,7 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						try
 						{
-							node.XML_NODE_AppendChildNode(camera.ToXmlNode(xmlDoc));
+							xml.XML_NODE_AppendChildNode(node, camera.ToXmlNode(xmlDoc));
 						}
 						catch
 						{
@@ -994,7 +994,7 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						try
 						{
-							node.XML_NODE_AppendChildNode(camera.ToXmlNode(xmlDoc));
+							xml.XML_NODE_AppendChildNode(node, camera.ToXmlNode(xmlDoc));
 						}
 						catch
 						{
@@ -1140,28 +1140,28 @@ namespace Ralvero.Core.Types.Matrix
 				_monitors = new SortableBindingList<MatrixMonitor>();
 				try
 				{
-					Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_ID), out wallId);
+					Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_ID), out wallId);
 				}
 				catch
 				{
 				}
 				try
 				{
-					wallName = node.XML_ATTR_Get(CFG_ATTR_NAME);
+					wallName = xml.XML_ATTR_Get(node, CFG_ATTR_NAME);
 				}
 				catch
 				{
 				}
 				try
 				{
-					displayName = Boolean.Parse(node.XML_ATTR_Get(CFG_ATTR_DSPNAME));
+					displayName = Boolean.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_DSPNAME));
 				}
 				catch
 				{
 				}		
 				try
 				{
-					Boolean.TryParse(node.XML_ATTR_Get(CFG_ATTR_AUTO), out auto);
+					Boolean.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_AUTO), out auto);
 				}
 				catch
 				{
@@ -1170,14 +1170,14 @@ namespace Ralvero.Core.Types.Matrix
 				{
 					// A missing or invalid value makes TryParse write 0, not the field default of
 					// 1. With a zero dimension, CorrectMonitorList removes every monitor.
-					Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_WIDTH_IN_MONITORS), out _widthInMonitors);
+					Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_WIDTH_IN_MONITORS), out _widthInMonitors);
 				}
 				catch
 				{
 				}
 				try
 				{
-					Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_HEIGHT_IN_MONITORS), out _heightInMonitors);
+					Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_HEIGHT_IN_MONITORS), out _heightInMonitors);
 				}
 				catch
 				{
@@ -1186,14 +1186,14 @@ namespace Ralvero.Core.Types.Matrix
 				{
 					// A failed parse sets width to 0. Height, Left and Top restore their defaults
 					// on failure instead.
-					Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_WIDTH), out _width);
+					Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_WIDTH), out _width);
 				}
 				catch
 				{
 				}
 				try
 				{
-					if (!Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_HEIGHT), out _height))
+					if (!Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_HEIGHT), out _height))
 					{
 						_height = 100;
 					}
@@ -1203,7 +1203,7 @@ namespace Ralvero.Core.Types.Matrix
 				}
 				try
 				{
-					if (!Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_LEFT), out _left))
+					if (!Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_LEFT), out _left))
 					{
 						_left = -1;
 					}
@@ -1213,7 +1213,7 @@ namespace Ralvero.Core.Types.Matrix
 				}
 				try
 				{
-					if (!Int32.TryParse(node.XML_ATTR_Get(CFG_ATTR_TOP), out _top))
+					if (!Int32.TryParse(xml.XML_ATTR_Get(node, CFG_ATTR_TOP), out _top))
 					{
 						_top = -1;
 					}
@@ -1222,7 +1222,7 @@ namespace Ralvero.Core.Types.Matrix
 				{
 				}
 
-				XmlNodeList childNodes = node.XML_NODE_GetChilds();
+				XmlNodeList childNodes = xml.XML_NODE_GetChilds(node);
 				if (childNodes != null)
 				{
 					foreach(XmlNode child in childNodes)
@@ -1238,73 +1238,73 @@ namespace Ralvero.Core.Types.Matrix
 
 			public XmlNode ToXmlNode(XmlDocument xmlDoc)
 			{
-				XmlNode node = xmlDoc.XML_NODE_Create(CFG_NODE_MATRIXWALL);
+				XmlNode node = xml.XML_NODE_Create(xmlDoc, CFG_NODE_MATRIXWALL);
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_ID, wallId));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ID, wallId));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_NAME, wallName));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_NAME, wallName));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_DSPNAME, displayName));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DSPNAME, displayName));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_AUTO, auto));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_AUTO, auto));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_WIDTH_IN_MONITORS, _widthInMonitors));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_WIDTH_IN_MONITORS, _widthInMonitors));
 				}
 				catch
 				{
 				}	
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_HEIGHT_IN_MONITORS, _heightInMonitors));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_HEIGHT_IN_MONITORS, _heightInMonitors));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_WIDTH, _width));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_WIDTH, _width));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_HEIGHT, _height));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_HEIGHT, _height));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_LEFT, _left));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LEFT, _left));
 				}
 				catch
 				{
 				}
 				try
 				{
-					node.XML_NODE_AppendAttribute(xmlDoc.XML_ATTR_Create(CFG_ATTR_TOP, _top));
+					xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_TOP, _top));
 				}
 				catch
 				{
@@ -1313,7 +1313,7 @@ namespace Ralvero.Core.Types.Matrix
 				{
 					try
 					{
-						node.XML_NODE_AppendChildNode(monitor.ToXmlNode(xmlDoc));
+						xml.XML_NODE_AppendChildNode(node, monitor.ToXmlNode(xmlDoc));
 					}
 					catch
 					{
@@ -1506,7 +1506,7 @@ namespace Ralvero.Core.Types.Matrix
 					XmlDocument document = new XmlDocument();
 					document.LoadXml(decompressXmlString);
 
-					XmlNode node = document.XML_NODE_FindFromRoot(CFG_NODE_MATRIXWALLS);
+					XmlNode node = xml.XML_NODE_FindFromRoot(document, CFG_NODE_MATRIXWALLS);
 
 					if (node == null)
 					{
@@ -1517,7 +1517,7 @@ namespace Ralvero.Core.Types.Matrix
 
 					try
 					{
-						displayToolBar = bool.Parse(node.XML_ATTR_Get(CFG_ATTR_DISPLAYTOOLBAR));
+						displayToolBar = bool.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_DISPLAYTOOLBAR));
 					}
 					catch
 					{
@@ -1525,14 +1525,14 @@ namespace Ralvero.Core.Types.Matrix
 
 					try
 					{
-						displayJoysticks = bool.Parse(node.XML_ATTR_Get(CFG_ATTR_DISPLAYJOYSTICKS));
+						displayJoysticks = bool.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_DISPLAYJOYSTICKS));
 					}
 					catch
 					{
 					}
 					try
 					{
-						autoArrangeWalls = bool.Parse(node.XML_ATTR_Get(CFG_ATTR_AUTOARRANGEWALLS));
+						autoArrangeWalls = bool.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_AUTOARRANGEWALLS));
 					}
 					catch
 					{
@@ -1541,34 +1541,34 @@ namespace Ralvero.Core.Types.Matrix
 					{
 						// Unlike the monitor name, this is not guarded against null, so a missing
 						// Title attribute can leave the title null.
-						title = node.XML_ATTR_Get(CFG_ATTR_TITLE);
+						title = xml.XML_ATTR_Get(node, CFG_ATTR_TITLE);
 					}
 					catch
 					{
 					}
 					try
 					{
-						width = int.Parse(node.XML_ATTR_Get(CFG_ATTR_WIDTH));
+						width = int.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_WIDTH));
 					}
 					catch
 					{
 					}
 					try
 					{
-						height = int.Parse(node.XML_ATTR_Get(CFG_ATTR_HEIGHT));
+						height = int.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_HEIGHT));
 					}
 					catch
 					{
 					}
 					try
 					{
-						joystickHeight = int.Parse(node.XML_ATTR_Get(CFG_ATTR_HEIGHTJOYSTICK));
+						joystickHeight = int.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_HEIGHTJOYSTICK));
 					}
 					catch
 					{
 					}
 
-					XmlNodeList childNodes = node.XML_NODE_GetChilds();
+					XmlNodeList childNodes = xml.XML_NODE_GetChilds(node);
 
 					if (childNodes != null)
 					{
@@ -1597,17 +1597,17 @@ namespace Ralvero.Core.Types.Matrix
 			XmlDocument xmlDoc = new XmlDocument();
 			xmlDoc.LoadXml("<MatrixWalls></MatrixWalls>");
 
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_DISPLAYTOOLBAR, displayToolBar));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DISPLAYTOOLBAR, displayToolBar));
 
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_DISPLAYJOYSTICKS, displayJoysticks));
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_AUTOARRANGEWALLS, autoArrangeWalls));
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_TITLE, title));
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_WIDTH, width));
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_HEIGHT, height));
-			xmlDoc.AddAtributeToDocument(xmlDoc.XML_ATTR_Create(CFG_ATTR_HEIGHTJOYSTICK, joystickHeight));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DISPLAYJOYSTICKS, displayJoysticks));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_AUTOARRANGEWALLS, autoArrangeWalls));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_TITLE, title));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_WIDTH, width));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_HEIGHT, height));
+			xml.AddAtributeToDocument(xmlDoc, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_HEIGHTJOYSTICK, joystickHeight));
 			foreach (MatrixWall workstationMatrixWall in walls)
 			{
-				xmlDoc.AddNodeToDocument(workstationMatrixWall.ToXmlNode(xmlDoc));
+				xml.AddNodeToDocument(xmlDoc, workstationMatrixWall.ToXmlNode(xmlDoc));
 			}
 			return xmlDoc;
 		}

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
 using System.ComponentModel;
-using Ralvero.Core.Types.Adl.Classification;
-using Ralvero.Core.Types.Xml.FileRefTree;
+using static Ralvero.Core.Types.Adl.Classification;
 using Ralvero.Core.Types.Xml;
-using Ralvero.Core.Types.Xml.Images;
+using static Ralvero.Core.Types.Xml.Images;
 
 namespace Ralvero.Core.Types.Settings
 {

@@ -3,7 +3,6 @@ using System.IO;
 using System.Xml.Serialization;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Types.Gui;
-using Ralvero.Core.Types.FileNamesFormat;
 using Ralvero.Core.Types.File;
 using System.ComponentModel;
 
@@ -33,7 +32,7 @@ namespace Ralvero.Core.Types.Settings
 		public Align.VertAlignement OsdTextVertAlign = Align.VertAlignement.BOTTOM;
 
         public bool OsdIncArrow = true;
-		public SettingUserGui.EOsdStyle OsdStyle = SettingUserGui.EOsdStyle.Render1;
+		public SettingUserGui.EOsdStyle OsdStyle = SettingUserGui.EOsdStyle.CTADL;
 		public SettingUserGui.EOsdIncidentLocation OsdIncidentLocation = SettingUserGui.EOsdIncidentLocation.BottomLeft;
 
 		public int ConversionDurationBeforeIncSec = 30;

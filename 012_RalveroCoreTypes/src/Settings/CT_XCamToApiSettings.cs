@@ -259,7 +259,7 @@ namespace Ralvero.Core.Types.Settings
 				XmlDocument xmlDoc = new XmlDocument();
 
 				// Chargement du fichier en chaine
-				if (File.Exists(fileName))
+				if (System.IO.File.Exists(fileName))
 				{
 					xmlDoc.Load(fileName);
 				}
@@ -282,7 +282,7 @@ namespace Ralvero.Core.Types.Settings
 				XmlDocument xmlDoc = new XmlDocument();
 
 				// Chargement du fichier en chaine
-				if (File.Exists(fileName))
+				if (System.IO.File.Exists(fileName))
 				{
 					xmlDoc.Load(fileName);
 				}

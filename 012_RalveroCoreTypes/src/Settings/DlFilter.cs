@@ -4,7 +4,7 @@ using System.IO;
 using Ralvero.Core.Types.Base.Serialization;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Ralvero.Core.Types.Xml.Images;
+using static Ralvero.Core.Types.Xml.Images;
 
 namespace Ralvero.Core.Types.Settings
 {
@@ -31,7 +31,7 @@ namespace Ralvero.Core.Types.Settings
         public DlImageSettings GetDlImageSettings( EImgType imgType )
         {
             for ( int i=0; i < Images.Count; i++ )
-                if ( (int)EImgType.Image_0 + i == (int)imgType )
+                if ( (int)EImgType.DlConfirmation1 + i == (int)imgType )
                     return Images[i];
             return null;
         }

@@ -4,8 +4,7 @@ using System.Linq;
 using System.Xml.Serialization;
 using System.IO;
 using System.ComponentModel;
-using Ralvero.Core.Types.Adl.Classification;
-using Ralvero.Core.Types.Xml.FileRefTree;
+using static Ralvero.Core.Types.Adl.Classification;
 using Ralvero.Core.Types.Xml;
 using System.Reflection;
 

@@ -5,7 +5,6 @@ using System.Xml;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Base;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Cameras;
 
 namespace Ralvero.Core.Types.Simulator
 {

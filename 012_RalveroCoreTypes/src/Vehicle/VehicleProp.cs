@@ -14,7 +14,7 @@ using Ralvero.Core.Types.Base;
 using Ralvero.Core.Types.Mask;
 using Ralvero.Core.Types.Syst.Data;
 
-using Aid;
+using static Ralvero.Core.Types.Aid;
 
 namespace Ralvero.Core.Types.Vehicle
 {
@@ -1565,7 +1565,6 @@ namespace Ralvero.Core.Types.Vehicle
             }
         }
     }
-    [Serializable]
     public partial class Vehicle : System.ComponentModel.INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
@@ -1579,7 +1578,6 @@ namespace Ralvero.Core.Types.Vehicle
             }
         }
     }
-    [Serializable]
     public partial class Vehicle
     {
         private const string Extension_XmlVehicle = ".xml.veh";

@@ -91,9 +91,9 @@ namespace Ralvero.Core.Types.Base.Serialization
 			string encodedXml;
 			try
 			{
-				if( !File.Exists(fileNamePath) )
+				if( !System.IO.File.Exists(fileNamePath) )
 					throw new LoginException( LoginException.ELoginError.FileNotFound, user );
-				encodedXml = File.ReadAllText(fileNamePath);
+				encodedXml = System.IO.File.ReadAllText(fileNamePath);
 			}
 			catch
 			{

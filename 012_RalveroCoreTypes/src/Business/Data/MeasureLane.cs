@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using Ralvero.Core.Types.Xml;
 using Ralvero.Core.Syst;
-using Ralvero.Core.Types.Sys.IdfEvt;
 
 using Ralvero.Core.Types.Business.Base;
 using Ralvero.Core.Controls.Languages.Type;

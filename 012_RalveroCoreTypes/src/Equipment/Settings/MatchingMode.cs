@@ -4,7 +4,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using Ralvero.Core.Controls.Languages;
 using System.Collections.Generic;
-using Ralvero.Core.Cr;
+using Ralvero.Core.Syst;
 
 namespace Ralvero.Core.Types.Equipment.Settings
 {

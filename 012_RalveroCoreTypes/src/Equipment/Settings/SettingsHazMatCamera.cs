@@ -130,67 +130,67 @@ namespace Ralvero.Core.Types.Equipment.Settings
         public SettingsHazMatCamera(XmlNode node)
         {
             // If this throws, eqtModel keeps its initializer value, the HazMat model.
-            try { eqtModel = new EqtModel(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MODEL)); } catch { }
-            try { animateThumbnails = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ANIMATE)); }
+            try { eqtModel = new EqtModel(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MODEL)); } catch { }
+            try { animateThumbnails = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ANIMATE)); }
             catch { }
             // If this fails, cameraId stays 0, which UnassignedCamId still reports as unassigned.
-            try { cameraId = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CAMERAID)); }
+            try { cameraId = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CAMERAID)); }
             catch { }
-            try { useAlarmTimeOut= System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USEALARMTIMEOUT)); }
+            try { useAlarmTimeOut= System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USEALARMTIMEOUT)); }
             catch { }
-            try { alarmTimeOut1Sec = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ALARMTIMEOUTSEC)); }
+            try { alarmTimeOut1Sec = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ALARMTIMEOUTSEC)); }
             catch { }
-            try { alarmTimeOut2Sec= System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ALARMTIMEOUT2SEC)); }
+            try { alarmTimeOut2Sec= System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ALARMTIMEOUT2SEC)); }
             catch { }
-            try { stopPeriodSec = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STOPPERIODSEC)); }
+            try { stopPeriodSec = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STOPPERIODSEC)); }
             catch { }
             // If this fails, minimumReliability becomes 0, not the -1 set by the parameterless
             // constructor.
-            try { minimumReliability = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MINIMUMRELIABILITY)); }
+            try { minimumReliability = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MINIMUMRELIABILITY)); }
             catch { }
             try
             {
-                String cameraIdsToStopStr=Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CAMERAIDS_TOSTOP);
+                String cameraIdsToStopStr=Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CAMERAIDS_TOSTOP);
                 cameraIdsToStop = Types.Base.ListTools.IntListFromString(cameraIdsToStopStr);
             }
             catch { }
 
-            try { stopAlarmIfNoStartAlarm = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STOPALARMIFNOSTARTALARM)); }
+            try { stopAlarmIfNoStartAlarm = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STOPALARMIFNOSTARTALARM)); }
             catch { }
-            try { laneId = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_LANE_ID)); }
+            try { laneId = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_LANE_ID)); }
             catch { }
-            try { portCmd = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTCMD)); }
+            try { portCmd = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTCMD)); }
             catch { }
-            try { portStream = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTSTREAM)); }
+            try { portStream = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTSTREAM)); }
             catch { }
-            try { portTime = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTTIME)); }
+            try { portTime = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTTIME)); }
             catch { }
             // If this fails, direction stays null. ToString then prints an empty value, since
             // string concatenation turns null into an empty string.
-            try { direction = new Mask.Direction(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_DIRECTION)); }
+            try { direction = new Mask.Direction(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_DIRECTION)); }
             catch { }
-            try { startAlarm = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STARTALARM)); }
+            try { startAlarm = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STARTALARM)); }
             catch { }
-            try { storeToPlateDb = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STORETOPLATEDB)); }
+            try { storeToPlateDb = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_STORETOPLATEDB)); }
             catch { }
             // The attribute name EnablePlateImgCropping pairs with this field. The constant's own
             // name does not match it.
-            try { enablePlateImgCropping = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG_CROPPING)); }
+            try { enablePlateImgCropping = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG_CROPPING)); }
             catch { }
-            try { enableCtxImage = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG)); }
+            try { enableCtxImage = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG)); }
             catch { }
 
-            try { useCtxSensor = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USE_CTXSENSOR)); }
+            try { useCtxSensor = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USE_CTXSENSOR)); }
             catch { }
             // Any string is accepted here, including an empty one. Nothing checks it as an
             // address.
-            try { ipCtxSensor = Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_IP); }
+            try { ipCtxSensor = Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_IP); }
             catch { }
-            try { portCmdCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTCMD)); }
+            try { portCmdCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTCMD)); }
             catch { }
-            try { portStreamCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTSTREAM)); }
+            try { portStreamCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTSTREAM)); }
             catch { }
-            try { portTimeCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTTIME)); }
+            try { portTimeCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTTIME)); }
             catch { }
         }
 
@@ -201,56 +201,56 @@ namespace Ralvero.Core.Types.Equipment.Settings
         /// </summary>
         public XmlNode ToXmlNode(XmlDocument xmlDoc)
         {
-            XmlNode node = Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_HAZMATCAMERA);
+            XmlNode node = Ralvero.Core.Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_HAZMATCAMERA);
             // ATTR
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MODEL, eqtModel)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MODEL, eqtModel)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CAMERAID, cameraId)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CAMERAID, cameraId)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USEALARMTIMEOUT, useAlarmTimeOut)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USEALARMTIMEOUT, useAlarmTimeOut)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ALARMTIMEOUTSEC, alarmTimeOut1Sec)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ALARMTIMEOUTSEC, alarmTimeOut1Sec)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ALARMTIMEOUT2SEC, alarmTimeOut2Sec)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ALARMTIMEOUT2SEC, alarmTimeOut2Sec)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STOPPERIODSEC, stopPeriodSec)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STOPPERIODSEC, stopPeriodSec)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MINIMUMRELIABILITY, minimumReliability)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MINIMUMRELIABILITY, minimumReliability)); }
             catch { }
             // If cameraIdsToStop is null, what gets written depends on IntListToString.
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CAMERAIDS_TOSTOP, Types.Base.ListTools.IntListToString(cameraIdsToStop))); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CAMERAIDS_TOSTOP, Types.Base.ListTools.IntListToString(cameraIdsToStop))); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STOPALARMIFNOSTARTALARM, stopAlarmIfNoStartAlarm)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STOPALARMIFNOSTARTALARM, stopAlarmIfNoStartAlarm)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ANIMATE, animateThumbnails)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ANIMATE, animateThumbnails)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LANE_ID, laneId)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LANE_ID, laneId)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTCMD, portCmd)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTCMD, portCmd)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTSTREAM, portStream)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTSTREAM, portStream)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTTIME, portTime)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTTIME, portTime)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DIRECTION, direction)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DIRECTION, direction)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STARTALARM, startAlarm)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STARTALARM, startAlarm)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STORETOPLATEDB, storeToPlateDb)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_STORETOPLATEDB, storeToPlateDb)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG_CROPPING, enablePlateImgCropping)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG_CROPPING, enablePlateImgCropping)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG, enableCtxImage)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG, enableCtxImage)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USE_CTXSENSOR, useCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USE_CTXSENSOR, useCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_IP, ipCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_IP, ipCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTCMD, portCmdCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTCMD, portCmdCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTSTREAM, portStreamCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTSTREAM, portStreamCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTTIME, portTimeCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTTIME, portTimeCtxSensor)); }
             catch { }
             return node;
         }

@@ -92,43 +92,43 @@ namespace Ralvero.Core.Types.Equipment.Settings
 
             // If this fails, eqtModel stays null. ToString then starts with an empty model name
             // and prints no details.
-            try { eqtModel = new EqtModel(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MODEL)); }
+            try { eqtModel = new EqtModel(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_MODEL)); }
             catch { }
             // A missing or empty Animate attribute is skipped on purpose, so animateThumbnails
             // keeps true. Only a non-empty value that is not a valid bool reaches the catch.
             try
             {
-                string str = Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ANIMATE);
+                string str = Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ANIMATE);
                 if (!(str == null || str == ""))
                     animateThumbnails = System.Boolean.Parse(str);
             }
             catch { }
             // The attribute is "CameraId", even though the constant is named as a sensor id. This
             // matches the HazMat record.
-            try { cameraId = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_SENSOR_ID)); }
+            try { cameraId = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_SENSOR_ID)); }
             catch { }
-            try { laneId = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_LANE_ID)); }
+            try { laneId = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_LANE_ID)); }
             catch { }
-            try { portCmd = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTCMD)); }
+            try { portCmd = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTCMD)); }
             catch { }
-            try { portStream = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTSTREAM)); }
+            try { portStream = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTSTREAM)); }
             catch { }
-            try { portTime = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTTIME)); }
+            try { portTime = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_PORTTIME)); }
             catch { }
-            try { direction = new Mask.Direction(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_DIRECTION)); }
+            try { direction = new Mask.Direction(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_DIRECTION)); }
             catch { }
-            try { enableCtxImage = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG)); }
+            try { enableCtxImage = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_ENABLE_CTXIMG)); }
             catch { }
 
-            try { useCtxSensor = System.Boolean.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USE_CTXSENSOR)); }
+            try { useCtxSensor = System.Boolean.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_USE_CTXSENSOR)); }
             catch { }
-            try { ipCtxSensor = Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_IP); }
+            try { ipCtxSensor = Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_IP); }
             catch { }
-            try { portCmdCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTCMD)); }
+            try { portCmdCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTCMD)); }
             catch { }
-            try { portStreamCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTSTREAM)); }
+            try { portStreamCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTSTREAM)); }
             catch { }
-            try { portTimeCtxSensor = System.Int32.Parse(Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTTIME)); }
+            try { portTimeCtxSensor = System.Int32.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_CTXSENSOR_PORTTIME)); }
             catch { }
         }
 
@@ -138,35 +138,35 @@ namespace Ralvero.Core.Types.Equipment.Settings
         /// </summary>
         public XmlNode ToXmlNode(XmlDocument xmlDoc)
         {
-            XmlNode node = Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_LPRCAMERA);
+            XmlNode node = Ralvero.Core.Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_LPRCAMERA);
             // ATTR
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MODEL, eqtModel)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_MODEL, eqtModel)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ANIMATE, animateThumbnails)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ANIMATE, animateThumbnails)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SENSOR_ID, cameraId)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SENSOR_ID, cameraId)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LANE_ID, laneId)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_LANE_ID, laneId)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTCMD, portCmd)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTCMD, portCmd)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTSTREAM, portStream)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTSTREAM, portStream)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTTIME, portTime)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_PORTTIME, portTime)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DIRECTION, direction)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DIRECTION, direction)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG, enableCtxImage)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_ENABLE_CTXIMG, enableCtxImage)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USE_CTXSENSOR, useCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_USE_CTXSENSOR, useCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_IP, ipCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_IP, ipCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTCMD, portCmdCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTCMD, portCmdCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTSTREAM, portStreamCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTSTREAM, portStreamCtxSensor)); }
             catch { }
-            try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTTIME, portTimeCtxSensor)); }
+            try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_CTXSENSOR_PORTTIME, portTimeCtxSensor)); }
             catch { }
             return node;
         }

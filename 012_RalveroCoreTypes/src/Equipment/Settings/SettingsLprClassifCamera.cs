@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Ralvero.Core.Controls.Languages;
-using Ralvero.Core.Cr;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Mask;
 

@@ -40,7 +40,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
 		{
 			// If the attribute cannot be read, the buffer stays "", and GetSettings then returns
 			// default settings.
-			try { SerializableBuffer = Syst.xml.XML_ATTR_Get(node, CFG_ATTR_SERIALIZABLE_BUFFER); }
+			try { SerializableBuffer = Ralvero.Core.Syst.xml.XML_ATTR_Get(node, CFG_ATTR_SERIALIZABLE_BUFFER); }
 			catch { }
 		}
 		#endregion
@@ -48,8 +48,8 @@ namespace Ralvero.Core.Types.Equipment.Settings
 		#region xml
 		public XmlNode ToXmlNode(XmlDocument xmlDoc)
 		{
-			XmlNode node = Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_VEHDETECTOR_CONT);
-			try { Syst.xml.XML_NODE_AppendAttribute(node, Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SERIALIZABLE_BUFFER, SerializableBuffer)); }
+			XmlNode node = Ralvero.Core.Syst.xml.XML_NODE_Create(xmlDoc, CFG_NODE_VEHDETECTOR_CONT);
+			try { Ralvero.Core.Syst.xml.XML_NODE_AppendAttribute(node, Ralvero.Core.Syst.xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_SERIALIZABLE_BUFFER, SerializableBuffer)); }
 			catch { }
 			return node;
 		}

@@ -252,23 +252,23 @@ namespace Ralvero.Core.Types.Gui.Data
 		{
 			// The single empty entry stops the serializer from adding xsi and xsd namespace
 			// declarations to the root element.
-			Serialization.XmlSerializerNamespaces ns = new Serialization.XmlSerializerNamespaces(new Xml.XmlQualifiedName[] { Xml.XmlQualifiedName.Empty });
+			Serialization.XmlSerializerNamespaces ns = new Serialization.XmlSerializerNamespaces(new System.Xml.XmlQualifiedName[] { System.Xml.XmlQualifiedName.Empty });
 
 			string bookmark = string.Empty;
 
 			// Create an XmlWriterSettings object with the correct options.
-			var settings = new Xml.XmlWriterSettings();
+			var settings = new System.Xml.XmlWriterSettings();
 			settings.Indent = true;
 			settings.OmitXmlDeclaration = true;
 			// Line breaks inside text values are written as Environment.NewLine.
 			settings.NewLineChars = Environment.NewLine;
-			settings.NewLineHandling = Xml.NewLineHandling.Replace;
+			settings.NewLineHandling = System.Xml.NewLineHandling.Replace;
 
 			// Uses the runtime type, so a subclass instance is written under the subclass's
 			// element name.
 			var serializer = new Serialization.XmlSerializer(this.GetType());
 			using (var sww = new IO.StringWriter())
-			using (var writer = Xml.XmlWriter.Create(sww, settings))
+			using (var writer = System.Xml.XmlWriter.Create(sww, settings))
 			{
 				serializer.Serialize(writer, this, ns);
 				bookmark = sww.ToString(); // Your XML

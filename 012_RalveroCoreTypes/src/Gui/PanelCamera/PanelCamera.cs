@@ -1,4 +1,3 @@
-using Ralvero.Core.Cr;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Controls.Bitmaps;
 using System.ComponentModel;
@@ -480,7 +479,7 @@ namespace Ralvero.Core.Types.Gui.PanelCamera
 		}
 
 		public const string PROP_DIRECTION = "Direction";			public const string FIELD_DIRECTION = "Direction";
-		Types.Mask.Direction _direction = Types.Mask.Direction.NA;
+		Types.Mask.Direction _direction = Types.Mask.Direction.NA();
         /// <summary>
         /// Oriented direction <--/-->
         /// </summary>

@@ -1323,7 +1323,7 @@ namespace Ralvero.Core.Types.Imp.Measure
 
             // The header is written only when the file is first created. Later rows are appended
             // under that first header even if the measures or types have changed since.
-            if (!File.Exists(path + fileName))
+            if (!System.IO.File.Exists(path + fileName))
             {
                 StreamWriter sw1 = new StreamWriter(path + fileName, true);
                 sw1.WriteLine(this.GetNcsHeader(listMesType));

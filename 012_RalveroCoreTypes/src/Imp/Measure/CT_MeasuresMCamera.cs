@@ -66,11 +66,11 @@ namespace Ralvero.Core.Types.Imp.Measure
             // Malformed XML throws from LoadXml. A missing root element leads to failures further
             // down.
             d.LoadXml(xmlListMeasures);
-            XmlNode nOCListMesuresMCam = d.XML_NODE_FindFromRoot("CListMesuresMCam");
+            XmlNode nOCListMesuresMCam = xml.XML_NODE_FindFromRoot(d, "CListMesuresMCam");
             // Older XML has no periodMSec attribute. Any parse failure leaves it at -1.
             try
             {
-                periodMSec = Int32.Parse(nOCListMesuresMCam.XML_ATTR_Get("periodMSec"));
+                periodMSec = Int32.Parse(xml.XML_ATTR_Get(nOCListMesuresMCam, "periodMSec"));
             }
             catch
             {//retro compatibility
@@ -79,14 +79,14 @@ namespace Ralvero.Core.Types.Imp.Measure
             // only a time of day, so DateTime.Parse puts it on today's date.
             try
             {
-                measureTime = DateTime.Parse(nOCListMesuresMCam.XML_ATTR_Get("time"));
+                measureTime = DateTime.Parse(xml.XML_ATTR_Get(nOCListMesuresMCam, "time"));
             }
             catch
             {
             }
 
             // Every child element is taken as one camera's measures, with no check on its name.
-            XmlNodeList listNOCMesuresCam = nOCListMesuresMCam.XML_NODE_GetChilds();
+            XmlNodeList listNOCMesuresCam = xml.XML_NODE_GetChilds(nOCListMesuresMCam);
             for (int i = 0; i < listNOCMesuresCam.Count; i++)
             {
                 CT_MeasuresCamera measuresCamera = new CT_MeasuresCamera(listNOCMesuresCam[i]);
@@ -106,23 +106,23 @@ namespace Ralvero.Core.Types.Imp.Measure
             this.measureTime = DateTime.Now;
             XmlDocument d = new XmlDocument();
             d.LoadXml(xmlListMeasures);
-            XmlNode nOCListMesuresMCam = d.XML_NODE_FindFromRoot("CListMesuresMCam");
+            XmlNode nOCListMesuresMCam = xml.XML_NODE_FindFromRoot(d, "CListMesuresMCam");
             try
             {
-                periodMSec = Int32.Parse(nOCListMesuresMCam.XML_ATTR_Get("periodMSec"));
+                periodMSec = Int32.Parse(xml.XML_ATTR_Get(nOCListMesuresMCam, "periodMSec"));
             }
             catch
             {//retro compatibility
             }
             try
             {
-                measureTime = DateTime.Parse(nOCListMesuresMCam.XML_ATTR_Get("time"));
+                measureTime = DateTime.Parse(xml.XML_ATTR_Get(nOCListMesuresMCam, "time"));
             }
             catch
             {
             }
 
-            XmlNodeList listNOCMesuresCam = nOCListMesuresMCam.XML_NODE_GetChilds();
+            XmlNodeList listNOCMesuresCam = xml.XML_NODE_GetChilds(nOCListMesuresMCam);
             for (int i = 0; i < listNOCMesuresCam.Count; i++)
             {
                 int camId = CT_MeasuresCamera.NodeCameraToCameraId(listNOCMesuresCam[i]);
@@ -197,13 +197,13 @@ namespace Ralvero.Core.Types.Imp.Measure
             XmlDocument nDocument = new XmlDocument();
             nDocument.LoadXml("<CListMesuresMCam></CListMesuresMCam>");
             // The period is written only when it is known (0 or more).
-            if (periodMSec >= 0) nDocument.AddAtributeToDocument(nDocument.XML_ATTR_Create("periodMSec", periodMSec));
+            if (periodMSec >= 0) xml.AddAtributeToDocument(nDocument, xml.XML_ATTR_Create(nDocument, "periodMSec", periodMSec));
             // Only the long time string is written, so the date is lost on a round trip through
             // the XML constructor.
-            nDocument.AddAtributeToDocument(nDocument.XML_ATTR_Create("time", measureTime.ToLongTimeString()));
+            xml.AddAtributeToDocument(nDocument, xml.XML_ATTR_Create(nDocument, "time", measureTime.ToLongTimeString()));
             for (int i = 0; i < _measuresByCamera.Count; i++)
             {
-                nDocument.AddNodeToDocument(_measuresByCamera[i].ToXmlNode(nDocument));
+                xml.AddNodeToDocument(nDocument, _measuresByCamera[i].ToXmlNode(nDocument));
             }
             return nDocument.InnerXml;
         }

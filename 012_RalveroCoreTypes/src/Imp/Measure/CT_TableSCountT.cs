@@ -325,7 +325,7 @@ namespace Ralvero.Core.Types.Imp.Measure
                 {
                     // The CSV header looks like "Time;T12 VL;T12 PL;...", which is the format
                     // ToCSVFile writes.
-                    StreamReader fileReader = File.OpenText(CSVFilename);
+                    StreamReader fileReader = System.IO.File.OpenText(CSVFilename);
                     string szEntry = fileReader.ReadLine();
                     // An empty file returns with sCountPeriodsT still null.
                     if (szEntry == null)
@@ -481,7 +481,7 @@ namespace Ralvero.Core.Types.Imp.Measure
                 }
                 listTronconId.Sort();
             
-                StreamWriter fileWriter = File.CreateText(fileName);
+                StreamWriter fileWriter = System.IO.File.CreateText(fileName);
                 string line = "Time;";
                 foreach (int tronconId in listTronconId)
                 {

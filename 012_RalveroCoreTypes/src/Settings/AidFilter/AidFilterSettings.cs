@@ -96,7 +96,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             // them.
             List<int> combinationsWithCombinationId = new List<int>();
 
-            List<BaseFilter> combinationFilters = ListFilter.FindAll(delegate(BaseFilter b) { return b.FilterType == FilterType.COMBINATION; });
+            List<BaseFilter> combinationFilters = ListFilter.FindAll(delegate(BaseFilter b) { return b.FilterType == FilterType.COMBINATION(); });
 
             foreach (BaseFilter baseFilter in combinationFilters)
             {
@@ -453,7 +453,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 3,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.STOP_F,
+                IncTypeToFilter = Aid.IncType.STOP_F(),
                 NegCameraRange = 0,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = true,
@@ -462,7 +462,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.STOP_F, Aid.IncType.STOP_C },
+                TriggerAlarms = { Aid.IncType.STOP_F(), Aid.IncType.STOP_C() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.MatchBest
             };
@@ -476,7 +476,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 4,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.STOP_C,
+                IncTypeToFilter = Aid.IncType.STOP_C(),
                 NegCameraRange = 0,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = true,
@@ -485,7 +485,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.STOP_F, Aid.IncType.STOP_C },
+                TriggerAlarms = { Aid.IncType.STOP_F(), Aid.IncType.STOP_C() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.MatchBest
             };
@@ -499,7 +499,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 5,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.WRONGWAY,
+                IncTypeToFilter = Aid.IncType.WRONGWAY(),
                 NegCameraRange = 0,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = true,
@@ -508,7 +508,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.WRONGWAY },
+                TriggerAlarms = { Aid.IncType.WRONGWAY() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.MatchBest
             };
@@ -522,7 +522,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 6,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.SLOWVEH,
+                IncTypeToFilter = Aid.IncType.SLOWVEH(),
                 NegCameraRange = 0,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = true,
@@ -531,7 +531,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.SLOWVEH },
+                TriggerAlarms = { Aid.IncType.SLOWVEH() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.MatchBest
             };
@@ -545,7 +545,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 7,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.DEBRIS,
+                IncTypeToFilter = Aid.IncType.DEBRIS(),
                 NegCameraRange = 0,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = true,
@@ -554,7 +554,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.STOP_F, Aid.IncType.STOP_C, Aid.IncType.DEBRIS },
+                TriggerAlarms = { Aid.IncType.STOP_F(), Aid.IncType.STOP_C(), Aid.IncType.DEBRIS() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.MatchBest
             };
@@ -568,7 +568,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 8,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.WRONGWAY,
+                IncTypeToFilter = Aid.IncType.WRONGWAY(),
                 NegCameraRange = 0,
                 PosCameraRange = 1,
                 IncludeThisCameraInRange = false,
@@ -577,7 +577,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.WRONGWAY },
+                TriggerAlarms = { Aid.IncType.WRONGWAY() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.AlwaysFalse
             };
@@ -591,7 +591,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 Id = 9,
                 IsLastFilter = true,
                 EnableLaneMgtIncToFilter = false,
-                IncTypeToFilter = Aid.IncType.SLOWVEH,
+                IncTypeToFilter = Aid.IncType.SLOWVEH(),
                 NegCameraRange = 1,
                 PosCameraRange = 0,
                 IncludeThisCameraInRange = false,
@@ -600,7 +600,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 PosTimeRangeMSec = 0,
                 EnableLaneMgtTriggerAlarms = false,
                 DiscardFilteredIncidents = false,
-                TriggerAlarms = { Aid.IncType.SLOWVEH },
+                TriggerAlarms = { Aid.IncType.SLOWVEH() },
                 TriggerOccurence = 1,
                 TriggerConditionIfRangeNotComplete = EliminationConfirmationFilter.TriggerCondition.AlwaysFalse
             };
@@ -667,7 +667,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             /// A plain BaseFilter reports COMBINATION. Each subtype constructor overwrites this
             /// value.
             /// </summary>
-            FilterType _filterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION;
+            FilterType _filterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION();
             public FilterType FilterType
             {
                 get
@@ -738,7 +738,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 get
                 {
-                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.CONFIRMATION || this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION)
+                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.CONFIRMATION() || this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION())
                         return true;
                     else
                         return false;
@@ -750,7 +750,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 get
                 {
-                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION)
+                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION())
                         return true;
                     else
                         return false;
@@ -762,7 +762,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 get
                 {
-                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.CALENDAR)
+                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.CALENDAR())
                         return true;
                     else
                         return false;
@@ -773,7 +773,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 get
                 {
-                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.REDUNDANCY)
+                    if (this.FilterType == Ralvero.Core.Types.Settings.AidFilter.FilterType.REDUNDANCY())
                         return true;
                     else
                         return false;
@@ -903,7 +903,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 // ELIMINATION is the default for the shared base. EliminationFilter and
                 // ConfirmationFilter set their own type after this runs.
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION();
             }
 
             /// <summary>
@@ -1036,7 +1036,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 return strLanes;
             }
 
-            public Aid.IncType IncTypeToFilter = Aid.IncType.STOP_F;
+            public Aid.IncType IncTypeToFilter = Aid.IncType.STOP_F();
 
             public int NegCameraRange = 0;
 
@@ -1087,7 +1087,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
             public EliminationFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.ELIMINATION();
             }
 
             /// <summary>
@@ -1166,7 +1166,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
         {
             public ConfirmationFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CONFIRMATION;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CONFIRMATION();
             }
 
             /// <summary>
@@ -1249,7 +1249,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             #region Constructor
             public CombinationFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.COMBINATION();
             }
 
             /// <summary>
@@ -1827,7 +1827,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
             public CalendarFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CALENDAR;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CALENDAR();
             }
 
             /// <summary>
@@ -1939,15 +1939,15 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
             public Mask.LaneType LaneTypeFromString(string strLaneType)
             {
-                // Relies on the LANETYPE values running contiguously from LANE to ALL. An unknown
+                // Relies on the LANETYPE values running contiguously from LANE up to LANETYPE_COUNT. An unknown
                 // name gives NA, and a null string throws.
-                for (Mask.LaneType.LANETYPE lt = Mask.LaneType.LANETYPE.LANE; lt <= Mask.LaneType.LANETYPE.ALL; lt++)
+                for (Mask.LaneType.LANETYPE lt = Mask.LaneType.LANETYPE.LANE; lt < Mask.LaneType.LANETYPE.LANETYPE_COUNT; lt++)
                 {
                     if (strLaneType.Equals(lt.ToString()))
                         return new Mask.LaneType(lt);
                 }
 
-                return Mask.LaneType.NA;
+                return Mask.LaneType.NA();
             }
 
             public string IncTypesToString()
@@ -1989,7 +1989,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 bool isAllInc = false;
                 // Matches on _incType, so any instance carrying the ALL value counts, not only the
                 // ALL object itself.
-                if (this.IncTypesToFilter.Find(delegate(Aid.IncType type) { return type._incType == Aid.IncType.ALL._incType; }) != null)
+                if (this.IncTypesToFilter.Find(delegate(Aid.IncType type) { return type._incType == Aid.IncType.ALL()._incType; }) != null)
                     isAllInc = true;
 
                 return isAllInc;
@@ -2011,7 +2011,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
             public List<int> LaneIds = new List<int>();
 
-            public Mask.LaneType LaneType = Mask.LaneType.NA;
+            public Mask.LaneType LaneType = Mask.LaneType.NA();
         }
         #endregion
 
@@ -2079,7 +2079,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
             public RedundancyFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.REDUNDANCY;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.REDUNDANCY();
             }
 
             /// <summary>
@@ -2203,7 +2203,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             public bool IsAllInc()
             {
                 bool isAllInc = false;
-                if (this.IncTypesToFilter.Find(delegate(Aid.IncType type) { return type._incType == Aid.IncType.ALL._incType; }) != null)
+                if (this.IncTypesToFilter.Find(delegate(Aid.IncType type) { return type._incType == Aid.IncType.ALL()._incType; }) != null)
                     isAllInc = true;
 
                 return isAllInc;
@@ -2433,7 +2433,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                             // Each comma-separated piece is given to the IncType constructor as
                             // is, without trimming.
                             Aid.IncType inc = new Aid.IncType(sInc);
-                            if (inc != Aid.IncType.ALL)
+                            if (inc != Aid.IncType.ALL())
                                 this.triggerAlarms.Add(inc);
                         }
                     }
@@ -2643,9 +2643,9 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             /// </summary>
             public CreationFilter()
             {
-                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CREATION;
+                this.FilterType = Ralvero.Core.Types.Settings.AidFilter.FilterType.CREATION();
                 this.OutputInc = new IncidentsEx2();
-                this.OutputInc.IncType = Aid.IncType.STOP_F;
+                this.OutputInc.IncType = Aid.IncType.STOP_F();
             }
 
             /// <summary>

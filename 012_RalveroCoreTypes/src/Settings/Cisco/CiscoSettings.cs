@@ -2,9 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using System.IO;
-using Ralvero.Core.Controls.Dialogs;
 using Ralvero.Core.Controls.Languages;
-using Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings;
+using static Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings;
 using System.Collections.Generic;
 
 namespace Ralvero.Core.Types.Settings.Cisco

@@ -7,7 +7,6 @@ using System.Data;
 using System.IO;
 
 
-using Ralvero.Core.Controls.Dialogs;
 using Ralvero.Core.Controls.Languages;
 
 namespace Ralvero.Core.Types.Settings.Purge

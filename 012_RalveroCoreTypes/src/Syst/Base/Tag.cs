@@ -6,7 +6,7 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.Reflection;
 using Ralvero.Core.Syst;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
 using EqtTag = Ralvero.Core.Types.Equipment.EqtInfoState.Tag;
 
 namespace Ralvero.Core.Types.Syst.Base

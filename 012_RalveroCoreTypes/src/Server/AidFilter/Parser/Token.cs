@@ -1,6 +1,3 @@
-using TypesConsts;
-using BribeZoParser.functions;
-
 namespace Ralvero.Core.Types.Server.AidFilter.Parser
 {
 	#region class Token définition

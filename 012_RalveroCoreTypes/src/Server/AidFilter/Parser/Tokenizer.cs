@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TypesConsts;
-using BribeZoParser.functions;
 
 namespace Ralvero.Core.Types.Server.AidFilter.Parser
 {

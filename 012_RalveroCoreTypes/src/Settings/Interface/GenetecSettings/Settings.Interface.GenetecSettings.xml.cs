@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using System.IO;
-using Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings.StreamLiveRtspSettings;
+using static Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings;
 using System.ComponentModel;
 
 namespace Ralvero.Core.Types.Settings.Interface.GenetecSettings

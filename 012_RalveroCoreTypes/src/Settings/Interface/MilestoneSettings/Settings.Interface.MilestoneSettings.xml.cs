@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using System.ComponentModel;
 
 

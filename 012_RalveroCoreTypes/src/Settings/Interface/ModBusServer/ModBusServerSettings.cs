@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml.Serialization;
 using Ralvero.Core.Types.Settings.Interface;
 using System.ComponentModel;
-using Ralvero.Core.Types.Settings.CT_Commands;
+using static Ralvero.Core.Types.CT_Commands;
 
 namespace Ralvero.Core.Types.Settings.Interface.ModBusServer
 {

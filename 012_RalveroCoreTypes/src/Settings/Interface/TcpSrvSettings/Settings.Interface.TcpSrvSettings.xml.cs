@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
 using Ralvero.Core.Types.Imp.Measure;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 
 namespace Ralvero.Core.Types.Settings.Interface.TcpSrvSettings
 {

@@ -1,0 +1,10 @@
+namespace Ralvero.Core.Types.Base
+{
+	/// <summary>
+	/// Item helpers imported by the GUI settings (SettingUserGui.3); none is in use there, so it
+	/// holds no member.
+	/// </summary>
+	public static class Items
+	{
+	}
+}
