@@ -16,7 +16,7 @@ namespace Apvd.Tests
         [Fact]
         public async Task FindsTheCameraAnnouncedOnLoopbackWithItsNameAndAddress()
         {
-            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
+            string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DiscoveryTests).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
             var info = new ProcessStartInfo("mono", "\"" + exe + "\" \"--device=127.0.0.41,Gate Camera\" --camera-port=18041 --app-port=18042 --minutes=2")
             {
                 UseShellExecute = false,
