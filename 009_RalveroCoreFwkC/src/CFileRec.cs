@@ -12,7 +12,7 @@ using Ralvero.Core.Http;
 
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Base;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Mask = Ralvero.Core.Types.Mask;
 using BoundingBox = Ralvero.Core.Types.BoundingBox;
 
@@ -25,6 +25,8 @@ namespace Ralvero.Core.FwkC
     // NE PAS IMPLEMENTER IClonable
     {
         private const string ModuleName = "Ralvero.Core.FwkC.CFileRec";
+        // Top bit of the native incident filter word: set when the incident is filtered
+        private const uint INCFILTER_MASK = 0x80000000;
 
         [DllImport("FileRec.dll", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
         private static extern int FILEREC_API_SetFileInfo(IntPtr hFileRec, int idCamera, int modeCompression, string cameraName);
@@ -1048,7 +1050,7 @@ namespace Ralvero.Core.FwkC
 
             // INCFILTER_MASK a 0x80000000 , on force le type unsigned 
             // car si la negation sur int peut sembler fonctionner je prefere la solution sur unsigned ... pour l'avenir
-            uint incFilter = (uint)(IncFilter.INCFILTER_MASK | (uint)incFilterState._incFilter);
+            uint incFilter = (uint)(INCFILTER_MASK | (uint)incFilterState._incFilter);
 
             // The overloads without a tag pass null for it. Both write the incident directly into
             // the header, separately from incidentList, and stopInc is converted and freed but
@@ -1087,7 +1089,7 @@ namespace Ralvero.Core.FwkC
 
             // INCFILTER_MASK a 0x80000000 , on force le type unsigned 
             // car si la negation sur int peut sembler fonctionner je prefere la solution sur unsigned ... pour l'avenir
-            uint incFilter = (uint)(IncFilter.INCFILTER_MASK | (uint)incFilterState._incFilter);
+            uint incFilter = (uint)(INCFILTER_MASK | (uint)incFilterState._incFilter);
 
             int res = FILEREC_API_AddIncidentToHeaderEx3(_hFileRec, laneId, (int)incType._incType, debut, pHDeb, pHDebInc, incArrowLig, incArrowCol, imgHeight, imgWidth, tag, (int)incFilter);
 
@@ -1147,11 +1149,11 @@ namespace Ralvero.Core.FwkC
             
 
             IncFilter incFiltre = IncFilter.NotFiltered();
-            // si le bit de masque IncFilter.INCFILTER_MASK est setté, alors l'incident est filtré
-            if ((IncFilter.INCFILTER_MASK & incFilter) != 0)
+            // si le bit de masque INCFILTER_MASK est setté, alors l'incident est filtré
+            if ((INCFILTER_MASK & incFilter) != 0)
             {
                 // on retire le masque de l'int
-                incFiltre = new IncFilter((IncFilter.INCFILTER)(~IncFilter.INCFILTER_MASK & incFilter));                
+                incFiltre = new IncFilter((IncFilter.INCFILTER)(~INCFILTER_MASK & incFilter));                
             }
 
             DateTime startEvt = ApiTypes.CT_TimeToDateTime(pStartEvt);
@@ -1164,11 +1166,11 @@ namespace Ralvero.Core.FwkC
 
             Mask.Direction incDirection;
             Ralvero.Core.Types.Aid.BoundingBox.CT_BOUNDING_BOXES incBoundingBoxes = (Ralvero.Core.Types.Aid.BoundingBox.CT_BOUNDING_BOXES)Marshal.PtrToStructure(pBoundingBoxes, typeof(Ralvero.Core.Types.Aid.BoundingBox.CT_BOUNDING_BOXES));
-            if(incBoundingBoxes.incDirection == (int) Ralvero.Core.Types.Aid.BoundingBox.INCIDENTDIRECTION.APPROACHING)
+            if(incBoundingBoxes.incDirection == (int) Ralvero.Core.Types.Aid.CT_INC_DIRECTION.INC_DIR_APPROCHE)
             {
                 incDirection = Mask.Direction.APPROACHING();
             }
-            else if (incBoundingBoxes.incDirection == (int)Ralvero.Core.Types.Aid.BoundingBox.INCIDENTDIRECTION.OUTGOING)
+            else if (incBoundingBoxes.incDirection == (int)Ralvero.Core.Types.Aid.CT_INC_DIRECTION.INC_DIR_ELOIGNEMENT)
             {
                 incDirection = Mask.Direction.OUTGOING();
             }
@@ -1238,7 +1240,7 @@ namespace Ralvero.Core.FwkC
                 // The byte 0 for "en cours" is written for every incident regardless of its own
                 // state, so every rewrite marks all incidents as continuing.
                 r = FILEREC_API_FileSetIncidentsEx4(_hFileRec, incNumber, incident.cameraId, incident.laneId, incident.incType.ToInt(), (byte)0 // continue pour toutes les iterations !!
-                  , (int)(IncFilter.INCFILTER_MASK | (uint)incident.incFilter._incFilter), pStartEvt, pStartInc, pStopInc, incident.incArrowY, incident.incArrowX, incident.imgHeight, incident.imgWidth, incident.incType._extIncType, pBoundingBoxes) != 0;
+                  , (int)(INCFILTER_MASK | (uint)incident.incFilter._incFilter), pStartEvt, pStartInc, pStopInc, incident.incArrowY, incident.incArrowX, incident.imgHeight, incident.imgWidth, incident.incType._extIncType, pBoundingBoxes) != 0;
             }
             else
             {
@@ -1246,7 +1248,7 @@ namespace Ralvero.Core.FwkC
                 // custom type with the type's text in the tag field; GetIncident rebuilds them
                 // from that tag when it reads type 24.
                 r = FILEREC_API_FileSetIncidentsEx4(_hFileRec, incNumber, incident.cameraId, incident.laneId, IncType.CUSTOM().ToInt(), (byte)0 // continue pour toutes les iterations !!
-                  , (int)(IncFilter.INCFILTER_MASK | (uint)incident.incFilter._incFilter), pStartEvt, pStartInc, pStopInc, incident.incArrowY, incident.incArrowX, incident.imgHeight, incident.imgWidth, incident.incType.ToString(), pBoundingBoxes) != 0;
+                  , (int)(INCFILTER_MASK | (uint)incident.incFilter._incFilter), pStartEvt, pStartInc, pStopInc, incident.incArrowY, incident.incArrowX, incident.imgHeight, incident.imgWidth, incident.incType.ToString(), pBoundingBoxes) != 0;
             }
             if (!r)
             {

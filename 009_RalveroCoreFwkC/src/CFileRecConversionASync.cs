@@ -4,6 +4,7 @@ using System.Threading;
 using Ralvero.Core.Types;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Controls.Bitmaps;
+using Mask = Ralvero.Core.Types.Mask;
 
 namespace Ralvero.Core.FwkC
 {

@@ -4,12 +4,13 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Text;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
-using Ralvero.Core.Types.Aid.BoundingBox;
+using static Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid.BoundingBox;
 using Marshal = System.Runtime.InteropServices.Marshal;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Base;
 using Ralvero.Core.Types.Mask;
+using BoundingBox = Ralvero.Core.Types.BoundingBox;
 
 namespace Ralvero.Core.FwkC
 {
@@ -727,7 +728,7 @@ namespace Ralvero.Core.FwkC
                 // native object can be freed before the CT_Image is returned.
                 byte[] imageJpegTable = new byte[sizeImg];
                 Marshal.Copy(imgDd, imageJpegTable, 0, sizeImg);
-                CT_Image img = new CT_Image(cyImg, cxImg, reduction, imageJpegTable, CT_Image.ImgFormats.FORMAT_JPEG);
+                CT_Image img = new CT_Image(cyImg, cxImg, reduction, imageJpegTable, CT_Image.ImgFormats.Jpeg);
                 CImage.CT_FreeObjet(out pObjet);
 
                 return img;
@@ -809,7 +810,7 @@ namespace Ralvero.Core.FwkC
             IncType incident = null;
             // For custom string detection, the incident type is built from the tag text rather
             // than from the numeric code.
-            if (intIncident == (int)IncType.INCTYPE.AIDINC_STRING_DETECT)
+            if (intIncident == (int)IncType.INCTYPE.Custom)
             {
                 incident = IncType.CUSTOM(tag.ToString());
             }

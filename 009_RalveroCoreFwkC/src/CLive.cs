@@ -6,9 +6,10 @@ using System.Drawing.Imaging;
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Syst;
-using Ralvero.Core.Syst.Process;
+using static Ralvero.Core.Syst.Process;
 using Ralvero.Core.Controls.Bitmaps;
 using Ralvero.Core.Http.Mjpeg;
+using Reg = Ralvero.Core.Types.Reg;
 
 using System.Runtime.InteropServices;
 
@@ -589,7 +590,7 @@ namespace Ralvero.Core.FwkC
 				// below.
 				Marshal.Copy(pBits, bytes,0,size);
 				
-				Ralvero.Core.Types.CT_Image	img = new Ralvero.Core.Types.CT_Image(heigth,width,reduction,bytes,CT_Image.ImgFormats.JPEG);
+				Ralvero.Core.Types.CT_Image	img = new Ralvero.Core.Types.CT_Image(heigth,width,reduction,bytes,CT_Image.ImgFormats.Jpeg);
 				CImage.CT_FreeObjet(out pImgLastJpegImage);
 				if (img == null)												return null;
                 return (Bitmap) img.image;
@@ -636,7 +637,7 @@ namespace Ralvero.Core.FwkC
                 byte[] bytes = new byte[size];
                 Marshal.Copy(pBits, bytes, 0, size);
 
-                Ralvero.Core.Types.CT_Image img = new Ralvero.Core.Types.CT_Image(heigth, width, reduction, bytes, CT_Image.ImgFormats.JPEG);
+                Ralvero.Core.Types.CT_Image img = new Ralvero.Core.Types.CT_Image(heigth, width, reduction, bytes, CT_Image.ImgFormats.Jpeg);
                 CImage.CT_FreeObjet(out pImgLastJpegImage);
                 if (img == null) return null;
                 return (Bitmap) img.image;
@@ -962,7 +963,7 @@ namespace Ralvero.Core.FwkC
 				byte[]		bytes = new byte[size];
 				Marshal.Copy(pBits, bytes,0,size);
 
-				Ralvero.Core.Types.CT_Image	img = new Ralvero.Core.Types.CT_Image(heigth,width,reduction,bytes,CT_Image.ImgFormats.JPEG);
+				Ralvero.Core.Types.CT_Image	img = new Ralvero.Core.Types.CT_Image(heigth,width,reduction,bytes,CT_Image.ImgFormats.Jpeg);
 				CImage.CT_FreeObjet(out pImgLastJpegImage);
 				if (img == null)												return null;
 				return (Bitmap) img.image;

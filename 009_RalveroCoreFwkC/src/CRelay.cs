@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using Ralvero.Core.Types.Settings.Interface.MediaRelay.Board;
+using static Ralvero.Core.Types.Settings.Interface.MediaRelay.Board;
 using Microsoft.Win32;
 
 namespace Ralvero.Core.FwkC
@@ -189,29 +189,29 @@ namespace Ralvero.Core.FwkC
 			try
 			{
 				// When the key is missing it is created but rk stays null, so the read throws and
-				// the catch returns Conitec.
+				// the catch returns Simulation.
 				RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\RALVERO\\RELAYS");
 				if (rk == null)
 				{
 					Registry.LocalMachine.CreateSubKey("SOFTWARE\\RALVERO\\RELAYS");
 				}
 				// The stored text is compared with enum names, so renaming a BoardType member
-				// makes older settings fall back to Conitec.
-				string boardType = rk.GetValue("boardType", BoardType.Conitec.ToString()).ToString();
+				// makes older settings fall back to Simulation.
+				string boardType = rk.GetValue("boardType", BoardType.Simulation.ToString()).ToString();
 				rk.Close();
-				// Relies on BoardType values being contiguous from Conitec up to Count.
-				for (BoardType type = BoardType.Conitec; type < BoardType.Count; type++)
+				// Relies on BoardType values being contiguous from Simulation up to Count.
+				for (BoardType type = BoardType.Simulation; type < BoardType.Count; type++)
 				{
 					if (type.ToString().CompareTo(boardType) == 0)
 					{
 						return type;
 					}
 				}
-				return BoardType.Conitec;
+				return BoardType.Simulation;
 			}
 			catch
 			{
-				return BoardType.Conitec;
+				return BoardType.Simulation;
 			}
 		}
 

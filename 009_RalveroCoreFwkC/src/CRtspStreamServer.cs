@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using Ralvero.Core.Types.Streams.StreamSettings;
-using Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings;
+using static Ralvero.Core.Types.Streams.StreamSettings;
+using static Ralvero.Core.Types.Streams.StreamSettings.StreamLiveSettings;
 
 namespace Ralvero.Core.FwkC
 {

@@ -3,7 +3,7 @@ using System.Threading;
 
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Gui;
-using Ralvero.Core.Types.Gui.ImgNames;
+using static Ralvero.Core.Types.Gui.ImgNames;
 using Ralvero.Core.Types.Settings;
 
 using Ralvero.Core.Syst;

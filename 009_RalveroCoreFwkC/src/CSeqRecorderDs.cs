@@ -5,10 +5,9 @@ using System.Runtime.InteropServices;
 
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Base;
-using Ralvero.Core.Types.Info;
 using Ralvero.Core.Types.Gui;
-using Ralvero.Core.Types.Gui.Align;
-using Ralvero.Core.Types.Gui.ImgNames;
+using static Ralvero.Core.Types.Gui.Align;
+using static Ralvero.Core.Types.Gui.ImgNames;
 using Ralvero.Core.Types.Streams;
 
 using Ralvero.Core.Syst;
@@ -198,7 +197,7 @@ namespace Ralvero.Core.FwkC
             // again for a later incident.
             _osd_Text_format = osdText;
             _osd_Text = osdText;
-            CFileRecDS fileRec = new CFileRecDS(seqSourceFileName);
+            CFileRecDSW fileRec = new CFileRecDSW(seqSourceFileName);
             // The placeholders are filled from the first incident in the file; with no incidents
             // the markers stay in the text.
             if (fileRec.incidentList != null && fileRec.incidentList.Count > 0)

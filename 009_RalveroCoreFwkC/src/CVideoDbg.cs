@@ -249,6 +249,15 @@ namespace Ralvero.Core.FwkC
             Italic = 1,
             Bold = 2
         }
+
+        /// <summary>
+        /// Debug levels of the native readers: inspection levels sit above the general debug level.
+        /// </summary>
+        public enum TypeLevelDbg
+        {
+            DBG_GEN_DEBUG_ALL = 1,
+            DBG_INSPECT_ALL = 2
+        }
         #endregion
 
         #region INIT/CLOSE

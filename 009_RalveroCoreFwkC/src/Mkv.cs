@@ -10,7 +10,7 @@ using System.IO;
 using Ralvero.Core.Controls.Bitmaps;
 
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 
 using Ralvero.Core.Syst;
 
@@ -475,9 +475,9 @@ namespace Ralvero.Core.FwkC
 					{
 						if ((incidentToGenerate.StartInc >= realStartTime) && (incidentToGenerate.StartInc <= realEndTime))
 						{
-							// For type U the incident's type text is passed as an extra argument;
+							// For type Custom the incident's type text is passed as an extra argument;
 							// other types use the overload without it.
-							if (incidentToGenerate.IncType._incType == IncType.INCTYPE.U)
+							if (incidentToGenerate.IncType._incType == IncType.INCTYPE.Custom)
 							{
 								recordMedia.AddIncident(cameraId, incidentToGenerate.LaneId, true, incidentToGenerate.IncType, incidentToGenerate.FilteredState, incidentToGenerate.StartEvt,
 								incidentToGenerate.StartInc,
@@ -508,7 +508,7 @@ namespace Ralvero.Core.FwkC
 				// image size.
 				if ((incTypeGenerator != null) && (bIncToGenerateExits == false))
 				{
-					if (incTypeGenerator._incType == IncType.INCTYPE.U)
+					if (incTypeGenerator._incType == IncType.INCTYPE.Custom)
 					{
 
 						recordMedia.AddIncident(cameraId, 100, true, incTypeGenerator, IncFilter.Approved(""),

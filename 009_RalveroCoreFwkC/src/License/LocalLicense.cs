@@ -314,7 +314,7 @@ namespace Ralvero.Core.FwkC.License {
 			if (licenseXml != IntPtr.Zero) {
 				// The native string is copied into managed memory first, then released through the
 				// Xml library. Copying after the release would read freed memory.
-				Ralvero.Core.Syst.Convert.IntPtrToString(licenseXml, out licenseStr);
+				Convert.IntPtrToString(licenseXml, out licenseStr);
 				// Buffers handed out by the licence library are always released with DeleteXMLData
 				// in this class, one call per non-null pointer.
 				DeleteXMLData(licenseXml);
@@ -452,63 +452,63 @@ namespace Ralvero.Core.FwkC.License {
 												out creationDatePtr, out validationDurationPtr, out expirationDatePtr, out licActivePtr, out localUserNamePtr, out localComputerNamePtr);
 
 			if (projectRefPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(projectRefPtr, out projectRef);
+				Convert.IntPtrToString(projectRefPtr, out projectRef);
 				DeleteXMLData(projectRefPtr);
 			}
 			else {
 				projectRef = null;
 			}
 			if (customerNamePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(customerNamePtr, out customerName);
+				Convert.IntPtrToString(customerNamePtr, out customerName);
 				DeleteXMLData(customerNamePtr);
 			}
 			else {
 				customerName = null;
 			}
 			if (licenseVersionPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(licenseVersionPtr, out licVersion);
+				Convert.IntPtrToString(licenseVersionPtr, out licVersion);
 				DeleteXMLData(licenseVersionPtr);
 			}
 			else {
 				licVersion = null;
 			}
 			if (updateRulePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(updateRulePtr, out updateRule);
+				Convert.IntPtrToString(updateRulePtr, out updateRule);
 				DeleteXMLData(updateRulePtr);
 			}
 			else {
 				updateRule = null;
 			}
 			if (licenseTypePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(licenseTypePtr, out licType);
+				Convert.IntPtrToString(licenseTypePtr, out licType);
 				DeleteXMLData(licenseTypePtr);
 			}
 			else {
 				licType = null;
 			}
 			if (creationDatePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(creationDatePtr, out creationDate);
+				Convert.IntPtrToString(creationDatePtr, out creationDate);
 				DeleteXMLData(creationDatePtr);
 			}
 			else {
 				creationDate = null;
 			}
 			if (validationDurationPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(validationDurationPtr, out localValidationDuration);
+				Convert.IntPtrToString(validationDurationPtr, out localValidationDuration);
 				DeleteXMLData(validationDurationPtr);
 			}
 			else {
 				localValidationDuration = null;
 			}
 			if (expirationDatePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(expirationDatePtr, out expirationDate);
+				Convert.IntPtrToString(expirationDatePtr, out expirationDate);
 				DeleteXMLData(expirationDatePtr);
 			}
 			else {
 				expirationDate = null;
 			}
 			if (licActivePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(licActivePtr, out localLicActive);
+				Convert.IntPtrToString(licActivePtr, out localLicActive);
 				DeleteXMLData(licActivePtr);
 			}
 			else {
@@ -517,14 +517,14 @@ namespace Ralvero.Core.FwkC.License {
 			// The computer name is read before the user name here. Order does not matter, since
 			// each pointer is handled on its own.
 			if (localComputerNamePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(localComputerNamePtr, out localComputerName);
+				Convert.IntPtrToString(localComputerNamePtr, out localComputerName);
 				DeleteXMLData(localComputerNamePtr);
 			}
 			else {
 				localComputerName = null;
 			}
 			if (localUserNamePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(localUserNamePtr, out localUserName);
+				Convert.IntPtrToString(localUserNamePtr, out localUserName);
 				DeleteXMLData(localUserNamePtr);
 			}
 			else {
@@ -618,28 +618,28 @@ namespace Ralvero.Core.FwkC.License {
             if (localUserName != IntPtr.Zero)       DeleteXMLData(localUserName);
 
             if (licVersionPtr != IntPtr.Zero) {
-                Ralvero.Core.Syst.Convert.IntPtrToString(licVersionPtr, out licVersion);
+                Convert.IntPtrToString(licVersionPtr, out licVersion);
                 DeleteXMLData(licVersionPtr);
             }
             else {
                 licVersion = null;
             }
             if (licenseTypePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(licenseTypePtr, out licType);
+				Convert.IntPtrToString(licenseTypePtr, out licType);
 				DeleteXMLData(licenseTypePtr);
 			}
 			else {
 				licType = null;
 			}
 			if (validationDurationPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(validationDurationPtr, out localValidationDuration);
+				Convert.IntPtrToString(validationDurationPtr, out localValidationDuration);
 				DeleteXMLData(validationDurationPtr);
 			}
 			else {
 				localValidationDuration = null;
 			}
 			if (licActivePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(licActivePtr, out localLicActive);
+				Convert.IntPtrToString(licActivePtr, out localLicActive);
 				DeleteXMLData(licActivePtr);
 			}
 			else {
@@ -698,11 +698,11 @@ namespace Ralvero.Core.FwkC.License {
 
             bool result = LIC_GetProductInfo(_myLocalClass, out productCodePtr, out msiPtr);
             if (productCodePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(productCodePtr, out productCode);
+				Convert.IntPtrToString(productCodePtr, out productCode);
 				DeleteXMLData(productCodePtr);
             }
             if (msiPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(msiPtr, out msi);
+				Convert.IntPtrToString(msiPtr, out msi);
 				DeleteXMLData(msiPtr);
 			}
 
@@ -722,7 +722,7 @@ namespace Ralvero.Core.FwkC.License {
 
             bool result = LIC_GetComputerInfo(_myLocalClass, out namePtr);
             if (namePtr != IntPtr.Zero) {
-                Ralvero.Core.Syst.Convert.IntPtrToString(namePtr, out name);
+                Convert.IntPtrToString(namePtr, out name);
                 DeleteXMLData(namePtr);
             }
 
@@ -799,19 +799,19 @@ namespace Ralvero.Core.FwkC.License {
 			// the library filled any pointer.
 			bool result = LIC_GetItemInList(_myLocalClass, list, index, out codePtr, out statusPtr, out msiPtr, out valuePtr);
 			if (codePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(codePtr, out code);
+				Convert.IntPtrToString(codePtr, out code);
 				DeleteXMLData(codePtr);
 			}
 			if (statusPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(statusPtr, out status);
+				Convert.IntPtrToString(statusPtr, out status);
 				DeleteXMLData(statusPtr);
 			}
 			if (msiPtr != IntPtr.Zero) {
-                Ralvero.Core.Syst.Convert.IntPtrToString(msiPtr, out msi);
+                Convert.IntPtrToString(msiPtr, out msi);
 				DeleteXMLData(msiPtr);
 			}
 			if (valuePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(valuePtr, out value);
+				Convert.IntPtrToString(valuePtr, out value);
 				DeleteXMLData(valuePtr);
 			}
 
@@ -861,15 +861,15 @@ namespace Ralvero.Core.FwkC.License {
 
 			bool result = LIC_GetItemInListCamera(_myLocalClass, indice, list, index, out codePtr, out statusPtr, out msiPtr);
 			if (codePtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(codePtr, out code);
+				Convert.IntPtrToString(codePtr, out code);
 				DeleteXMLData(codePtr);
 			}
 			if (statusPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(statusPtr, out status);
+				Convert.IntPtrToString(statusPtr, out status);
 				DeleteXMLData(statusPtr);
 			}
 			if (msiPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(msiPtr, out msi);
+				Convert.IntPtrToString(msiPtr, out msi);
 				DeleteXMLData(msiPtr);
 			}
 
@@ -908,7 +908,7 @@ namespace Ralvero.Core.FwkC.License {
 			macAddress = "";
 			bool result = LIC_GetMacAddress(_myLocalClass, macIndex, out macAddressPtr);
 			if (macAddressPtr != IntPtr.Zero) {
-				Ralvero.Core.Syst.Convert.IntPtrToString(macAddressPtr, out macAddress);
+				Convert.IntPtrToString(macAddressPtr, out macAddress);
 				DeleteXMLData(macAddressPtr);
 			}
 
@@ -950,22 +950,22 @@ namespace Ralvero.Core.FwkC.License {
 				LIC_GetItemInList(_myLocalClass, "OptionList", ii, out opPtr, out stPtr, out msPtr, out vlPtr);
 				if (opPtr != IntPtr.Zero)
 				{
-					Ralvero.Core.Syst.Convert.IntPtrToString(opPtr, out option);
+					Convert.IntPtrToString(opPtr, out option);
 					DeleteXMLData(opPtr);
 				}
 				if (stPtr != IntPtr.Zero)
 				{
-					Ralvero.Core.Syst.Convert.IntPtrToString(stPtr, out status);
+					Convert.IntPtrToString(stPtr, out status);
 					DeleteXMLData(stPtr);
 				}
 				if (msPtr != IntPtr.Zero)
 				{
-					Ralvero.Core.Syst.Convert.IntPtrToString(msPtr, out msi);
+					Convert.IntPtrToString(msPtr, out msi);
 					DeleteXMLData(msPtr);
 				}
 				if (vlPtr != IntPtr.Zero)
 				{
-					Ralvero.Core.Syst.Convert.IntPtrToString(vlPtr, out value);
+					Convert.IntPtrToString(vlPtr, out value);
 					DeleteXMLData(vlPtr);
 				}
 
@@ -1000,19 +1000,19 @@ namespace Ralvero.Core.FwkC.License {
 
 				LIC_GetItemInList(_myLocalClass, "OptionList", ii, out opPtr, out stPtr, out msPtr, out vlPtr);
 				if (opPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(opPtr, out option);
+					Convert.IntPtrToString(opPtr, out option);
 					DeleteXMLData(opPtr);
 				}
 				if (stPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(stPtr, out status);
+					Convert.IntPtrToString(stPtr, out status);
 					DeleteXMLData(stPtr);
 				}
 				if (msPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(msPtr, out msi);
+					Convert.IntPtrToString(msPtr, out msi);
 					DeleteXMLData(msPtr);
 				}
 				if (vlPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(vlPtr, out value);
+					Convert.IntPtrToString(vlPtr, out value);
 					DeleteXMLData(vlPtr);
 				}
 
@@ -1043,19 +1043,19 @@ namespace Ralvero.Core.FwkC.License {
 
 				LIC_GetItemInList(_myLocalClass, "GrabberList", ii, out grPtr, out stPtr, out msPtr, out vlPtr);
 				if (grPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(grPtr, out grabber);
+					Convert.IntPtrToString(grPtr, out grabber);
 					DeleteXMLData(grPtr);
 				}
 				if (stPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(stPtr, out status);
+					Convert.IntPtrToString(stPtr, out status);
 					DeleteXMLData(stPtr);
 				}
 				if (msPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(msPtr, out msi);
+					Convert.IntPtrToString(msPtr, out msi);
 					DeleteXMLData(msPtr);
 				}
 				if (vlPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(vlPtr, out value);
+					Convert.IntPtrToString(vlPtr, out value);
 					DeleteXMLData(vlPtr);
 				}
 
@@ -1090,7 +1090,7 @@ namespace Ralvero.Core.FwkC.License {
 
 					LIC_GetItemInList(_myLocalClass, "GrabberList", ii, out grPtr, out stPtr, out msPtr, out vlPtr);
 					if (grPtr != IntPtr.Zero) {
-                        Ralvero.Core.Syst.Convert.IntPtrToString(grPtr, out grabber);
+                        Convert.IntPtrToString(grPtr, out grabber);
 						DeleteXMLData(grPtr);
 
 						// The separator depends on the item index, not on the text built so far.
@@ -1104,15 +1104,15 @@ namespace Ralvero.Core.FwkC.License {
 						grabbers += grabber;
 					}
 					if (stPtr != IntPtr.Zero) {
-						Ralvero.Core.Syst.Convert.IntPtrToString(stPtr, out status);
+						Convert.IntPtrToString(stPtr, out status);
 						DeleteXMLData(stPtr);
 					}
 					if (msPtr != IntPtr.Zero) {
-						Ralvero.Core.Syst.Convert.IntPtrToString(msPtr, out msi);
+						Convert.IntPtrToString(msPtr, out msi);
 						DeleteXMLData(msPtr);
 					}
 					if (vlPtr != IntPtr.Zero) {
-						Ralvero.Core.Syst.Convert.IntPtrToString(vlPtr, out value);
+						Convert.IntPtrToString(vlPtr, out value);
 						DeleteXMLData(vlPtr);
 					}
 				}
@@ -1147,19 +1147,19 @@ namespace Ralvero.Core.FwkC.License {
 
 				LIC_GetItemInList(_myLocalClass, "DataList", ii, out codePtr, out statusPtr, out msiPtr, out valuePtr);
 				if (codePtr != IntPtr.Zero) {
-                    Ralvero.Core.Syst.Convert.IntPtrToString(codePtr, out code);
+                    Convert.IntPtrToString(codePtr, out code);
 					DeleteXMLData(codePtr);
 				}
 				if (statusPtr != IntPtr.Zero) {
-                    Ralvero.Core.Syst.Convert.IntPtrToString(statusPtr, out status);
+                    Convert.IntPtrToString(statusPtr, out status);
 					DeleteXMLData(statusPtr);
 				}
 				if (msiPtr != IntPtr.Zero) {
-                    Ralvero.Core.Syst.Convert.IntPtrToString(msiPtr, out msi);
+                    Convert.IntPtrToString(msiPtr, out msi);
 					DeleteXMLData(msiPtr);
 				}
 				if (valuePtr != IntPtr.Zero) {
-                    Ralvero.Core.Syst.Convert.IntPtrToString(valuePtr, out value);
+                    Convert.IntPtrToString(valuePtr, out value);
 					DeleteXMLData(valuePtr);
 				}
 
@@ -1194,7 +1194,7 @@ namespace Ralvero.Core.FwkC.License {
 				// converted here.
 				LIC_GetItemInListCamera(_myLocalClass, numCam, "CameraAlarmList", ii, out alPtr, out stPtr, out msPtr);
 				if (alPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(alPtr, out alarm);
+					Convert.IntPtrToString(alPtr, out alarm);
 					DeleteXMLData(alPtr);
 				}
 
@@ -1224,7 +1224,7 @@ namespace Ralvero.Core.FwkC.License {
 
 				LIC_GetItemInListCamera(_myLocalClass, numCam, "CameraMeasureList", ii, out measPtr, out stPtr, out msPtr);
 				if (measPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(measPtr, out measure);
+					Convert.IntPtrToString(measPtr, out measure);
 					DeleteXMLData(measPtr);
 				}
 
@@ -1253,7 +1253,7 @@ namespace Ralvero.Core.FwkC.License {
 
 				LIC_GetItemInListCamera(_myLocalClass, numCam, "CameraOptionList", ii, out opPtr, out stPtr, out msPtr);
 				if (opPtr != IntPtr.Zero) {
-					Ralvero.Core.Syst.Convert.IntPtrToString(opPtr, out option);
+					Convert.IntPtrToString(opPtr, out option);
 					DeleteXMLData(opPtr);
 				}
 

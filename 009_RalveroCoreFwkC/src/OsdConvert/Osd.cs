@@ -6,8 +6,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using Ralvero.Core.Controls.Bitmaps;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.HttpProviders;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Gui;
 using Ralvero.Core.Types.Mask;
 using static Ralvero.Core.Types.Gui.ImgNames;
@@ -28,7 +27,7 @@ public class Osd
 	/// on the incident type. Types not listed in either branch draw nothing in mask mode.
 	/// </summary>
 	public static void ArrowIncToVideoDebug(CVideoDbg videoDbg, Color color, int srcWidth, int srcHeight, IncType incType, CT_Mask mask, float arrowXpc, float arrowYpc, Direction direction, List<BoundingBoxPc> boundingBoxesPc, int laneId, bool osdBoundingBox, SettingUserGui.EOsdIncidentLocation osdIncidentLocation, SettingUserGui.EOsdStyle osdStyle, int osdIncidentThick, List<BitmapName> incBitmaps) {
-		if (osdStyle == SettingUserGui.EOsdStyle.OSD_CLASSIC || mask == null) // Version sans Masque ou OSD_CLASSIC
+		if (osdStyle == SettingUserGui.EOsdStyle.CTADL || mask == null) // Version sans Masque ou CTADL
 		{
 			// A negative coordinate means no position, so nothing is drawn in this branch.
 			if (arrowXpc >= 0 && arrowYpc >= 0) {
@@ -49,18 +48,18 @@ public class Osd
 				}
 			}
 		} else {
-			if (incType == IncType.STOP_F || incType == IncType.STOP_C || incType == IncType.DEBRIS) {
+			if (incType == IncType.STOP_F() || incType == IncType.STOP_C() || incType == IncType.DEBRIS()) {
 				ArrowIncStopToVideoDebug(videoDbg, mask, arrowXpc, arrowYpc, incType, laneId, color, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
-			} else if (incType == IncType.WRONGWAY) {
+			} else if (incType == IncType.WRONGWAY()) {
 				ArrowIncMouvementToVideoDebug(videoDbg, mask, arrowXpc, arrowYpc, incType, laneId, direction, color, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
-			} else if (incType == IncType.SLOWVEH) {
+			} else if (incType == IncType.SLOWVEH()) {
 				ArrowIncMouvementToVideoDebug(videoDbg, mask, arrowXpc, arrowYpc, incType, laneId, direction, color, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
-			} else if (incType == IncType.PEDESTRIAN) {
+			} else if (incType == IncType.PEDESTRIAN()) {
 				ArrowIncMouvementToVideoDebug(videoDbg, mask, arrowXpc, arrowYpc, incType, laneId, direction, color, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
-			} else if (incType == IncType.SLOWDOWN) {
-				DisplayIncIcon(videoDbg, IncType.SLOWDOWN, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
-			} else if (incType == IncType.VISIBILITY) {
-				DisplayIncIcon(videoDbg, IncType.VISIBILITY, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
+			} else if (incType == IncType.SLOWDOWN()) {
+				DisplayIncIcon(videoDbg, IncType.SLOWDOWN(), srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
+			} else if (incType == IncType.VISIBILITY()) {
+				DisplayIncIcon(videoDbg, IncType.VISIBILITY(), srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
 			}
 		}
 	}
@@ -151,19 +150,19 @@ public class Osd
 				if (totalDistance > 100) {
 					totalDistance = 100;
 				}
-				Direction useDirection = Direction.OUTGOING;
+				Direction useDirection = Direction.OUTGOING();
 				// For wrong-way, the markers run against the lane's own direction so they show the
 				// offending movement.
-				if (incType == IncType.WRONGWAY) {
-					if (lane.direction == Direction.APPROACHING || lane.direction == Direction.OUTGOING_INVERTED) {
-						useDirection = Direction.OUTGOING;
+				if (incType == IncType.WRONGWAY()) {
+					if (lane.direction == Direction.APPROACHING() || lane.direction == Direction.OUTGOING_INVERTED()) {
+						useDirection = Direction.OUTGOING();
 					} else {
-						useDirection = Direction.APPROACHING;
+						useDirection = Direction.APPROACHING();
 					}
 				} else {
-					if (direction == Direction.APPROACHING)
+					if (direction == Direction.APPROACHING())
 						useDirection = direction;
-					else if (direction == Direction.OUTGOING)
+					else if (direction == Direction.OUTGOING())
 						useDirection = direction;
 					else
 						useDirection = lane.direction;
@@ -176,11 +175,11 @@ public class Osd
 				// markers. The cycle is 10 s for pedestrians, 3 s for slow vehicles and 1 s for
 				// other types. For example, at 1.5 s into a 3 s cycle the offset is 20*1500/3000 =
 				// 10.
-				if (incType == IncType.PEDESTRIAN) {
+				if (incType == IncType.PEDESTRIAN()) {
 					// offet=0..20, 10 sec
 					int sep = (DateTime.UtcNow.Second * 1000 + DateTime.UtcNow.Millisecond) % 10000;
 					offet = gap * sep / 10000;
-				} else if (incType == IncType.SLOWVEH) {
+				} else if (incType == IncType.SLOWVEH()) {
 					// offet=0..20, 3 sec
 					int sep = (DateTime.UtcNow.Second * 1000 + DateTime.UtcNow.Millisecond) % 3000;
 					offet = gap * sep / 3000;
@@ -199,7 +198,7 @@ public class Osd
 					ratioY = 1.0f * srcHeight / mask.@global.imgHeight;
 				}
 
-				if (useDirection == Direction.OUTGOING || useDirection == Direction.APPROACHING_INVERTED) {
+				if (useDirection == Direction.OUTGOING() || useDirection == Direction.APPROACHING_INVERTED()) {
 					for (int i = breadth + offet; i <= totalDistance; i += gap) {
 						System.Drawing.Point[] points = ResizePoints(MaskHelper.GetRafterPointsFromSegments(geom, lane.segments, i, breadth), ratioX, ratioY);
 						if (points != null && points.Length > 1) {
@@ -283,7 +282,7 @@ public class Osd
 	/// overrides the built-in icons, and a type with no entry there draws nothing.
 	/// </summary>
 	public static void DisplayIncIcon(CVideoDbg videoDbg, IncType incType, int srcWidth, int srcHeight, SettingUserGui.EOsdIncidentLocation osdIncidentLocation, List<BitmapName> incBitmaps) {
-		if (osdIncidentLocation != SettingUserGui.EOsdIncidentLocation.OSD_INC_LEFT_HIDDEN) {
+		if (osdIncidentLocation != SettingUserGui.EOsdIncidentLocation.Hide) {
 			int width = 120;
 			int height = 120;
 			Rectangle r;
@@ -294,11 +293,11 @@ public class Osd
 				height /= 2;
 			}
 
-			if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.OSD_INC_LEFT_UP) {
+			if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.TopLeft) {
 				r = new Rectangle(PictoMargin, PictoMargin, width, height);
-			} else if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.OSD_INC_RIGHT_UP) {
+			} else if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.TopRight) {
 				r = new Rectangle(srcWidth - PictoMargin - width, PictoMargin, width, height);
-			} else if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.OSD_INC_LEFT_DOWN) {
+			} else if (osdIncidentLocation == SettingUserGui.EOsdIncidentLocation.BottomLeft) {
 				r = new Rectangle(PictoMargin, srcHeight - PictoMargin - height, width, height);
 			} else {
 				r = new Rectangle(srcWidth - PictoMargin - width, srcHeight - PictoMargin - height, width, height);
@@ -309,19 +308,19 @@ public class Osd
 					videoDbg.DrawBitmap(r, bmp);
 				}
 			} else {
-				if (incType == IncType.STOP_F || incType == IncType.STOP_C) {
+				if (incType == IncType.STOP_F() || incType == IncType.STOP_C()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Stop());
-				} else if (incType == IncType.STOP_F || incType == IncType.DEBRIS) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.DEBRIS()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Debris());
-				} else if (incType == IncType.STOP_F || incType == IncType.PEDESTRIAN) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.PEDESTRIAN()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Pedestrian());
-				} else if (incType == IncType.STOP_F || incType == IncType.WRONGWAY) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.WRONGWAY()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Wrongway());
-				} else if (incType == IncType.STOP_F || incType == IncType.SLOWVEH) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.SLOWVEH()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Slowvehicle());
-				} else if (incType == IncType.STOP_F || incType == IncType.SLOWDOWN) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.SLOWDOWN()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Slowdown());
-				} else if (incType == IncType.STOP_F || incType == IncType.VISIBILITY) {
+				} else if (incType == IncType.STOP_F() || incType == IncType.VISIBILITY()) {
 					videoDbg.DrawBitmap(r, Bitmaps.Osd.GetBmpInc_Visibility());
 				}
 

@@ -8,7 +8,7 @@ namespace Ralvero.Core.Http.HttpConnector
     using Ralvero.Core.Http.XCam;
 
     using Ralvero.Core.Types;
-    using Ralvero.Core.Types.Aid;
+    using static Ralvero.Core.Types.Aid;
     using Ralvero.Core.TypesBase.Syst.Base;
     using Ralvero.Core.Types.Syst.Base;
 

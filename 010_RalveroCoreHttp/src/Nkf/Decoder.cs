@@ -3,8 +3,9 @@ using System.Text;
 
 using System.IO;
 using System.Net;
-using Ralvero.Core.Types.Reg;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using LocalMachine = Ralvero.Core.Types.Reg.LocalMachine;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
+using Ralvero.Core.Types.Equipment;
 
 namespace Ralvero.Core.Http.Nkf
 {
@@ -95,8 +96,8 @@ namespace Ralvero.Core.Http.Nkf
 				}
 				else
 				{
-					infoG.AddOrUpdateTag( new EqtInfoState.Tag( EqtInfoState.Tag.Protocol.PARAMETER, EqtInfoState.Tag.GenericTags.MODEL_NAME.ToString(), Decoder.GetModelName( paramList ) ) );
-					infoG.AddOrUpdateTag( new EqtInfoState.Tag( EqtInfoState.Tag.Protocol.PARAMETER, EqtInfoState.Tag.GenericTags.FIRMWARE_VERSION.ToString(), Decoder.GetFirmwareVersion( paramList ) ) );
+					infoG.AddOrUpdateTag( new EqtInfoState.Tag( EqtInfoState.Tag.Protocol.PARAMETER, EqtInfoState.Tag.GenericTags.ModelName.ToString(), Decoder.GetModelName( paramList ) ) );
+					infoG.AddOrUpdateTag( new EqtInfoState.Tag( EqtInfoState.Tag.Protocol.PARAMETER, EqtInfoState.Tag.GenericTags.FirmwareVersion.ToString(), Decoder.GetFirmwareVersion( paramList ) ) );
 				}
 
 				return infoG;

@@ -1,13 +1,14 @@
 using System;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Net;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Types.Equipment;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
+using static Ralvero.Core.Types.Aid;
 
 namespace Ralvero.Core.Http.Nkf
 {
@@ -209,7 +210,7 @@ namespace Ralvero.Core.Http.Nkf
                     httpError = false;
                     try
                     {
-                        info.AddOrUpdateTag(Tag.MODELNAME(GetModelName(paramList), Tag.Protocol.HTTP));
+                        info.AddOrUpdateTag(Tag.MODELNAME(GetModelName(paramList), Tag.Protocol.Http));
                     }
                     catch
                     {
@@ -217,7 +218,7 @@ namespace Ralvero.Core.Http.Nkf
                     }
                     try
                     {
-                        info.AddOrUpdateTag(Tag.FIRMWAREVERSION(GetFirmwareVersion(paramList), Tag.Protocol.HTTP));
+                        info.AddOrUpdateTag(Tag.FIRMWAREVERSION(GetFirmwareVersion(paramList), Tag.Protocol.Http));
                     }
                     catch
                     {
@@ -225,7 +226,7 @@ namespace Ralvero.Core.Http.Nkf
                     }
                     try
                     {
-                        info.AddOrUpdateTag(Tag.DAYLIGHTSAVINGSTIME(GetDaylightSavingsTime(ip, user, pwd), Tag.Protocol.HTTP));
+                        info.AddOrUpdateTag(Tag.DAYLIGHTSAVINGSTIME(GetDaylightSavingsTime(ip, user, pwd), Tag.Protocol.Http));
                     }
                     catch
                     {
@@ -233,7 +234,7 @@ namespace Ralvero.Core.Http.Nkf
                     }
                     try
                     {
-                        info.AddOrUpdateTag(Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, Tag.Protocol.HTTP));
+                        info.AddOrUpdateTag(Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, Tag.Protocol.Http));
                     }
                     catch
                     {

@@ -4,14 +4,15 @@ using System.Linq;
 using System.Text;
 
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Drawing;
 
 using System.Net;
 using Ralvero.Core.Types.Streams;
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Equipment;
-using Ralvero.Core.Types.Reg;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using Reg = Ralvero.Core.Types.Reg;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
 
 namespace Ralvero.Core.Http.Nkf
 {
@@ -427,17 +428,17 @@ namespace Ralvero.Core.Http.Nkf
                     info.AddOrUpdateTag(EqtInfoState.Tag.HTTP_ERROR_INFO(httpErrorString));
                     return info;
                 }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.MODELNAME(VideoServer.GetModelName(paramList), EqtInfoState.Tag.Protocol.HTTP));}
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.MODELNAME(VideoServer.GetModelName(paramList), EqtInfoState.Tag.Protocol.Http));}
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.FIRMWAREVERSION(VideoServer.GetFirmwareVersion(paramList), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.FIRMWAREVERSION(VideoServer.GetFirmwareVersion(paramList), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
                 // Each call to GetDaylightSavingsTime is a separate HTTP request; its failures
                 // come back as false, not as an exception.
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
 
                 int nbInputs = VideoServer.GetNbVideoInputs(paramList);
@@ -475,13 +476,13 @@ namespace Ralvero.Core.Http.Nkf
 
                 try { info.AddOrUpdateTag(EqtInfoState.Tag.CAMERAID(cameraId, EqtInfoState.Tag.Protocol.NTCIP)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.MODELNAME(VideoServer.GetModelName(paramList), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.MODELNAME(VideoServer.GetModelName(paramList), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.FIRMWAREVERSION(VideoServer.GetFirmwareVersion(paramList), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.FIRMWAREVERSION(VideoServer.GetFirmwareVersion(paramList), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.DAYLIGHTSAVINGSTIME(VideoServer.GetDaylightSavingsTime(ip, user, pwd), EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
-                try { info.AddOrUpdateTag(EqtInfoState.Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, EqtInfoState.Tag.Protocol.HTTP)); }
+                try { info.AddOrUpdateTag(EqtInfoState.Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, EqtInfoState.Tag.Protocol.Http)); }
                 catch { throw; }
 
                 int nbInputs = VideoServer.GetNbVideoInputs(paramList);

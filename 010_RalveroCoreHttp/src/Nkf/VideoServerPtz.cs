@@ -3,7 +3,7 @@ using System;
 using System.Net;
 using System.IO;
 
-using Ralvero.Core.Types.Reg;
+using LocalMachine = Ralvero.Core.Types.Reg.LocalMachine;
 
 namespace Ralvero.Core.Http.Nkf
 {

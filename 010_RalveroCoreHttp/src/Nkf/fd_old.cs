@@ -1,13 +1,14 @@
 using System;
 using System.Drawing;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Net;
 using System.Text;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Equipment;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
-using Ralvero.Core.Types.Reg;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
+using LocalMachine = Ralvero.Core.Types.Reg.LocalMachine;
 using Ralvero.Core.Types.Streams;
 
 namespace Ralvero.Core.Http.Nkf {
@@ -285,12 +286,12 @@ namespace Ralvero.Core.Http.Nkf {
                 {
                     httpError = false;
                     result.AddOrUpdateTag(Tag.CAMERAID(cameraId, Tag.Protocol.USER));
-                    result.AddOrUpdateTag(Tag.MODELNAME(GetModelName(paramList), Tag.Protocol.HTTP));
-                    result.AddOrUpdateTag(Tag.FIRMWAREVERSION(GetFirmwareVersion(paramList), Tag.Protocol.HTTP));
+                    result.AddOrUpdateTag(Tag.MODELNAME(GetModelName(paramList), Tag.Protocol.Http));
+                    result.AddOrUpdateTag(Tag.FIRMWAREVERSION(GetFirmwareVersion(paramList), Tag.Protocol.Http));
                     // This makes a second HTTP request. Its failure reads as DST disabled, not as
                     // an HTTP error.
-                    result.AddOrUpdateTag(Tag.DAYLIGHTSAVINGSTIME(GetDaylightSavingsTime(ip, user, pwd), Tag.Protocol.HTTP));
-                    result.AddOrUpdateTag(Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, Tag.Protocol.HTTP));
+                    result.AddOrUpdateTag(Tag.DAYLIGHTSAVINGSTIME(GetDaylightSavingsTime(ip, user, pwd), Tag.Protocol.Http));
+                    result.AddOrUpdateTag(Tag.LASTUPDATETIMEUTC(DateTime.UtcNow, Tag.Protocol.Http));
 
                     // Only input 1 is described, whatever the encoder's actual input count is.
                     result.encoderInputs.Add(GetVideoInput(paramList, 1));

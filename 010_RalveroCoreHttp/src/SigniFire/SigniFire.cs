@@ -1,12 +1,13 @@
 using System;
 using System.Drawing;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Net;
 using System.Text;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Equipment;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
 using Ralvero.Core.Types.Reg;
 using Ralvero.Core.Types.Streams;
 

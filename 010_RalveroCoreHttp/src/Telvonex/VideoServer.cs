@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Net;
@@ -9,7 +10,7 @@ using System.Collections.Generic;
 
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Types.Streams;
 
@@ -357,7 +358,7 @@ namespace Ralvero.Core.Http.Telvonex
             }
 
             videoInput.snmpCapabilities = new EqtInfoState.EncoderVideoInput.SnmpCapabilities();
-            videoInput.snmpCapabilities.snmpSupport = EqtInfoState.EncoderVideoInput.SnmpCapabilities.SnmpSupport.NONE;
+            videoInput.snmpCapabilities.snmpSupport = EqtInfoState.EncoderVideoInput.SnmpCapabilities.SnmpSupport.None;
 
             return videoInput;
         }

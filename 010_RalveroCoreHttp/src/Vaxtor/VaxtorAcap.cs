@@ -3,7 +3,7 @@ using System.IO;
 using System.Text;
 using System.Net;
 
-using Ralvero.Core.Types.Reg;
+using LocalMachine = Ralvero.Core.Types.Reg.LocalMachine;
 
 namespace Ralvero.Core.Http.Vaxtor
 {

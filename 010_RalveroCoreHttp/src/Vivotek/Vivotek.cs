@@ -2,7 +2,8 @@ using System;
 using System.Text;
 
 
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
+using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types.Streams;
 
@@ -36,12 +37,12 @@ namespace Ralvero.Core.Http.Vivotek
 
 				try
 				{
-					info.AddOrUpdateTag( EqtInfoState.Tag.CAMERAID( cameraId ) );
+					info.AddOrUpdateTag( EqtInfoState.Tag.CAMERAID( cameraId, EqtInfoState.Tag.Protocol.USER ) );
 				} catch { throw; }
 
 				try
 				{
-					info.AddOrUpdateTag( EqtInfoState.Tag.MODELNAME( "Vivotek" ) );
+					info.AddOrUpdateTag( EqtInfoState.Tag.MODELNAME( "Vivotek", EqtInfoState.Tag.Protocol.USER ) );
 				} catch { throw; }
 
 				try

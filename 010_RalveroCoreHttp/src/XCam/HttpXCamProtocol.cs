@@ -1,6 +1,7 @@
 using Ralvero.Core.Http.Server;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types;
+using Reg = Ralvero.Core.Types.Reg;
 using System;
 using System.IO;
 using System.Net;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.IO;
+using Stream = System.IO.Stream;
 using System.Web;
 using System.Net;
 using System.Globalization;
@@ -343,7 +344,7 @@ namespace Ralvero.Core.Http.XCam
         {
             try
             {
-                Ralvero.Core.Types.Equipment.EqtInfoState.InfoGeneric infos = new Types.Equipment.EqtInfoState.InfoGeneric(Types.Equipment.EqtType.CAMERA_IP);
+                Ralvero.Core.Types.Equipment.EqtInfoState.InfoGeneric infos = new Types.Equipment.EqtInfoState.InfoGeneric(Types.Equipment.EqtType.CAMERA_IP());
 
                 Information info = HttpXCamV2.GetInfo(ip, port, user, pwd);
                 if (info != null)
@@ -401,7 +402,7 @@ namespace Ralvero.Core.Http.XCam
             }
             catch
             {
-                Ralvero.Core.Types.Equipment.EqtInfoState.InfoGeneric infos = new Types.Equipment.EqtInfoState.InfoGeneric(Types.Equipment.EqtType.CAMERA_IP);
+                Ralvero.Core.Types.Equipment.EqtInfoState.InfoGeneric infos = new Types.Equipment.EqtInfoState.InfoGeneric(Types.Equipment.EqtType.CAMERA_IP());
                 infos.AddOrUpdateTag(Types.Equipment.EqtInfoState.Tag.PROTOCOL_ERROR_XCAMHTTP(true));
                 return infos;
             }
@@ -420,10 +421,10 @@ namespace Ralvero.Core.Http.XCam
             
             if (edge)
             {
-                Ralvero.Core.Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder enc = new Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder(StreamCodec.H264, StreamProtocol.RTSP, "/Live");
+                Ralvero.Core.Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder enc = new Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder(StreamCodec.H264(), StreamProtocol.RTSP(), "/Live");
                 vInput.encoders.Add(enc);
             }
-            Ralvero.Core.Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder enc2 = new Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder(StreamCodec.MJPEG, StreamProtocol.HTTP, "/Live");
+            Ralvero.Core.Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder enc2 = new Types.Equipment.EqtInfoState.EncoderVideoInput.Encoder(StreamCodec.MJPEG(), StreamProtocol.HTTP(), "/Live");
             vInput.encoders.Add(enc2);
             return vInput;
         }
@@ -930,7 +931,7 @@ namespace Ralvero.Core.Http.XCam
                 try { iEx.cameraId = cameraId; }
                 catch { };
 
-                iEx.category = Types.Aid.IncCategory.AID;
+                iEx.category = Types.Aid.IncCategory.AID();
 
                 try { iEx.computerIp = n.Attributes.GetNamedItem("ip").Value; }
                 catch { };
@@ -944,7 +945,7 @@ namespace Ralvero.Core.Http.XCam
                     // kept rather than reported as UNKNOWN.
                     iEx.type = Types.Aid.IncType.GetIncTypeFromRecordingIncString(inc);
 
-                    if (iEx.type == Types.Aid.IncType.UNKNOWN)
+                    if (iEx.type == Types.Aid.IncType.UNKNOWN())
                         iEx.type = new Types.Aid.IncType(inc);
                 }
                 catch { };

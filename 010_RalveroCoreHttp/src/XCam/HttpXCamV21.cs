@@ -18,7 +18,7 @@ using Ralvero.Core.Types.Syst.Base;
 
 
 using Ralvero.Core.Types.Equipment;
-using Ralvero.Core.Types.Equipment.EqtInfoState;
+using static Ralvero.Core.Types.Equipment.EqtInfoState;
 using Ralvero.Core.Http.XCam;
 
 using Tag = Ralvero.Core.Types.Syst.Base.Tag;
@@ -128,7 +128,7 @@ namespace Ralvero.Core.Http.XCam
 
                 //=================================
                 //XCam stream source list
-                string strTag = infoGen.GetTagValueString(EqtTag.GenericTags.CONNECTEDCOMPUTERS.ToString());
+                string strTag = infoGen.GetTagValueString(EqtTag.GenericTags.ConnectedComputers.ToString());
 
 
                 //=================================
@@ -2743,24 +2743,24 @@ namespace Ralvero.Core.Http.XCam
                 try
                 {
                     // Values outside the four named members, such as a cast integer, fall through
-                    // to IMG_NOT_DEFINED.
+                    // to NotDefined.
                     switch (ImgType)
                     {
                         case EImageType.ContextBeforeIncident:
-                            return Ralvero.Core.Types.Xml.Images.EImgType.IMG_CONTEXT_BEFORE_INCIDENT;
+                            return Ralvero.Core.Types.Xml.Images.EImgType.ContextPrec;
                         case EImageType.DlConfirmation:
-                            return Ralvero.Core.Types.Xml.Images.EImgType.IMG_DNL_PLATE_CONFIRMATION_1;
+                            return Ralvero.Core.Types.Xml.Images.EImgType.DlConfirmation1;
                         case EImageType.Context:
-                            return Ralvero.Core.Types.Xml.Images.EImgType.IMG_CONTEXT;
+                            return Ralvero.Core.Types.Xml.Images.EImgType.Context;
                         case EImageType.NotDefined:
-                            return Ralvero.Core.Types.Xml.Images.EImgType.IMG_NOT_DEFINED;
+                            return Ralvero.Core.Types.Xml.Images.EImgType.NotDefined;
 
                     }
                 }
                 catch
                 {
                 }
-                return Ralvero.Core.Types.Xml.Images.EImgType.IMG_NOT_DEFINED;
+                return Ralvero.Core.Types.Xml.Images.EImgType.NotDefined;
             }
         }
 
@@ -2989,10 +2989,10 @@ namespace Ralvero.Core.Http.XCam
                     ims = new Ralvero.Core.Types.Xml.Images(cameraId, Ralvero.Core.Syst.Imaging.BitmapFromBase64String(img.Base64Jpeg));
                     ims.ImgDateTimeUtc = img.DateTimeUtc;
                     // This is enum arithmetic. The n-th confirmation image, counted from zero in
-                    // time order, gets IMG_DNL_PLATE_CONFIRMATION_1 plus n. With three images the
+                    // time order, gets DlConfirmation1 plus n. With three images the
                     // types are _1, _1 + 1 and _1 + 2, so the result depends on the confirmation
                     // members being consecutive in EImgType.
-                    ims.ImgType = Ralvero.Core.Types.Xml.Images.EImgType.IMG_DNL_PLATE_CONFIRMATION_1 + cpt;
+                    ims.ImgType = Ralvero.Core.Types.Xml.Images.EImgType.DlConfirmation1 + cpt;
                     inc.Images.Add(ims);
                     cpt++;
                 }
