@@ -17,5 +17,11 @@ namespace Telvonex.UI.Common.Controls
         public CustomXtraDialogArgs() : base((UserLookAndFeel)null, (IWin32Window)null, (Control)null, (string)null, (DialogResult[])null, 0, DefaultBoolean.Default, MessageBeepSound.Default)  {
         }
     }
-   
+
+    /// <summary>
+    /// Arguments of the CustomXtraDialogArgs.Showing event.
+    /// </summary>
+    public class CustomXtraMessageShowingArgs : EventArgs
+    {
+    }
 }

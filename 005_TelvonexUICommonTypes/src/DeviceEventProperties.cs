@@ -1,12 +1,12 @@
 using System;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Languages.Types;
 
 namespace Telvonex.UI.Common.Types
 {
          [Serializable()]
-      public class DeviceEventProperties : DeviceEvent
+      public class DeviceEventProperties : Ralvero.Core.CameraDevice.Types.DeviceEvent
       {
         /// <summary>
         /// Maps a property name to its column caption in the user's language; any name without a

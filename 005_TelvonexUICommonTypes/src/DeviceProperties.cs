@@ -1,5 +1,5 @@
 using System;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Languages.Types;
 using Ralvero.Core.CameraDevice;

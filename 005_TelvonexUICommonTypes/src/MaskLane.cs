@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Mask;
 using static Ralvero.Core.Types.CT_Mask;
 using static Ralvero.Core.Types.CT_Mask.CT_Lanes;

@@ -1,4 +1,4 @@
-using Ralvero.Core.Cr;
+using Ralvero.Core.Syst;
 using Microsoft.Win32;
 
 namespace Telvonex.Core.Types.Reg

@@ -1,6 +1,6 @@
 using Ralvero.Core.Types.Base.Serialization;
 using Telvonex.Core.Types.Units;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using System;
 using System.Collections.Generic;
 using System.Linq;

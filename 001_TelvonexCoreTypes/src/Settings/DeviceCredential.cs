@@ -1,4 +1,4 @@
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using System;
 
 namespace Telvonex.Core.Types.Settings

@@ -45,7 +45,7 @@ namespace Telvonex.UI.Common.Controls.Helper
                     DateTime yesterday = DateTime.UtcNow.AddDays(-1);
                     if (date > yesterday)
                     {
-                        string fileName = logFile.ExtractFileNameFromPathAndFile();
+                        string fileName = IO.ExtractFileNameFromPathAndFile(logFile);
 
                         zip.AddFileToZip("Logs\\" + fileName, logFile);
                     }
@@ -59,7 +59,7 @@ namespace Telvonex.UI.Common.Controls.Helper
                     // also matches. All other files in the folder are left out.
                     if (userFile.EndsWith("error") || userFile.EndsWith("recovered") || userFile.EndsWith("xml"))
                     {
-                        string fileName = userFile.ExtractFileNameFromPathAndFile();
+                        string fileName = IO.ExtractFileNameFromPathAndFile(userFile);
                         zip.AddFileToZip("UserSettings\\" + fileName, userFile);
                     }
                 }
@@ -70,7 +70,7 @@ namespace Telvonex.UI.Common.Controls.Helper
                     // The entry stream is closed here, before the archive is disposed in the
                     // finally block.
                     Stream outputZip = zip.AddFileToZip("EventViewer\\Application.evt.csv");
-                    evtLog.EventLog_Write(outputZip);
+                    EV_EventLog.EventLog_Write(evtLog, outputZip);
                     outputZip.Close();
                 }
             }

@@ -32,7 +32,7 @@ namespace Telvonex.UI.Common.Controls.Helper
             text.Paint += new PaintEventHandler(Text_Paint);
         }
 
-        public static void ApplyDefaultSpinEdit(SpinEdit spinEdit, bool IsFloatValue)
+        public static void ApplyDefaultSpinEdit(SpinEdit spinEdit, bool IsFloatValue = false)
         {
             if (spinEdit == null)
             {

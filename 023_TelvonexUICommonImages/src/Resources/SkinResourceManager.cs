@@ -31,7 +31,7 @@ namespace Telvonex.UI.Common.Images.Resources
                 // This uses the launched executable's folder, not this library's. LocalPath turns
                 // the CodeBase URI into a file path.
                 var mainAppDirectory = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetEntryAssembly().CodeBase).LocalPath);
-                mainAppDirectory += @"\Icons\Splash.png";
+                mainAppDirectory = Path.Combine(mainAppDirectory, "Icons", "Splash.png");
 
                 // FromFile throws when the file is missing, and it keeps the file locked until the
                 // returned image is disposed.

@@ -282,8 +282,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public BorderStyles BorderStyle { get; set; }
 
-        public bool IsMainView => _grid != null && _grid.MainView == this;
-
         public virtual void Invalidate() { }
 
         public virtual void Refresh() => Invalidate();
@@ -371,7 +369,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CellValueChangedEventHandler CellValueChanged;
         public event CancelEventHandler ShowingEditor;
         public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
         public event BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ValidateRowEventHandler ValidateRow;
         public event InvalidRowExceptionEventHandler InvalidRowException;
@@ -380,15 +377,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public event SelectionChangedEventHandler SelectionChanged;
         public event EventHandler RowCountChanged;
         public event EventHandler EndSorting;
-        public event EventHandler FocusedRowObjectChanged;
         public event ColumnEventHandler ColumnWidthChanged;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
         public event MouseEventHandler MouseWheel;
-        public event EventHandler Click;
         public event EventHandler DoubleClick;
-        public event KeyEventHandler KeyDown;
 
         internal virtual GridColumn CreateColumn() => new GridColumn();
 
@@ -409,8 +403,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < _rows.Count || rowHandle == GridControl.NewItemRowHandle && _newRow != null;
 
         public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
-
-        public bool IsDataRow(int rowHandle) => rowHandle >= 0;
 
         public object GetRow(int rowHandle)
         {
@@ -443,18 +435,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (list == null || dataSourceIndex < 0 || dataSourceIndex >= list.Count)
                 return GridControl.InvalidRowHandle;
             return FindRow(list[dataSourceIndex]);
-        }
-
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            IList list = DataList;
-            if (row == null || list == null)
-                return -1;
-            for (int i = 0; i < list.Count; i++)
-                if (ReferenceEquals(list[i], row))
-                    return i;
-            return -1;
         }
 
         /// <summary>Display position of a handle (the new item row comes last).</summary>
@@ -497,10 +477,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetCellValue(GetRow(rowHandle), column);
-
-        public object GetRowCellValue(int rowHandle, string fieldName) => GetCellValue(GetRow(rowHandle), Columns[fieldName]);
-
-        public object GetFocusedRowCellValue(GridColumn column) => GetCellValue(_focused, column);
 
         internal object GetCellValue(object row, GridColumn column)
         {
@@ -714,8 +690,6 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void ClearColumnsFilter() => ActiveFilterString = "";
-
         private static List<FilterClause> ParseFilter(string text)
         {
             if (string.IsNullOrWhiteSpace(text))
@@ -862,8 +836,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal int NextVisibleIndex() => Columns.Where(c => c.VisibleIndex >= 0).Select(c => c.VisibleIndex + 1).DefaultIfEmpty(0).Max();
 
-        public GridColumn GetVisibleColumn(int visibleIndex) => VisibleColumns.ElementAtOrDefault(visibleIndex);
-
         /// <summary>Columns were added, shown, hidden or resized.</summary>
         internal virtual void ColumnsLayoutChanged() => LayoutChanged();
 
@@ -911,7 +883,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 return false;
             _focused = row;
             OnFocusChanged();
-            FocusedRowObjectChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
 
@@ -935,11 +906,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnFocusChanged();
         }
 
-        public void MoveFirst() => FocusedRowHandle = _rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
-
-        public void MoveLast() => FocusedRowHandle = _rows.Count - 1;
-
-        public void MoveLastVisible() => MoveLast();
+        public void MoveLastVisible() => FocusedRowHandle = _rows.Count - 1;
 
         private bool MultiSelect => OptionsSelection.MultiSelect;
 
@@ -1001,14 +968,6 @@ namespace DevExpress.XtraGrid.Views.Base
             if (_selected.Count == 0)
                 return;
             _selected.Clear();
-            Invalidate();
-            SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
-        }
-
-        public void SelectAll()
-        {
-            foreach (object r in _rows)
-                _selected.Add(r);
             Invalidate();
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
         }
@@ -1218,8 +1177,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public bool IsEditorFocused => _editor != null && _editor.ContainsFocus;
 
-        public object EditingValue => _editor?.EditValue;
-
         /// <summary>Where the editor of a cell goes (GridControl coordinates; empty if not shown).</summary>
         internal abstract Rectangle GetCellEditorBounds(int rowHandle, GridColumn column);
 
@@ -1255,6 +1212,8 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.KeyDown += Editor_KeyDown;
             editor.Validating += Editor_Validating;
             editor.Leave += Editor_Leave;
+            if (editor is ComboBoxEdit)
+                editor.EditValueChanged += (s, e) => { if (_editor == s) PostEditor(); };
             editor.Focus();
             (editor as TextEdit)?.SelectAll();
             ShownEditor?.Invoke(this, EventArgs.Empty);
@@ -1340,17 +1299,17 @@ namespace DevExpress.XtraGrid.Views.Base
             editor.KeyDown -= Editor_KeyDown;
             editor.Validating -= Editor_Validating;
             editor.Leave -= Editor_Leave;
-            bool hadFocus = editor.ContainsFocus;
+            // Focus goes back to the grid first, so removing the editor does not move it out of the
+            // grid (which would validate the row).
+            if (editor.ContainsFocus)
+                FocusSurface();
             _errorTip?.Hide(editor);
             editor.Parent?.Controls.Remove(editor);
-            if (hadFocus)
-                FocusSurface();
             if (GridControl != null && GridControl.IsHandleCreated)
                 GridControl.BeginInvoke((Action)editor.Dispose);
             else
                 editor.Dispose();
             Invalidate();
-            HiddenEditor?.Invoke(this, EventArgs.Empty);
         }
 
         internal virtual void FocusSurface() => GridControl?.Focus();
@@ -1381,9 +1340,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (sender != _editor || GridControl == null || !GridControl.IsHandleCreated)
                 return;
+            // Focus that left the form (a drop-down of the editor) keeps the editor open.
             GridControl.BeginInvoke((Action)(() =>
             {
-                if (_editor == sender && !_editor.ContainsFocus)
+                if (_editor == sender && !_editor.ContainsFocus && GridControl.FindForm()?.ContainsFocus != false)
                     CloseEditorCore();
             }));
         }
@@ -1396,9 +1356,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal DXMouseEventArgs RaiseMouseUp(MouseEventArgs e) => Raise(MouseUp, e);
         internal DXMouseEventArgs RaiseMouseMove(MouseEventArgs e) => Raise(MouseMove, e);
         internal DXMouseEventArgs RaiseMouseWheel(MouseEventArgs e) => Raise(MouseWheel, e);
-        internal void RaiseClick(MouseEventArgs e) => Click?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e));
         internal void RaiseDoubleClick(MouseEventArgs e) => DoubleClick?.Invoke(this, DXMouseEventArgs.GetMouseArgs(e));
-        internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
 
         private DXMouseEventArgs Raise(MouseEventHandler handler, MouseEventArgs e)
         {

@@ -25,7 +25,6 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
         public bool ShowCaption { get => _showCaption; set { _showCaption = value; _owner.Changed(); } }
         public bool TabStop { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
     }
 
     public class GridColumn : Component
@@ -46,7 +45,6 @@ namespace DevExpress.XtraGrid.Columns
         public ColumnView View { get; internal set; }
 
         public string Name { get; set; }
-        public object Tag { get; set; }
 
         public string FieldName
         {
@@ -79,9 +77,6 @@ namespace DevExpress.XtraGrid.Columns
             get => _visibleIndex;
             set { _visibleIndex = value < 0 ? -1 : value; View?.ColumnsLayoutChanged(); }
         }
-
-        /// <summary>Index in the view's Columns collection.</summary>
-        public int AbsoluteIndex => View?.Columns.IndexOf(this) ?? -1;
 
         public int Width
         {
@@ -147,7 +142,6 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 
         internal void Changed() => View?.ColumnsLayoutChanged();
 
@@ -180,10 +174,6 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The column with this FieldName (null if none).</summary>
         public GridColumn this[string fieldName] => _columns.FirstOrDefault(c => c.FieldName == fieldName);
 
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
-
-        public GridColumn ColumnByName(string name) => _columns.FirstOrDefault(c => c.Name == name);
-
         /// <summary>Adds a new (hidden) column for the field.</summary>
         public GridColumn AddField(string fieldName)
         {
@@ -206,22 +196,6 @@ namespace DevExpress.XtraGrid.Columns
         {
             foreach (var c in columns)
                 Add(c);
-        }
-
-        public void Remove(GridColumn column)
-        {
-            if (_columns.Remove(column))
-            {
-                _view.SortInfo.Remove(column);
-                column.View = null;
-                _view.ColumnsLayoutChanged();
-            }
-        }
-
-        public void Clear()
-        {
-            foreach (var c in _columns.ToList())
-                Remove(c);
         }
 
         public int IndexOf(GridColumn column) => _columns.IndexOf(column);
@@ -268,8 +242,6 @@ namespace DevExpress.XtraGrid.Columns
             else
                 _items.Add(new GridColumnSortInfo(column, order));
         }
-
-        internal void Remove(GridColumn column) => Set(column, ColumnSortOrder.None);
 
         internal void Clear() => _items.Clear();
 

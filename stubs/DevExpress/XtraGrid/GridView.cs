@@ -119,10 +119,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         private int _rowHeight = -1;
         private GridColumn _autoFillColumn;
 
-        public GridView() { }
-
-        public GridView(GridControl grid) : this() { GridControl = grid; }
-
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowStyleEventHandler RowStyle;
         public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
@@ -271,7 +267,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly Dictionary<string, Font> _fonts = new Dictionary<string, Font>();
         private ToolTipController _headerTips;
         private string _signature;
-        private bool _layoutPosted;
+        private bool _layoutPosted, _layoutDirty = true;
         private int[] _widthsAtMouseDown;
         private int _hotIndex = -1;
         private GridColumn _hotColumn;
@@ -309,7 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ScheduleLayout()
         {
-            _signature = null;
+            _layoutDirty = true;
             if (IsHandleCreated && !_layoutPosted)
             {
                 _layoutPosted = true;
@@ -326,6 +322,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Rebuilds the columns when the view's columns changed, then the rows.</summary>
         public void EnsureLayout()
         {
+            _layoutDirty = false;
             var cols = _view.VisibleColumns.ToList();
             bool check = _view.ShowsCheckboxColumn;
             bool autoWidth = _view.OptionsView.ColumnAutoWidth;
@@ -375,7 +372,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void SyncRows()
         {
-            if (_signature == null)
+            if (_layoutDirty)
                 EnsureLayout();
             else
                 SyncRowsCore();
@@ -764,7 +761,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 }
             if (changed != null)
             {
-                _signature = null;
+                _layoutDirty = true;
                 _view.RaiseColumnWidthChanged(changed);
             }
         }
@@ -831,13 +828,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.OnScroll(e);
             _view.CloseEditorCore();
-        }
-
-        protected override void OnKeyDown(KeyEventArgs e)
-        {
-            _view.RaiseKeyDown(e);
-            if (!e.Handled)
-                base.OnKeyDown(e);
         }
 
         /// <summary>Row keys move the view's focus (the placeholder rows keep no current cell of their own).</summary>
@@ -920,8 +910,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell => HitTest == GridHitTest.RowCell;
         public bool InRow => HitTest == GridHitTest.RowCell || HitTest == GridHitTest.Row;
         public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel;
-        public bool IsValid => HitTest != GridHitTest.None;
     }
 
     /// <summary>A cell as drawn: bounds, value and the editor layout (ViewInfo) for it.</summary>

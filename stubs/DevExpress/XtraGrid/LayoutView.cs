@@ -74,10 +74,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         private string _cardCaptionFormat = "{0}";
         private LayoutViewCard _templateCard;
 
-        public LayoutView() { }
-
-        public LayoutView(GridControl grid) : this() { GridControl = grid; }
-
         public event LayoutViewCustomRowCellEditEventHandler CustomRowCellEdit;
         public event RowCellCustomDrawEventHandler CustomDrawCardFieldValue;
 

@@ -310,8 +310,6 @@ namespace DevExpress.XtraTab.Registrator
 
         public static PaintStyleCollection DefaultPaintStyles { get; } = new PaintStyleCollection();
 
-        public int Count => _styles.Count;
-
         /// <summary>The style registered under name (null if none).</summary>
         public BaseViewInfoRegistrator this[string name]
             => name != null && _styles.TryGetValue(name, out var reg) ? reg : null;

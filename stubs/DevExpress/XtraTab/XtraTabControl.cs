@@ -48,7 +48,6 @@ namespace DevExpress.XtraTab
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
     /// <summary>Page-switch animation settings (switching is immediate here).</summary>
@@ -138,8 +137,6 @@ namespace DevExpress.XtraTab
 
         public int IndexOf(XtraTabPage page) => _pages.IndexOf(page);
 
-        public bool Contains(XtraTabPage page) => _pages.Contains(page);
-
         public IEnumerator<XtraTabPage> GetEnumerator() => _pages.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -202,7 +199,6 @@ namespace DevExpress.XtraTab
         public event EventHandler CloseButtonClick;
         public event CustomHeaderButtonEventHandler CustomHeaderButtonClick;
         public event PageEventHandler TabMiddleClick;
-        public event EventHandler SelectedPageChanged;
 
         public XtraTabPageCollection TabPages { get; }
         public CustomHeaderButtonCollection CustomHeaderButtons { get; }
@@ -238,14 +234,7 @@ namespace DevExpress.XtraTab
                     return;
                 _selected = value;
                 UpdatePages();
-                SelectedPageChanged?.Invoke(this, EventArgs.Empty);
             }
-        }
-
-        public int SelectedTabPageIndex
-        {
-            get => _selected == null ? -1 : TabPages.IndexOf(_selected);
-            set => SelectedTabPage = value >= 0 && value < TabPages.Count ? TabPages[value] : null;
         }
 
         /// <summary>Height of the header row.</summary>

@@ -1,3 +1,6 @@
+using Ralvero.Core.Types;
+using IncType = Ralvero.Core.Types.Aid.IncType;
+
 namespace Ralvero.Core.CameraDevice
 {
     public class CommandResponse
@@ -86,6 +89,76 @@ namespace Ralvero.Core.CameraDevice
     public class CameraDeviceCommand_AutoSwitchStatusRequest : CameraDeviceCommandBase
     {
         public CameraDeviceCommand_AutoSwitchStatusRequest(object identifier, OnResponseEventHandler onResponse)
+        {
+            Identifier = identifier;
+            OnResponse = onResponse;
+        }
+    }
+
+    /// <summary>
+    /// A camera request to take a detection mask
+    /// </summary>
+    public class CameraDeviceCommand_SendMaskRequest : CameraDeviceCommandBase
+    {
+        public CT_Mask MaskToSend;
+
+        public CameraDeviceCommand_SendMaskRequest(object identifier, OnResponseEventHandler onResponse, CT_Mask maskToSend)
+        {
+            Identifier = identifier;
+            OnResponse = onResponse;
+            MaskToSend = maskToSend;
+        }
+    }
+
+    /// <summary>
+    /// A camera request to raise a test incident on a lane for a duration
+    /// </summary>
+    public class CameraDeviceCommand_SimulateEventRequest : CameraDeviceCommandBase
+    {
+        public IncType IncType;
+        public int LaneId;
+        public int DurationSec;
+
+        public CameraDeviceCommand_SimulateEventRequest(object identifier, OnResponseEventHandler onResponse, IncType incType, int laneId, int durationSec)
+        {
+            Identifier = identifier;
+            OnResponse = onResponse;
+            IncType = incType;
+            LaneId = laneId;
+            DurationSec = durationSec;
+        }
+    }
+
+    /// <summary>
+    /// A camera request for its current log; the response data is a LogData
+    /// </summary>
+    public class CameraDeviceCommand_LogRequest : CameraDeviceCommandBase
+    {
+        public class LogData
+        {
+            /// <summary>
+            /// The file the caller asked the log to be saved to.
+            /// </summary>
+            public string LogFileName;
+            public string LogContent;
+        }
+
+        public string FileName;
+
+        public CameraDeviceCommand_LogRequest(object identifier, OnResponseEventHandler onResponse, string fileName)
+        {
+            Identifier = identifier;
+            OnResponse = onResponse;
+            FileName = fileName;
+        }
+    }
+
+    /// <summary>
+    /// A camera request for its debug report; the response data is a Tuple of file name and stream
+    /// </summary>
+    public class CameraDeviceCommand_DbgReportRequest : CameraDeviceCommandBase
+    {
+        public CameraDeviceCommand_DbgReportRequest(object identifier, OnResponseEventHandler onResponse)
         {
             Identifier = identifier;
             OnResponse = onResponse;

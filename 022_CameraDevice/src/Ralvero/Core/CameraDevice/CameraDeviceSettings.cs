@@ -7,7 +7,7 @@ using Ralvero.Core.TypesBase;
 using Ralvero.Core.Types.Syst.Base;
 using Ralvero.Core.TypesBase.Syst.Base;
 using Ralvero.Core.Types;
-using Ralvero.Core.Http.XCam.HttpXCamV21;
+using static Ralvero.Core.Http.XCam.HttpXCamV21;
 
 namespace Ralvero.Core.CameraDevice
 {
@@ -25,7 +25,7 @@ namespace Ralvero.Core.CameraDevice
 
             #region DeviceType
 
-            private EDeviceType _deviceType = EDeviceType.Vapix;
+            private EDeviceType _deviceType = EDeviceType.TELVONEX;
 
             public EDeviceType DeviceType
             {
@@ -191,15 +191,16 @@ namespace Ralvero.Core.CameraDevice
             {
                 get
                 {
-                    if (_deviceType == Types.EDeviceType.Simulation)
+                    // HttpPort is the camera port the UI edits; VapixHttpPort is never set by it.
+                    if (_deviceType == Types.EDeviceType.SIMULATOR)
                     {
-                        // HttpPort, HttpsPort and the credentials are not part of the ID; two
-                        // devices differing only there share an ID.
-                        return string.Format("{0}:{1}-{2}-{3}", _ipAddress, _vapixHttpPort, _acapHttpPort, _name);
+                        // HttpsPort and the credentials are not part of the ID; two devices
+                        // differing only there share an ID.
+                        return string.Format("{0}:{1}-{2}-{3}", _ipAddress, _httpPort, _acapHttpPort, _name);
                     }
                     else
                     {
-                        return string.Format("{0}:{1}-{2}", _ipAddress, _vapixHttpPort, _acapHttpPort);
+                        return string.Format("{0}:{1}-{2}", _ipAddress, _httpPort, _acapHttpPort);
                     }
                 }
             }

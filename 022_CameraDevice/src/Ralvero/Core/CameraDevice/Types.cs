@@ -8,10 +8,12 @@ namespace Ralvero.Core.CameraDevice
         public enum EDeviceType
         {
             /// <summary>
-            /// Vapix is the default for CameraDeviceSettings; Simulation changes how ID is built.
+            /// TELVONEX is the default for CameraDeviceSettings; SIMULATOR changes how ID is built.
+            /// SMARTCAM (rows found by discovery or typed by hand) is a Telvonex camera.
             /// </summary>
-            Vapix = 0,
-            Simulation
+            TELVONEX = 0,
+            SIMULATOR,
+            SMARTCAM = TELVONEX
         }
         // ----------------------
         public enum EEventState
@@ -54,6 +56,28 @@ namespace Ralvero.Core.CameraDevice
             NotJoinable,
             NotVerified,
             OfflineSupport,
+            // Operations and updates that keep the device busy; the UI disables actions in them
+            AppUpgrade,
+            FirmwareUpgrade,
+            BackupConfigLoad,
+            BackupConfigSave,
+            ResetToDefault,
+            NotConfigured,
+            SettingConfig,
+            UpdatingSettings,
+            UpdatingImage,
+
+            // Other names the UI gives the states above
+            IgnoreState = OfflineSupport,
+            Unauthorized = InvalidCredentials,
+            Unreachable = NotJoinable,
+            DEVICE_STATE_REMOVED = OfflineSupport,
+            DEVICE_STATE_NOT_RESPONDING = NotJoinable,
+            DEVICE_STATE_VALIDATING_CONFIG = NotVerified,
+            DEVICE_STATE_NOT_CONFIGURED = NotConfigured,
+            DEVICE_STATE_SETTING_CONFIG = SettingConfig,
+            DEVICE_STATE_UPDATING_SETTINGS = UpdatingSettings,
+            DEVICE_STATE_UPDATING_IMAGE = UpdatingImage,
         }
     }
 }

@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using System.Xml;
+using Ralvero.Core.Types.Base.Serialization;
+using Telvonex.Core.Types.Settings;
+using Xunit;
+using static Ralvero.Core.CameraDevice.Types;
+
+namespace Apvd.Tests
+{
+    // Settings and credentials files (D1): the settings are saved as plain XML without logins,
+    // the logins go to the DPAPI-protected ".locked" file, and loading joins them again, as
+    // Program.Main, LoadSettings and LoadCredentials do.
+    public class SettingsSerializerTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "apvd-settings-" + Guid.NewGuid().ToString("N"));
+
+        public SettingsSerializerTests()
+        {
+            Directory.CreateDirectory(_dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(_dir, true);
+        }
+
+        [Fact]
+        public void SettingsAndCredentialsComeBackFromTheirFiles()
+        {
+            var settings = new APVDConfigSettings { SelectedLanguage = "fr-FR", HideTutorial = true };
+            settings.UserPreference.MainWindowWidth = 1024;
+            settings.Devices.Add(new CameraDeviceSettings { IpAddress = "192.168.0.90", User = "admin", Pwd = "s3cret<&>" });
+            string settingsFile = Path.Combine(_dir, "Settings.xml");
+            string credentialFile = Path.Combine(_dir, "Credentials.locked");
+
+            Assert.True(settings.ToXmlFile(settingsFile));
+            Assert.True(settings.ExtractCredentials().ToXmlFile(credentialFile));
+            var loaded = (APVDConfigSettings)NotEncodedSerializer.FromXmlFile(settingsFile, typeof(APVDConfigSettings));
+            var credentials = (APVDConfigCredentials)DPApiEncodedSerializer.FromXmlFile(credentialFile, typeof(APVDConfigCredentials));
+            loaded.Update(credentials);
+
+            Assert.Equal(settings.ToXmlString(), loaded.ToXmlString());
+            CameraDeviceSettings device = Assert.Single(loaded.Devices);
+            Assert.Equal(("admin", "s3cret<&>"), (device.User, device.Pwd));
+            Assert.DoesNotContain("s3cret", File.ReadAllText(settingsFile));
+            // The credential file is neither XML nor shows the password.
+            Assert.ThrowsAny<XmlException>(() => new XmlDocument().Load(credentialFile));
+            Assert.DoesNotContain("s3cret", File.ReadAllText(credentialFile));
+        }
+
+        [Fact]
+        public void PlainXmlIsRejectedAsACredentialFile()
+        {
+            // LoadCredentials renames a file it cannot decode to ".error"; that needs a throw here.
+            string file = Path.Combine(_dir, "Credentials.locked");
+            Assert.True(new APVDConfigSettings().ToXmlFile(file));
+
+            Assert.ThrowsAny<Exception>(() => DPApiEncodedSerializer.FromXmlFile(file, typeof(APVDConfigCredentials)));
+        }
+    }
+}
