@@ -62,6 +62,7 @@ namespace Ralvero.Core.Http.Telvonex
                 HttpWebResponse wresp = (HttpWebResponse)wreq.GetResponse();
                 TextReader reader = new StreamReader(wresp.GetResponseStream());
                 String result = reader.ReadToEnd();
+                wresp.Close();
 
                 return result.Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
             }

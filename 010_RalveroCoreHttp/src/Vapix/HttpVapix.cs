@@ -453,6 +453,7 @@ namespace Ralvero.Core.Http.Vapix
 
                 TextReader readStream = new StreamReader(httpRes.GetResponseStream());
                 string body = readStream.ReadToEnd();
+                httpRes.Close();
 
                 VapixReply vapixReply = VapixReply.FromXmlStr(body);
 
@@ -799,6 +800,7 @@ namespace Ralvero.Core.Http.Vapix
 
                 TextReader readStream = new StreamReader(httpRes.GetResponseStream());
                 string body = readStream.ReadToEnd();
+                httpRes.Close();
                 List<string> items_LST = body.Split(new string[] { "\n" }, System.StringSplitOptions.RemoveEmptyEntries).ToList<String>();
 
                 infos.Model = ExtractModelFromParamList(items_LST);

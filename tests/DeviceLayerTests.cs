@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Ralvero.Core.CameraDevice;
+using Ralvero.Core.Http.Mjpeg;
+using Ralvero.Core.Types;
+using Xunit;
+using static Ralvero.Core.CameraDevice.Types;
+using IncType = Ralvero.Core.Types.Aid.IncType;
+using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
+
+namespace Apvd.Tests
+{
+    // The device stand-in playing one camera per test on 127.0.0.50-57 (camera port 18050, app port 18051).
+    public sealed class DeviceStandInFixture : IDisposable
+    {
+        public const int CameraPort = 18050, AppPort = 18051;
+        private readonly Process _process;
+
+        public DeviceStandInFixture()
+        {
+            string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DeviceStandInFixture).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
+            string devices = string.Concat(Enumerable.Range(50, 8).Select(i => " --device=127.0.0." + i));
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"" + devices + " --camera-port=" + CameraPort + " --app-port=" + AppPort + " --minutes=5")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            // The first line is printed once the devices answer.
+            _process.StandardOutput.ReadLine();
+        }
+
+        public void Dispose()
+        {
+            _process.Kill();
+            _process.Dispose();
+        }
+    }
+
+    // The device layer (022) as the desktop jobs use it: a Telvonex camera over HTTP (the stand-in)
+    // and the simulator, without network. Runs apart from the discovery tests (their default
+    // collection), which its stand-in's mDNS answers would disturb.
+    [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
+    public class DeviceLayerTests : IClassFixture<DeviceStandInFixture>
+    {
+        private static CameraDeviceTelvonex Camera(int device, string pwd = "pass")
+        {
+            var settings = new CameraDeviceSettings { IpAddress = "127.0.0." + device, HttpPort = DeviceStandInFixture.CameraPort, AcapHttpPort = DeviceStandInFixture.AppPort, User = "root", Pwd = pwd, Name = "Camera " + device };
+            return new CameraDeviceTelvonex(Path.GetTempPath()) { DeviceSettings = settings };
+        }
+
+        private static void WaitFor(Func<bool> condition, int seconds = 20)
+        {
+            for (int i = 0; i < seconds * 10 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(condition());
+        }
+
+        private static Tuple<CommandResponse, object> Answer(CameraDeviceBase device, CameraDeviceCommandBase command)
+        {
+            var answered = new ManualResetEvent(false);
+            Tuple<CommandResponse, object> answer = null;
+            command.OnResponse = (identifier, response, data) =>
+            {
+                Assert.Same(device, identifier);
+                answer = Tuple.Create(response, data);
+                answered.Set();
+            };
+            device.CommandRequest(command);
+            Assert.True(answered.WaitOne(30000));
+            return answer;
+        }
+
+        private static CT_Mask MaskWithLane(CameraDeviceBase device)
+        {
+            CT_Mask mask = device.MaskFromCamera.GetClone();
+            mask.lanes.AddLane(new CT_Mask.CT_Lanes.CT_Lane { laneId = 1 });
+            return mask;
+        }
+
+        // D2: a saved camera is verified in the background and its row gets model, serial, app
+        // version and snapshot; without a lane it asks for configuration.
+        [Fact]
+        public void MonitoredCameraShowsItsIdentityAndSnapshot()
+        {
+            CameraDeviceTelvonex camera = Camera(50);
+            var raised = new List<string>();
+            camera.PropertyChanged += (s, e) => { lock (raised) raised.Add(e.PropertyName); };
+            camera.Start();
+            try
+            {
+                WaitFor(() => camera.DeviceState != EDeviceState.NotVerified && camera.Snapshot != null);
+                Assert.Equal(EDeviceState.ConfigNeeded, camera.DeviceState);
+                Assert.Equal("Telvonex TVX-PV200", camera.Model);
+                Assert.Equal("TVX7F000032", camera.SerialNumber);
+                Assert.True(camera.AppVersion == new Version("2.1.0"));
+                Assert.False(camera.IsAcapDemoVersion());
+                Assert.Equal(2, camera.PtzPresetListFromCamera.Count);
+                Assert.Equal("Preset 1", camera.PtzPresetInUse.Name);
+                lock (raised)
+                {
+                    Assert.Contains("DeviceState", raised);
+                    Assert.Contains("Snapshot", raised);
+                    Assert.Contains("CameraInfo", raised);
+                }
+            }
+            finally
+            {
+                camera.Stop();
+            }
+        }
+
+        // D9: the mask saved in the mask form is taken by the camera, read back, kept in the
+        // settings as text (support tool), and a lane makes the camera ready.
+        [Fact]
+        public void SavedMaskIsReadBackAndMakesTheCameraReady()
+        {
+            CameraDeviceTelvonex camera = Camera(51);
+            camera.Start();
+            try
+            {
+                WaitFor(() => camera.DeviceState == EDeviceState.ConfigNeeded);
+                Assert.True(Answer(camera, new CameraDeviceCommand_SendMaskRequest(camera, null, MaskWithLane(camera))).Item1.HasSucceeded);
+                camera.CurrentMaskRequest();
+                Assert.Equal(1, camera.MaskFromCamera.lanes.Lanes.Single().laneId);
+                Assert.Equal(camera.MaskFromCamera.ToXmlString(), camera.DeviceSettings.StringMaskFromCamera);
+                WaitFor(() => camera.DeviceState == EDeviceState.Ready);
+            }
+            finally
+            {
+                camera.Stop();
+            }
+        }
+
+        // D7, D8: a simulated parking violation shows in the camera's event list, ongoing.
+        [Fact]
+        public void SimulatedViolationShowsInTheEventList()
+        {
+            CameraDeviceTelvonex camera = Camera(52);
+            Assert.True(Answer(camera, new CameraDeviceCommand_SimulateEventRequest(camera, null, IncType.PARKING_VIOLATION(), 1, 60)).Item1.HasSucceeded);
+            var events = (List<DeviceEvent>)Answer(camera, new CameraDeviceCommand_EventListRequest(camera, null)).Item2;
+            DeviceEvent violation = Assert.Single(events);
+            Assert.Equal(1, violation.LaneId);
+            Assert.Equal(EEventState.Ongoing, violation.EventState);
+            Assert.Equal("Preset 1", violation.PresetName);
+            Assert.True(Math.Abs((DateTime.UtcNow - violation.StartTimeUtc).TotalSeconds) < 30);
+        }
+
+        // D12: the server report comes with the file name the camera gives it.
+        [Fact]
+        public void ServerReportComesWithItsFileName()
+        {
+            CameraDeviceTelvonex camera = Camera(53);
+            var report = (Tuple<string, Stream>)Answer(camera, new CameraDeviceCommand_DbgReportRequest(camera, null)).Item2;
+            Assert.EndsWith(".tar.gz", report.Item1);
+            Assert.True(report.Item2.Length > 0);
+        }
+
+        // D14: the current log comes back as text for the file the user chose.
+        [Fact]
+        public void CurrentLogComesBackForTheChosenFile()
+        {
+            CameraDeviceTelvonex camera = Camera(54);
+            Answer(camera, new CameraDeviceCommand_ImgRequest(camera, null));
+            var log = (CameraDeviceCommand_LogRequest.LogData)Answer(camera, new CameraDeviceCommand_LogRequest(camera, null, "chosen.csv")).Item2;
+            Assert.Equal("chosen.csv", log.LogFileName);
+            Assert.Contains("getsnap", log.LogContent);
+        }
+
+        // D13: resetting the camera to its defaults clears the mask.
+        [Fact]
+        public void ResetToDefaultsClearsTheMask()
+        {
+            CameraDeviceTelvonex camera = Camera(55);
+            Answer(camera, new CameraDeviceCommand_SendMaskRequest(camera, null, MaskWithLane(camera)));
+            Assert.True(Answer(camera, new CameraDeviceCommand_ResetToDefautRequest(camera, null)).Item1.HasSucceeded);
+            camera.CurrentMaskRequest();
+            Assert.Empty(camera.MaskFromCamera.lanes.Lanes);
+        }
+
+        // D11: settings edited in maintenance are used at once; a wrong password shows as such,
+        // and the ID follows the edited HTTP port.
+        [Fact]
+        public void EditedSettingsAreVerifiedAgain()
+        {
+            CameraDeviceTelvonex camera = Camera(56);
+            camera.Start();
+            try
+            {
+                WaitFor(() => camera.DeviceState == EDeviceState.ConfigNeeded);
+                camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = camera.HttpPort, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "wrong", Name = camera.Name, MaskFromCamera = camera.MaskFromCamera });
+                WaitFor(() => camera.DeviceState == EDeviceState.InvalidCredentials);
+
+                camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = 18059, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "pass", Name = camera.Name, MaskFromCamera = camera.MaskFromCamera });
+                Assert.Equal("127.0.0.56:18059-18051", camera.ID);
+                WaitFor(() => camera.DeviceState == EDeviceState.NotJoinable);
+            }
+            finally
+            {
+                camera.Stop();
+            }
+        }
+
+        // D5: the live view reads JPEG frames from the camera's stream address.
+        [Fact]
+        public void LiveViewReceivesFramesFromTheStreamUrl()
+        {
+            CameraDeviceTelvonex camera = Camera(57);
+            int frames = 0;
+            var stream = new Mjpeg();
+            stream.OnJpeg += jpeg => Interlocked.Increment(ref frames);
+            stream.Start(camera.User, camera.Pwd, camera.MjpegStreamUrl, 20000);
+            try
+            {
+                WaitFor(() => frames > 0, 10);
+            }
+            finally
+            {
+                stream.Stop();
+            }
+        }
+
+        // D3: a camera found by discovery (SMARTCAM row) is added and stored as a Telvonex camera
+        // with the row's ID.
+        [Fact]
+        public void DiscoveredRowIsAddedAsATelvonexCamera()
+        {
+            var row = new CameraDeviceProperties { IpAddress = "127.0.0.50", Name = "Found", DeviceType = EDeviceType.SMARTCAM, User = "root", Pwd = "pass" };
+            Assert.True(row.DeviceType == EDeviceType.TELVONEX);
+            var camera = new CameraDeviceTelvonex(Path.GetTempPath(), row);
+            Assert.Equal(row.ID, camera.ID);
+            CameraDeviceSettings stored = CameraDeviceSettings.FromXmlStr(camera.DeviceSettings.ToXmlString());
+            Assert.Contains("<DeviceType>TELVONEX</DeviceType>", camera.DeviceSettings.ToXmlString());
+            Assert.Equal(camera.ID, stored.ID);
+        }
+
+        // D23: the hidden simulator runs without network: pictures, events, mask, and the status
+        // auto-switch walks through the states.
+        [Fact]
+        public void SimulatorPlaysADeviceWithoutNetwork()
+        {
+            var row = new CameraDeviceProperties { IpAddress = "127.0.0.1", Name = "Simulator1", DeviceType = EDeviceType.SIMULATOR, User = "root", Pwd = "root" };
+            var simulator = new CameraDeviceSimulator(Path.GetTempPath(), row);
+            simulator.Start();
+            try
+            {
+                WaitFor(() => simulator.Snapshot != null && simulator.DeviceState == EDeviceState.ConfigNeeded);
+                Assert.Equal("Simulator", simulator.Model);
+                Assert.True(Answer(simulator, new CameraDeviceCommand_SendMaskRequest(simulator, null, MaskWithLane(simulator))).Item1.HasSucceeded);
+                WaitFor(() => simulator.DeviceState == EDeviceState.Ready);
+
+                Answer(simulator, new CameraDeviceCommand_SimulateEventRequest(simulator, null, IncType.PARKING_VIOLATION(), 1, 60));
+                Assert.Equal(1, Assert.Single((List<DeviceEvent>)Answer(simulator, new CameraDeviceCommand_EventListRequest(simulator, null)).Item2).LaneId);
+
+                Answer(simulator, new CameraDeviceCommand_AutoSwitchStatusRequest(simulator, null));
+                WaitFor(() => simulator.DeviceState == EDeviceState.StandBy, 5);
+                WaitFor(() => simulator.DeviceState == EDeviceState.Initialization, 5);
+            }
+            finally
+            {
+                simulator.Stop();
+            }
+        }
+
+        // A command the camera does not know (the simulator's auto-switch) fails; a camera that
+        // does not answer is not joinable.
+        [Fact]
+        public void UnansweredCameraIsNotJoinable()
+        {
+            CameraDeviceTelvonex camera = Camera(50);
+            camera.ApplySettings(new CameraDeviceSettings { IpAddress = "127.0.0.50", HttpPort = 18058, AcapHttpPort = 18057, User = "root", Pwd = "pass" });
+            Assert.False(Answer(camera, new CameraDeviceCommand_AutoSwitchStatusRequest(camera, null)).Item1.HasSucceeded);
+            camera.Start();
+            try
+            {
+                WaitFor(() => camera.DeviceState == EDeviceState.NotJoinable);
+            }
+            finally
+            {
+                camera.Stop();
+            }
+        }
+    }
+}
