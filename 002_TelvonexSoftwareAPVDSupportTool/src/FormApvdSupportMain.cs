@@ -13,7 +13,7 @@ namespace Telvonex.Software.APVD.SupportTool
     using Telvonex.UI.APVD.Controls;
     using Telvonex.UI.Common.Controls;
     using Telvonex.UI.Common.Languages;
-    using Ralvero.Core.CameraDevice.Types;
+    using static Ralvero.Core.CameraDevice.Types;
     using Ralvero.Core.Syst;
     using Ralvero.Core.Types;
     using Ralvero.Core.Types.Base.Serialization;
@@ -83,7 +83,7 @@ namespace Telvonex.Software.APVD.SupportTool
 
             if (String.IsNullOrEmpty(_appSettings.SelectedUnit))
             {
-                _appSettings.SelectedUnit = EUnits.IS.ToString();
+                _appSettings.SelectedUnit = EUnits.Metric.ToString();
             }
 
             // If the saved state is Maximized, the saved width and height are not applied here.
@@ -142,7 +142,7 @@ namespace Telvonex.Software.APVD.SupportTool
                 _ctrlMain.Translate(new CultureInfo(_appSettings.SelectedLanguage));
                 // The file name is appended after Translate has reset the title, so it is not
                 // overwritten. For example, "C:\cfg\site1.xml" gives "... - site1.xml".
-                var directory = path.Split('\\');
+                var directory = path.Split('\\', '/');
                 if (directory.Length > 0)
                 {
                     Text = Text + " - " + directory[directory.Length - 1];

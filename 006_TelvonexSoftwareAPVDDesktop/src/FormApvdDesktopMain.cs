@@ -8,7 +8,7 @@ using Telvonex.UI.APVD.Controls;
 using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Images;
 using Telvonex.UI.Common.Languages;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Ralvero.Core.Syst;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
@@ -130,7 +130,7 @@ namespace Telvonex.Software.APVD.Desktop
             // Unit
             if (string.IsNullOrEmpty(_appSettings.SelectedUnit))
             {
-                _appSettings.SelectedUnit = Telvonex.Core.Types.Units.EUnits.METER.ToString();
+                _appSettings.SelectedUnit = Telvonex.Core.Types.Units.EUnits.Metric.ToString();
             }
 
             // Size

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Process = System.Diagnostics.Process;
 using System.Globalization;
 using System.IO;
 using System.Security.Principal;

@@ -579,7 +579,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual RepositoryItem GetEditItem(int rowHandle, GridColumn column)
             => GetDisplayItem(rowHandle, column) ?? DefaultItem;
 
-        internal RepositoryItemTextEdit DefaultItem => _defaultItem ?? (_defaultItem = new RepositoryItemTextEdit());
+        internal RepositoryItemTextEdit DefaultItem => _defaultItem ?? (_defaultItem = new RepositoryItemTextEdit { BorderStyle = BorderStyles.NoBorder });
 
         #endregion
 
@@ -1343,7 +1343,7 @@ namespace DevExpress.XtraGrid.Views.Base
             // Focus that left the form (a drop-down of the editor) keeps the editor open.
             GridControl.BeginInvoke((Action)(() =>
             {
-                if (_editor == sender && !_editor.ContainsFocus && GridControl.FindForm()?.ContainsFocus != false)
+                if (_editor == sender && !_editor.IsDisposed && !_editor.ContainsFocus && GridControl.FindForm()?.ContainsFocus != false)
                     CloseEditorCore();
             }));
         }

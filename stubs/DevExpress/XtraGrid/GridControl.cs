@@ -190,14 +190,14 @@ namespace DevExpress.XtraGrid
                     action();
                 else
                 {
-                    try { BeginInvoke(action); }
+                    try { BeginInvoke((Action)(() => { if (!IsDisposed) action(); })); }
                     catch (InvalidOperationException) { }
                 }
             }
             else if (Thread.CurrentThread == _uiThread)
                 action();
             else
-                _uiContext?.Post(_ => action(), null);
+                _uiContext?.Post(_ => { if (!IsDisposed) action(); }, null);
         }
 
         internal void RaisePaintEx(Graphics g, Rectangle clip)

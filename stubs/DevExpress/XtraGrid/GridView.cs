@@ -309,7 +309,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (IsHandleCreated && !_layoutPosted)
             {
                 _layoutPosted = true;
-                BeginInvoke((Action)(() => { _layoutPosted = false; EnsureLayout(); }));
+                BeginInvoke((Action)(() => { _layoutPosted = false; if (!IsDisposed) EnsureLayout(); }));
             }
         }
 
@@ -739,7 +739,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             BeginInvoke((Action)(() =>
             {
-                if (ReferenceEquals(_view.GetFocusedRow(), row) && _view.FocusedColumn == column)
+                if (!IsDisposed && ReferenceEquals(_view.GetFocusedRow(), row) && _view.FocusedColumn == column)
                     _view.ShowEditor();
             }));
         }

@@ -478,7 +478,7 @@ namespace DevExpress.XtraGrid.Views.Layout
             if (e.Button == MouseButtons.Left && hi.InFieldValue)
                 BeginInvoke((Action)(() =>
                 {
-                    if (ReferenceEquals(_view.GetFocusedRow(), row) && _view.FocusedColumn == hi.Column)
+                    if (!IsDisposed && ReferenceEquals(_view.GetFocusedRow(), row) && _view.FocusedColumn == hi.Column)
                         _view.ShowEditor();
                 }));
         }

@@ -9,7 +9,7 @@ using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using Telvonex.UI.Controls.FineParking;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Ralvero.Core.Types.Base;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
@@ -710,7 +710,7 @@ namespace Telvonex.UI.APVD.Controls
                     translation = _translate.TranslateForm.Common.Unit_Metric();
                     break;
 
-                case EUnits.US:
+                case EUnits.Imperial:
                     translation = _translate.TranslateForm.Common.Unit_Imperial();
                     break;
 

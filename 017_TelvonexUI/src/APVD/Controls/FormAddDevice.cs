@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using Ralvero.Core.Discovery;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Ralvero.Core.Http;
 using Ralvero.Core.Http.Telvonex;
 using System.Net.NetworkInformation;

@@ -9,7 +9,7 @@ using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using System.Drawing;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Ralvero.Core.Http.HttpConnector;
 using Syst = Ralvero.Core.Syst;
 using DevExpress.XtraEditors;

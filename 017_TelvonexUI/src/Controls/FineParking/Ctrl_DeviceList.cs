@@ -2,7 +2,6 @@ using Telvonex.Core.Types;
 using Telvonex.Core.Types.Settings;
 using Telvonex.UI.APVD.Controls;
 using Telvonex.UI.APVD.Controls.Mask;
-using Telvonex.UI.APVD.Properties;
 using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Controls.Helper;
 using Telvonex.UI.Common.Images;
@@ -10,7 +9,7 @@ using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using Telvonex.UI.Common.Types.Helper;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.CameraDevice.Types;
+using static Ralvero.Core.CameraDevice.Types;
 using Ralvero.Core.Syst;
 using Ralvero.Core.TypesBase.Syst.Base;
 using DevExpress.Utils;
@@ -390,7 +389,7 @@ namespace Telvonex.UI.Controls.FineParking
             gridView.MouseDown += GridView_MouseDown;
             gridView.ColumnWidthChanged += GridView_ColumnWidthChanged;
 
-            _defaultThumbnail = CommonImg.GetSvgDefault();
+            _defaultThumbnail = CommonImg.GetSvgDefault(2d, ColorStyle.Gray5);
 
             // Cameras start only after the grid is bound, so their PropertyChanged events find
             // their rows.
@@ -466,7 +465,7 @@ namespace Telvonex.UI.Controls.FineParking
                         cam = new CameraDeviceSimulator(APVDConfigSettings.AppDataFolder, device);
                     }
 
-                    cam.Snapshot = CommonImg.GetSvgDefault();
+                    cam.Snapshot = CommonImg.GetSvgDefault(2d, ColorStyle.Gray5);
                     cam.PropertyChanged += CameraDevice_PropertyChanged;
                     cam.Start();
                     _cameraDevices.Add(cam);
@@ -852,7 +851,7 @@ namespace Telvonex.UI.Controls.FineParking
             }
 
             // style
-            DropDownStyle.ApplyDefaultPopupStyle(popupMenuPtz);
+            DropDownStyle.ApplyDefaultPopupStyle(popupMenuPtz, 118);
 
             // The menu opens under the active button editor, raised 30 px, and shifted so that
             // MinWidth plus 90 px ends at the cell's right edge. For example, with a cell at
@@ -1059,7 +1058,7 @@ namespace Telvonex.UI.Controls.FineParking
                     // their last snapshot.
                     if (cam.Snapshot == null || (!liveEnabled && cam.DeviceState != EDeviceState.DEVICE_STATE_REMOVED))
                     {
-                        e.Value = CommonImg.GetSvgDefault();
+                        e.Value = CommonImg.GetSvgDefault(2d, ColorStyle.Gray5);
 
                     }
                     else
@@ -1099,6 +1098,37 @@ namespace Telvonex.UI.Controls.FineParking
                 }
             }
             catch { }
+        }
+
+        /// <summary>
+        /// The action buttons belong to the options column's one repository item and are shown on
+        /// the focused row only, so they are enabled for that row's device each time its options
+        /// cell is drawn.
+        /// </summary>
+        private void GridView_CustomDrawCell(object sender, RowCellCustomDrawEventArgs e)
+        {
+            if (e.Column.FieldName != _colOptionString || e.RowHandle != gridView.FocusedRowHandle || _colActionButtons == null)
+            {
+                return;
+            }
+
+            CameraDeviceBase cam = gridView.GetRow(e.RowHandle) as CameraDeviceBase;
+            if (cam == null)
+            {
+                return;
+            }
+
+            bool liveEnabled = IsLiveAvailable(cam);
+            bool eventEnabled = IsEventAvailable(cam);
+            bool maskEnabled = IsMaskAvailable(cam);
+            bool maintenanceEnabled = IsMaintenanceAvailable(cam);
+            bool removedEnabled = IsRemoveAvailable(cam);
+
+            for (int i = 0; i < _colActionButtons.Buttons.Count; i++)
+            {
+                EditorButton button = _colActionButtons.Buttons[i];
+                SetButtonState(liveEnabled, eventEnabled, maskEnabled, maintenanceEnabled, removedEnabled, button, button.Tag as string);
+            }
         }
 
         private void GridView_MouseDown(object sender, MouseEventArgs e)
@@ -1294,7 +1324,7 @@ namespace Telvonex.UI.Controls.FineParking
                         string title = hitInfo.RowHandle + " - " + hitInfo.Column;
                         // Shows the recommendation for the current state; the title is the row
                         // handle and the column.
-                        e.Info = new ToolTipControlInfo(title, cam.DeviceState.TranslateStatusRecommendation(_translate));
+                        e.Info = new ToolTipControlInfo(title, DeviceProperties.TranslateStatusRecommendation(cam.DeviceState, _translate));
                     }
                 }
                 else if (hitInfo.Column.FieldName == _colOptionString)

@@ -1,11 +1,10 @@
-using Telvonex.UI.APVD.Types;
 using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Controls.Helper;
 using Telvonex.UI.Common.Images;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Container;

@@ -1,5 +1,3 @@
-using Telvonex.Core.Types.Mask;
-using Telvonex.UI.APVD.Controls.Mask.Model;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using Ralvero.Core.Types;
@@ -61,19 +59,19 @@ namespace Telvonex.UI.APVD.Controls.Mask
         }
         public void SaveConfig()
         {
-            Telvonex.Core.Types.Units.EUnits measureUnit = Telvonex.Core.Types.Units.EUnits.E_USer;
+            Telvonex.Core.Types.Units.EUnits measureUnit = Telvonex.Core.Types.Units.EUnits.Imperial;
             // When parsing fails, TryParse sets measureUnit to default(EUnits), replacing the
-            // E_USer initializer. Spin values are feet under E_USer and are converted to metres
+            // Imperial initializer. Spin values are feet under Imperial and are converted to metres
             // here; any other unit is stored as entered.
             Enum.TryParse(_drawingMask.MeasureUnit, true, out measureUnit);
             switch (measureUnit)
             {
-                case Telvonex.Core.Types.Units.EUnits.E_USer:
+                case Telvonex.Core.Types.Units.EUnits.Imperial:
                     _drawingMask.Mask.geometry.Xh1.distance = Math.Round(CT_Units.FeetToMeters((double)spinEditXh1.Value), 2);
                     _drawingMask.Mask.geometry.Xh2.distance = Math.Round(CT_Units.FeetToMeters((double)spinEditXh2.Value), 2);
                     _drawingMask.Mask.geometry.Xv.distance = Math.Round(CT_Units.FeetToMeters((double)spinEditXv.Value), 2);
                     break;
-                case Telvonex.Core.Types.Units.EUnits.E_METRIC:
+                case Telvonex.Core.Types.Units.EUnits.Metric:
                 default:
                     _drawingMask.Mask.geometry.Xh1.distance = (double)spinEditXh1.Value;
                     _drawingMask.Mask.geometry.Xh2.distance = (double)spinEditXh2.Value;
@@ -324,11 +322,11 @@ namespace Telvonex.UI.APVD.Controls.Mask
             double xh2 = _drawingMask.Mask.geometry.Xh2.distance;
             double xv = _drawingMask.Mask.geometry.Xv.distance;
             string strMeasure = "?";
-            Telvonex.Core.Types.Units.EUnits measureUnit = Telvonex.Core.Types.Units.EUnits.E_USer;
+            Telvonex.Core.Types.Units.EUnits measureUnit = Telvonex.Core.Types.Units.EUnits.Imperial;
             Enum.TryParse(_drawingMask.MeasureUnit, true, out measureUnit);
             switch (measureUnit)
             {
-                case Telvonex.Core.Types.Units.EUnits.E_METRIC:
+                case Telvonex.Core.Types.Units.EUnits.Metric:
                 default:
                     strMeasure = _translate.TranslateType.MaskLane.Unit_Meter();
                     spinEditXh1.Properties.MinValue = 2;
@@ -338,7 +336,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
                     spinEditXv.Properties.MinValue = 5;
                     spinEditXv.Properties.MaxValue = 100;
                     break;
-                case Telvonex.Core.Types.Units.EUnits.E_USer:
+                case Telvonex.Core.Types.Units.EUnits.Imperial:
                     strMeasure = _translate.TranslateType.MaskLane.Unit_Foot();
                     // Shown values are rounded to 0.1 ft, but saving rounds metres to 0.01. For
                     // example, 3.5 m is shown as 11.5 ft, and editing any field stores it back as

@@ -1,21 +1,18 @@
 #region Using directives
 
 using Telvonex.Core.Types;
-using Telvonex.Core.Types.Exception.IdentityManager;
 using Telvonex.Core.Types.Settings;
 using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Controls.Helper;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Common.Types;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.Discovery.CameraPortScanner;
-using Ralvero.Core.Discovery.CameraPortScanner.DataModels;
 using Ralvero.Core.Http;
 using Ralvero.Core.Http.XCam;
-using Ralvero.Core.Http.XCam.HttpXCamV21;
+using static Ralvero.Core.Http.XCam.HttpXCamV21;
 using Ralvero.Core.Syst;
 using Ralvero.Core.Types;
-using Ralvero.Core.Types.Aid;
+using static Ralvero.Core.Types.Aid;
 using Ralvero.Core.Types.Mask;
 using DevExpress.Skins;
 using DevExpress.Utils;
@@ -39,6 +36,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Telvonex.UI.Common.Images;
+using Image = System.Drawing.Image;
 
 #endregion
 
@@ -157,7 +155,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
 
         #region Overrides
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Shortcuts act on the tab in front. Any tab other than Perspective counts as Lane.
             // Delete and Backspace are ignored while the lane layout view is editing, so typing in

@@ -111,6 +111,21 @@ namespace Ralvero.Core.CameraDevice
     }
 
     /// <summary>
+    /// A camera request to take a plain configuration
+    /// </summary>
+    public class CameraDeviceCommand_SendPlainConfigRequest : CameraDeviceCommandBase
+    {
+        public Tuning ConfigToSend;
+
+        public CameraDeviceCommand_SendPlainConfigRequest(object identifier, OnResponseEventHandler onResponse, Tuning configToSend)
+        {
+            Identifier = identifier;
+            OnResponse = onResponse;
+            ConfigToSend = configToSend;
+        }
+    }
+
+    /// <summary>
     /// A camera request to raise a test incident on a lane for a duration
     /// </summary>
     public class CameraDeviceCommand_SimulateEventRequest : CameraDeviceCommandBase
