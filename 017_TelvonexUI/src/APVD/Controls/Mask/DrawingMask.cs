@@ -682,7 +682,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
         private void DrawLabel(Graphics g, string text, Point at, Color color)
         {
             Font font = _parent != null ? _parent.Font : Control.DefaultFont;
-            SizeF size = g.MeasureString(text, font);
+            SizeF size = g.MeasureString(text, font) + new SizeF(2, 0);
             // Kept inside the picture, so labels near its edges stay readable.
             float x = at.X + 6;
             float y = at.Y - size.Height - 4;
