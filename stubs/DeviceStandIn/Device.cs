@@ -93,7 +93,8 @@ namespace DeviceStandIn
             Name = name;
             byte[] b = ip.GetAddressBytes();
             Serial = "TVX" + b[0].ToString("X2") + b[1].ToString("X2") + b[2].ToString("X2") + b[3].ToString("X2");
-            HostName = "telvonex-" + b[3];
+            // Unique per address, as on a network (127.0.1.2 and 127.0.2.2 differ).
+            HostName = "telvonex-" + b[2] + "-" + b[3];
             // IDs follow the order given; the first preset is the one in use.
             int id = 0;
             foreach (string p in presetNames.Select(p => p.Trim()).Where(p => p.Length > 0))

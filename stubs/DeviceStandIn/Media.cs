@@ -16,6 +16,8 @@ namespace DeviceStandIn
     {
         public const int Width = 640, Height = 480;
         static readonly ImageCodecInfo JpegCodec = ImageCodecInfo.GetImageEncoders().First(c => c.FormatID == ImageFormat.Jpeg.Guid);
+        // libgdiplus text drawing is not thread-safe (concurrent DrawString crashes the process).
+        static readonly object Drawing = new object();
 
         /// <summary>
         /// A 640x480 view of a road; a car moves along it with the seconds, the name, preset and
@@ -23,6 +25,7 @@ namespace DeviceStandIn
         /// </summary>
         public static byte[] Jpeg(string deviceName, string preset, DateTime utc)
         {
+            lock (Drawing)
             using (var bmp = new Bitmap(Width, Height))
             using (var g = Graphics.FromImage(bmp))
             using (var font = new Font(FontFamily.GenericSansSerif, 14f))

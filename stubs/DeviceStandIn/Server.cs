@@ -43,7 +43,9 @@ namespace DeviceStandIn
                 _listener.Prefixes.Add("http://" + d.Ip + ":" + _cameraPort + "/");
                 _listener.Prefixes.Add("http://" + d.Ip + ":" + _appPort + "/");
             }
-            _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+            // Serve sends the 401 challenge itself: Mono's listener-side challenge hangs GetContext
+            // when several unauthenticated requests arrive at once.
+            _listener.AuthenticationSchemeSelectorDelegate = r => r.Headers["Authorization"] == null ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
             _listener.Realm = Realm;
             _listener.Start();
             new Thread(Loop) { IsBackground = true, Name = "http" }.Start();

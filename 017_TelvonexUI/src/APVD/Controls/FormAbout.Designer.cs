@@ -119,8 +119,10 @@ namespace Telvonex.UI.APVD.Controls
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "FormAbout";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
+            // BaseForm.OnLoad shows the icon and the taskbar entry; set here already, so Mono does
+            // not recreate the window while the dialog is modal (which left it unable to close).
+            this.ShowIcon = true;
+            this.ShowInTaskbar = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "About";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormAbout_FormClosed);
