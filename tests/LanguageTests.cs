@@ -17,6 +17,15 @@ namespace Apvd.Tests
             Assert.False(string.IsNullOrEmpty(translate.TranslateTutorial.FormTutorial.MaskConfig_Step1_Title()));
         }
 
+        // The screens' icons and pictures come from the image resources the same way.
+        [Fact]
+        public void ImageResourcesLoadThroughTheirClasses()
+        {
+            Assert.NotNull(Telvonex.UI.Common.Images.CommonImg.GetAPVDIcon());
+            Assert.NotNull(Telvonex.UI.Common.Images.CommonImg.GetTuto_MaskConfig_Step1());
+            Assert.NotEmpty(Telvonex.UI.Common.Images.Resources.FineParking.add_icon_svg);
+        }
+
         [Fact]
         public void ChosenCultureReachesTheThreadAndFallsBackToNeutralTexts()
         {
