@@ -76,11 +76,19 @@ namespace Apvd.Tests
         {
             private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
             public readonly List<string> Messages = new List<string>();
+            // The path typed into a save-file dialog.
+            public string SaveAs;
 
             public DialogAnswerer(params DialogResult[] answers)
             {
                 _timer.Tick += (s, e) =>
                 {
+                    foreach (Form fileDialog in Application.OpenForms.Cast<Form>().Where(f => f.Visible && SaveAs != null && !(f is FormGenericDialog)
+                        && f.Controls.OfType<Button>().Any(x => x.Text.Replace("&", "") == "Save")).ToList())
+                    {
+                        fileDialog.Controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = SaveAs;
+                        fileDialog.Controls.OfType<Button>().First(x => x.Text.Replace("&", "") == "Save").PerformClick();
+                    }
                     foreach (FormGenericDialog dlg in Application.OpenForms.OfType<FormGenericDialog>().Where(f => f.Visible).ToList())
                     {
                         Messages.Add(Find<Control>(dlg, "lblMessage").Text);
@@ -110,6 +118,7 @@ namespace Apvd.Tests
         public void SaveAppliesTheEditedConnectionAndKeepsWhatTheStoredSettingsAndTheIdRead()
         {
             var device = Camera();
+            device.DeviceSettings.VapixHttpPort = 8082;
             string oldId = device.ID;
             var updates = new List<string>();
             using (var form = Open(device, new List<CameraDeviceBase> { device }))
@@ -136,7 +145,145 @@ namespace Apvd.Tests
             reloaded.Update(app.ExtractCredentials());
             Assert.Equal(device.ID, stored.ID);
             Assert.Equal("pass", stored.Pwd);
-            Assert.Equal(device.MaskFromCamera.ToXmlString(), stored.StringMaskFromCamera);
+            Assert.Equal(device.MaskFromCamera.ToXmlString(), new CT_Mask(stored.StringMaskFromCamera, false).ToXmlString());
+            Assert.Equal(8082, stored.VapixHttpPort);
+        }
+
+        [Fact]
+        public void SaveRefusesAnIdAnotherDeviceHasAndAppliesNothing()
+        {
+            var device = Camera("Gate");
+            var other = Camera("Yard", 8081);
+            string before = device.DeviceSettings.ToXmlString();
+            bool updated = false;
+            using (var answers = new DialogAnswerer(DialogResult.OK, DialogResult.No))
+            using (var form = Open(device, new List<CameraDeviceBase> { device, other }))
+            {
+                form.OnUpdateDevice += (id, d) => updated = true;
+                Find<SpinEdit>(form, "spinHttpPort").Value = 8081;
+                var save = Find<SimpleButton>(form, "btnSave");
+                save.PerformClick();
+
+                Assert.True(save.Enabled);
+                Assert.Equal(new[] { MaintenanceStandInFixture.Ip + ":8081-" + MaintenanceStandInFixture.AppPort + " is already used for device: Yard" }, answers.Messages);
+            }
+            Assert.False(updated);
+            Assert.Equal(before, device.DeviceSettings.ToXmlString());
+        }
+
+        [Fact]
+        public void ServerReportIsSavedAsTheArchiveTheDeviceSent()
+        {
+            var device = Camera();
+            string path = Path.Combine(Path.GetTempPath(), "maintenance-report-" + Guid.NewGuid().ToString("N") + ".tar.gz");
+            try
+            {
+                using (var answers = new DialogAnswerer(DialogResult.Yes) { SaveAs = path })
+                using (var form = Open(device, new List<CameraDeviceBase> { device }))
+                {
+                    Find<SimpleButton>(form, "btnServerReport").PerformClick();
+                    PumpUntil(() => File.Exists(path) && new FileInfo(path).Length > 0);
+                }
+                using (var gz = new System.IO.Compression.GZipStream(File.OpenRead(path), System.IO.Compression.CompressionMode.Decompress))
+                using (var reader = new StreamReader(gz))
+                {
+                    Assert.Contains("Address: " + MaintenanceStandInFixture.Ip, reader.ReadToEnd());
+                }
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void CurrentLogIsWrittenToTheChosenCsvFile()
+        {
+            var device = Camera();
+            string path = Path.Combine(Path.GetTempPath(), "maintenance-log-" + Guid.NewGuid().ToString("N") + ".csv");
+            try
+            {
+                using (var answers = new DialogAnswerer { SaveAs = path })
+                using (var form = Open(device, new List<CameraDeviceBase> { device }))
+                {
+                    // The button's row is shown by Ctrl+Shift+right-click, which cannot be sent here.
+                    var row = (DevExpress.XtraLayout.LayoutControlItem)typeof(FormMaintenance).GetField("containerCurrentLogs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    row.ContentVisible = true;
+                    var logs = Find<SimpleButton>(form, "btnCurrentLogs");
+                    Assert.True(logs.Enabled);
+                    logs.PerformClick();
+                    PumpUntil(() => File.Exists(path) && new FileInfo(path).Length > 0);
+                }
+                Assert.StartsWith("DateTimeUtc;Category;Event", File.ReadAllText(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void ResetToDefaultsPutsBackTheDeviceMaskAndConfigurationAndSaysSo()
+        {
+            var device = Camera();
+            var connector = new Ralvero.Core.Http.HttpConnector.HttpConnector(MaintenanceStandInFixture.Ip, MaintenanceStandInFixture.CameraPort, 443, MaintenanceStandInFixture.AppPort, "root", "pass", false);
+            string defaultMask = connector.GetMask(30000).ToXmlString(), defaultConfig = connector.GetConfig(30000).ToXmlString();
+            CT_Mask mask = connector.GetMask(30000);
+            mask.geometry.cameraHeight += 10;
+            Tuning config = connector.GetConfig(30000);
+            config.GetModule("image").parameters.Single(p => p.Name == "ImageBufferSize").Value = "20";
+            Assert.True(connector.SetMask(mask, 30000) && connector.SetConfig(config, 30000));
+            Assert.NotEqual(defaultConfig, connector.GetConfig(30000).ToXmlString());
+
+            using (var answers = new DialogAnswerer(DialogResult.Yes, DialogResult.OK))
+            using (var form = Open(device, new List<CameraDeviceBase> { device }))
+            {
+                Find<SimpleButton>(form, "btnResetFactory").PerformClick();
+                PumpUntil(() => answers.Messages.Count == 2);
+                Assert.Equal(new TranslateMain().TranslateType.CameraDevice.Warning_SendCommandSuccess(), answers.Messages[1]);
+            }
+            Assert.Equal(defaultMask, connector.GetMask(30000).ToXmlString());
+            Assert.Equal(defaultConfig, connector.GetConfig(30000).ToXmlString());
+        }
+
+        [Fact]
+        public void PlainConfigurationOpensFromMaintenanceShowsTheDeviceConfigurationAndSendsAChangeBack()
+        {
+            var device = Camera();
+            device.Start();
+            try
+            {
+                PumpUntil(() => device.PlainConfigFromCamera != null);
+                using (var answers = new DialogAnswerer(DialogResult.Yes, DialogResult.OK))
+                {
+                    using (var form = Open(device, new List<CameraDeviceBase> { device }))
+                    {
+                        Find<SimpleButton>(form, "btnAccessPlainConfig").PerformClick();
+                        Assert.True(form.AccessPlainConfig);
+                        Assert.Equal(DialogResult.OK, form.DialogResult);
+                    }
+
+                    using (var host = new XtraForm())
+                    using (var control = new Ctrl_PlainConfig(device, new TranslateMain(), host) { Parent = host, Dock = DockStyle.Fill })
+                    {
+                        host.Show();
+                        var modules = Find<ListBox>(control, "listModules");
+                        Assert.Equal(device.PlainConfigFromCamera.modules.Select(m => m.ModuleName), modules.Items.Cast<string>());
+                        modules.SelectedIndex = modules.Items.IndexOf("image");
+                        var view = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(control, "gridControl").MainView;
+                        int row = ((IList<Tuning.Module.Parameter>)view.GridControl.DataSource).ToList().FindIndex(p => p.Name == "IncImageNb");
+                        view.SetRowCellValue(row, view.Columns["Value"], "4");
+                        Find<SimpleButton>(control, "btnSave").PerformClick();
+                        PumpUntil(() => answers.Messages.Count == 2);
+                    }
+                }
+                var connector = new Ralvero.Core.Http.HttpConnector.HttpConnector(MaintenanceStandInFixture.Ip, MaintenanceStandInFixture.CameraPort, 443, MaintenanceStandInFixture.AppPort, "root", "pass", false);
+                Assert.Equal("4", connector.GetConfig(30000).GetModule("image").parameters.Single(p => p.Name == "IncImageNb").Value.ToString());
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
     }
 }

@@ -114,12 +114,10 @@ namespace Ralvero.Core.Http.Mjpeg
                     _framePeriodsMSec.RemoveAt(_framePeriodsMSec.Count - 1);
                 }
             }
-            // At most MaxFramePeriodsCount periods are kept. Trimming removes the newest entry
-            // rather than the oldest, so once the list is full the first periods recorded stay in
-            // it.
+            // At most MaxFramePeriodsCount periods are kept, the oldest removed first.
             while (_framePeriodsMSec.Count > MaxFramePeriodsCount)
             {
-                _framePeriodsMSec.RemoveAt(_framePeriodsMSec.Count - 1);
+                _framePeriodsMSec.RemoveAt(0);
             }
             _dtLastFrameUtc = DateTime.UtcNow;
 

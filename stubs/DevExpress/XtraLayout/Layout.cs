@@ -73,7 +73,8 @@ namespace DevExpress.XtraLayout
         public string Text { get => _text; set { _text = value ?? ""; OnChanged(); } }
         public bool TextVisible { get => _textVisible; set { _textVisible = value; OnChanged(); } }
         public Size TextSize { get => _textSize; set { _textSize = value; OnChanged(); } }
-        public bool Enabled { get => _enabled; set { _enabled = value; OnChanged(); } }
+        // The control follows the item when the item's Enabled is set; a layout pass leaves the control's own Enabled alone.
+        public bool Enabled { get => _enabled; set { _enabled = value; if ((this as LayoutControlItem)?.Control != null) ((LayoutControlItem)this).Control.Enabled = value; OnChanged(); } }
         public Utils.Padding Padding { get => _padding; set { _padding = value; OnChanged(); } }
         public Utils.Padding Spacing { get; set; }
         public LayoutVisibility Visibility { get => _visibility; set { _visibility = value; OnChanged(); } }
@@ -274,7 +275,6 @@ namespace DevExpress.XtraLayout
                         Rectangle c = ControlBounds(lci, r);
                         c.Offset(scroll);
                         lci.Control.Bounds = c;
-                        lci.Control.Enabled = item.Enabled;
                     }
                     lci.Control.Visible = visible;
                 }

@@ -405,15 +405,25 @@ namespace Telvonex.UI.APVD.Controls
                 language.EditHeight = 18;
                 language.Size = new Size(-1, 29);
 
-                // Only the entry whose culture name equals the saved language starts checked. If
-                // nothing matches, no entry is checked.
-                if (_appSettings.SelectedLanguage == language.Tag.ToString())
+                // Only the entry matching the saved language starts checked. If nothing matches, no
+                // entry is checked.
+                if (IsSelectedLanguage(ci))
                 {
                     language.EditValue = true;
                 }
 
                 barLanguages.AddItem(language);
             }
+        }
+
+        /// <summary>
+        /// The menu holds mostly neutral cultures ("fr"), while a saved language may be specific:
+        /// the support tool stores the system language ("fr-FR"). Such a culture selects the entry
+        /// of its parent.
+        /// </summary>
+        private bool IsSelectedLanguage(CultureInfo ci)
+        {
+            return _appSettings.SelectedLanguage == ci.Name || new CultureInfo(_appSettings.SelectedLanguage).Parent.Name == ci.Name;
         }
 
         private void InitUnits()
@@ -463,17 +473,21 @@ namespace Telvonex.UI.APVD.Controls
         /// <param name="culture"></param>
         public void Translate(CultureInfo culture)
         {
+            // Set on every call: when the chosen language is already the thread's (e.g. the
+            // system language), later SetCurrentThreadCulture calls must keep it, not switch to
+            // the invariant culture.
+            TranslateMain.CurrentCulture = culture;
+
             // Hash codes of two CultureInfo objects for the same culture are equal, so choosing
-            // the language already in use skips the culture switch, the log entries and the
+            // the language already in use skips the thread switch, the log entries and the
             // settings save. The captions below are still re-applied on every call.
             if (Thread.CurrentThread.CurrentUICulture.GetHashCode() != culture.GetHashCode())
             {
                 // Stored as CultureInfo.ToString(), which is the culture name (for example
-                // "de-DE"). InitLanguages and the loop below compare SelectedLanguage against that
-                // same format.
+                // "de-DE"). InitLanguages and the loop below match SelectedLanguage against the
+                // menu's culture names with IsSelectedLanguage.
                 _appSettings.SelectedLanguage = culture.ToString();
 
-                TranslateMain.CurrentCulture = culture;
                 TranslateMain.SetCurrentThreadCulture();
 
                 Ralvero.Core.Syst.CLog.LogEx(APVDConfigSettings.AppDataFolder, Ralvero.Core.Syst.CLog.CT_MOD_NAMES.APVD.ToString(), Ralvero.Core.Syst.CLog.CT_EVT_TYPE.INFO, "User preference", Ralvero.Core.Syst.CLog.CT_FUNCTION.SOFT_INFO, System.Security.Principal.WindowsIdentity.GetCurrent().Name, "Change language to " + culture.EnglishName + "(" + culture.Name + ")");
@@ -499,7 +513,7 @@ namespace Telvonex.UI.APVD.Controls
                 CultureInfo ci = (CultureInfo)language.Tag;
                 language.Caption = GetTranslatedLanguage(ci);
 
-                if (_appSettings.SelectedLanguage == item.Item.Tag.ToString())
+                if (IsSelectedLanguage(ci))
                 {
                     (item as BarEditItemLink).EditValue = true;
                 }
@@ -549,8 +563,7 @@ namespace Telvonex.UI.APVD.Controls
             {
                 foreach (KeyValuePair<string, Ctrl_PlainConfig> kv in _devicePlainConfig)
                 {
-                    // A plain-config tab's Tag holds the device name set when the tab was opened.
-                    // The title is rebuilt as "<translated title> <name>".
+                    // A plain-config tab's Tag holds the device name. The title is rebuilt as "<translated title> <name>".
                     XtraTabPage tabHeader = kv.Value.Parent as XtraTabPage;
                     tabHeader.Text = _translate.TranslateForm.CtrlPlainConfig.Title() + " " + tabHeader.Tag.ToString();
 
@@ -899,6 +912,7 @@ namespace Telvonex.UI.APVD.Controls
                 Ctrl_PlainConfig control = _devicePlainConfig[sOldId];
                 XtraTabPage parent = control.Parent as XtraTabPage;
                 parent.Text = _translate.TranslateForm.CtrlPlainConfig.Title() + " " + device.Name;
+                parent.Tag = device.Name;
 
                 if (sOldId != device.ID)
                 {

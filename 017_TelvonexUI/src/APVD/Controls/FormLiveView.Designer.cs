@@ -39,8 +39,6 @@ namespace Telvonex.UI.APVD.Controls
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(320, 240);
             this.Name = "FormLiveView";
-            this.ShowIcon = false;
-            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Live";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormLiveView_FormClosing);

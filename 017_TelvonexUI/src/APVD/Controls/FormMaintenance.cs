@@ -273,6 +273,7 @@ namespace Telvonex.UI.APVD.Controls
                 PtzPresetListFromCamera = _cameraDevice.PtzPresetListFromCamera,
                 PlainConfigFromCamera = _cameraDevice.PlainConfigFromCamera,
                 MaskFromCamera = _cameraDevice.MaskFromCamera,
+                VapixHttpPort = _cameraDevice.DeviceSettings.VapixHttpPort,
 
                 Name = txtName.Text,
                 IpAddress = txtIpAddress.Text,
@@ -305,7 +306,7 @@ namespace Telvonex.UI.APVD.Controls
             // On a clash nothing is applied, and the method returns false so Save stays enabled.
             if (DuplicateID(oldID, settings)==true)
             {
-                var form = new FormGenericDialog(_translate.TranslateForm.FormMaintenance.Error_DuplicateCamera(), _translate.TranslateForm.Common.Button_Ok(), DialogResult.OK, this);
+                var form = new FormGenericDialog(string.Format(_translate.TranslateForm.FormMaintenance.Error_DuplicateCamera(), settings.ID, _knownDevices.First(x => x.ID == settings.ID).Name), _translate.TranslateForm.Common.Button_Ok(), DialogResult.OK, this);
                 form.ShowDialog();
                 txtIpAddress.Focus();
                 return false;
