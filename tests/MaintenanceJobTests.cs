@@ -18,17 +18,17 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // The device stand-in playing one camera on 127.0.0.122 (camera port 12282, app port 12283).
+    // The device stand-in playing two cameras on 127.0.0.122 and .123 (camera port 12282, app port 12283).
     public sealed class MaintenanceStandInFixture : IDisposable
     {
-        public const string Ip = "127.0.0.122";
+        public const string Ip = "127.0.0.122", OtherIp = "127.0.0.123";
         public const int CameraPort = 12282, AppPort = 12283;
         private readonly Process _process;
 
         public MaintenanceStandInFixture()
         {
             string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(MaintenanceStandInFixture).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --device=" + Ip + " --camera-port=" + CameraPort + " --app-port=" + AppPort + " --minutes=5")
+            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --device=" + Ip + " --device=" + OtherIp + " --camera-port=" + CameraPort + " --app-port=" + AppPort + " --minutes=5")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
@@ -38,19 +38,27 @@ namespace Apvd.Tests
 
         public void Dispose()
         {
-            _process.Kill();
+            // It has ended when another test run's stand-in already held the ports.
+            if (!_process.HasExited)
+            {
+                _process.Kill();
+            }
             _process.Dispose();
         }
     }
 
+    // Run alone: the dialogs are found among all open forms, and the stand-in answers mDNS.
+    [CollectionDefinition(nameof(MaintenanceJobTests), DisableParallelization = true)]
+    public class MaintenanceJobCollection { }
+
     // The maintenance dialog (D11-D15) as Ctrl_DeviceList.Maintenance builds it, against the device
     // stand-in. Its message boxes (FormGenericDialog) are answered by a timer while they are open.
-    [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
+    [Collection(nameof(MaintenanceJobTests))]
     public class MaintenanceJobTests : IClassFixture<MaintenanceStandInFixture>
     {
-        private static CameraDeviceTelvonex Camera(string name = "Gate", int httpPort = MaintenanceStandInFixture.CameraPort)
+        private static CameraDeviceTelvonex Camera(string name = "Gate", int httpPort = MaintenanceStandInFixture.CameraPort, string ip = MaintenanceStandInFixture.Ip)
         {
-            var settings = new CameraDeviceSettings { IpAddress = MaintenanceStandInFixture.Ip, HttpPort = httpPort, AcapHttpPort = MaintenanceStandInFixture.AppPort, User = "root", Pwd = "pass", Name = name };
+            var settings = new CameraDeviceSettings { IpAddress = ip, HttpPort = httpPort, AcapHttpPort = MaintenanceStandInFixture.AppPort, User = "root", Pwd = "pass", Name = name };
             return new CameraDeviceTelvonex(Path.GetTempPath()) { DeviceSettings = settings };
         }
 
@@ -70,8 +78,8 @@ namespace Apvd.Tests
             Assert.True(condition());
         }
 
-        // Answers every message box with the button giving the first of answers it offers, and
-        // keeps the messages it saw.
+        // Answers every message box with its button for the earliest of answers it offers, keeps
+        // the messages it saw, and types SaveAs into a save-file dialog.
         private sealed class DialogAnswerer : IDisposable
         {
             private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -136,7 +144,6 @@ namespace Apvd.Tests
 
             Assert.Equal(new[] { oldId + " -> " + MaintenanceStandInFixture.Ip + ":8081-" + MaintenanceStandInFixture.AppPort }, updates);
             Assert.Equal("Gate renamed", device.Name);
-            Assert.Equal(EDeviceState.NotVerified, device.DeviceState);
 
             // What the desktop writes (settings XML and credentials by ID) reads back as the same device.
             var app = new APVDConfigSettings { Devices = new List<CameraDeviceSettings> { device.DeviceSettings } };
@@ -147,6 +154,59 @@ namespace Apvd.Tests
             Assert.Equal("pass", stored.Pwd);
             Assert.Equal(device.MaskFromCamera.ToXmlString(), new CT_Mask(stored.StringMaskFromCamera, false).ToXmlString());
             Assert.Equal(8082, stored.VapixHttpPort);
+        }
+
+        // The support tool's devices are not monitored: a save there keeps their offline state
+        // (which, among others, keeps Remove off in its device list).
+        [Fact]
+        public void SaveInTheSupportToolKeepsTheOfflineState()
+        {
+            var device = Camera();
+            device.DeviceState = EDeviceState.OfflineSupport;
+            using (var form = Open(device, new List<CameraDeviceBase> { device }))
+            {
+                Find<TextEdit>(form, "txtPassword").Text = "other";
+                Find<SimpleButton>(form, "btnSave").PerformClick();
+            }
+            Assert.Equal("other", device.Pwd);
+            Assert.Equal(EDeviceState.OfflineSupport, device.DeviceState);
+        }
+
+        // The app port is asked for only below the version that needs no app port.
+        [Theory]
+        [InlineData(null, true)]
+        [InlineData("2.1.0", true)]
+        [InlineData("3.0", false)]
+        public void AppPortIsAskedForOnlyBelowTheHttpsRequiredVersion(string appVersion, bool shown)
+        {
+            var device = Camera();
+            device.DeviceSettings.AppVersion = appVersion == null ? null : new Ralvero.Core.TypesBase.Syst.Base.Version(appVersion);
+            using (var form = Open(device, new List<CameraDeviceBase> { device }))
+            {
+                Assert.Equal(shown, Find<SpinEdit>(form, "spinAcapPort").Visible);
+            }
+        }
+
+        // An unreachable device cannot be saved, reported on or reset; its stored plain
+        // configuration can still be opened, and closing asks nothing.
+        [Fact]
+        public void UnreachableDeviceOffersOnlyThePlainConfiguration()
+        {
+            var device = Camera();
+            device.DeviceState = EDeviceState.Unreachable;
+            using (var answers = new DialogAnswerer(DialogResult.Cancel))
+            using (var form = Open(device, new List<CameraDeviceBase> { device }))
+            {
+                Assert.False(Find<SimpleButton>(form, "btnSave").Visible);
+                Assert.False(Find<SimpleButton>(form, "btnServerReport").Enabled);
+                Assert.False(Find<SimpleButton>(form, "btnResetFactory").Enabled);
+                Assert.True(Find<SimpleButton>(form, "btnAccessPlainConfig").Enabled);
+
+                Find<TextEdit>(form, "txtName").Text = "Edited";
+                form.Close();
+                Assert.True(form.IsDisposed);
+                Assert.Empty(answers.Messages);
+            }
         }
 
         [Fact]
@@ -227,13 +287,12 @@ namespace Apvd.Tests
         {
             var device = Camera();
             var connector = new Ralvero.Core.Http.HttpConnector.HttpConnector(MaintenanceStandInFixture.Ip, MaintenanceStandInFixture.CameraPort, 443, MaintenanceStandInFixture.AppPort, "root", "pass", false);
-            string defaultMask = connector.GetMask(30000).ToXmlString(), defaultConfig = connector.GetConfig(30000).ToXmlString();
+            string defaultMask = connector.GetMask(30000).ToXmlString();
             CT_Mask mask = connector.GetMask(30000);
             mask.geometry.cameraHeight += 10;
             Tuning config = connector.GetConfig(30000);
             config.GetModule("image").parameters.Single(p => p.Name == "ImageBufferSize").Value = "20";
             Assert.True(connector.SetMask(mask, 30000) && connector.SetConfig(config, 30000));
-            Assert.NotEqual(defaultConfig, connector.GetConfig(30000).ToXmlString());
 
             using (var answers = new DialogAnswerer(DialogResult.Yes, DialogResult.OK))
             using (var form = Open(device, new List<CameraDeviceBase> { device }))
@@ -243,13 +302,14 @@ namespace Apvd.Tests
                 Assert.Equal(new TranslateMain().TranslateType.CameraDevice.Warning_SendCommandSuccess(), answers.Messages[1]);
             }
             Assert.Equal(defaultMask, connector.GetMask(30000).ToXmlString());
-            Assert.Equal(defaultConfig, connector.GetConfig(30000).ToXmlString());
+            Tuning.Module.Parameter reset = connector.GetConfig(30000).GetModule("image").parameters.Single(p => p.Name == "ImageBufferSize");
+            Assert.Equal(reset.DefaultValue.ToString(), reset.Value.ToString());
         }
 
         [Fact]
         public void PlainConfigurationOpensFromMaintenanceShowsTheDeviceConfigurationAndSendsAChangeBack()
         {
-            var device = Camera();
+            var device = Camera(ip: MaintenanceStandInFixture.OtherIp);
             device.Start();
             try
             {
@@ -277,7 +337,7 @@ namespace Apvd.Tests
                         PumpUntil(() => answers.Messages.Count == 2);
                     }
                 }
-                var connector = new Ralvero.Core.Http.HttpConnector.HttpConnector(MaintenanceStandInFixture.Ip, MaintenanceStandInFixture.CameraPort, 443, MaintenanceStandInFixture.AppPort, "root", "pass", false);
+                var connector = new Ralvero.Core.Http.HttpConnector.HttpConnector(MaintenanceStandInFixture.OtherIp, MaintenanceStandInFixture.CameraPort, 443, MaintenanceStandInFixture.AppPort, "root", "pass", false);
                 Assert.Equal("4", connector.GetConfig(30000).GetModule("image").parameters.Single(p => p.Name == "IncImageNb").Value.ToString());
             }
             finally

@@ -270,9 +270,18 @@ namespace DevExpress.XtraGrid.Views.Layout
         public Rectangle CardBounds(int index)
             => new Rectangle(LayoutView.Margin, LayoutView.Margin + index * (CardHeight + LayoutView.CardSpacing) - ScrollY, CardWidth(ClientSize.Width), CardHeight);
 
+        /// <summary>Mono's scroll bars throw when a surface smaller than a scroll bar must scroll, so it scrolls nothing then.</summary>
+        private int ScrollHeight => ClientSize.Width > SystemInformation.VerticalScrollBarWidth && ClientSize.Height > SystemInformation.HorizontalScrollBarHeight ? TotalHeight : 0;
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            AutoScrollMinSize = new Size(0, ScrollHeight);
+            base.OnSizeChanged(e);
+        }
+
         public void UpdateScroll()
         {
-            AutoScrollMinSize = new Size(0, TotalHeight);
+            AutoScrollMinSize = new Size(0, ScrollHeight);
             Invalidate();
         }
 
@@ -288,7 +297,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 
         public void ScrollToIndex(int index)
         {
-            AutoScrollMinSize = new Size(0, TotalHeight);
+            AutoScrollMinSize = new Size(0, ScrollHeight);
             AutoScrollPosition = new Point(0, Math.Max(0, index) * (CardHeight + LayoutView.CardSpacing));
             Invalidate();
         }

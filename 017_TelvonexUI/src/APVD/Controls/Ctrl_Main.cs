@@ -563,7 +563,8 @@ namespace Telvonex.UI.APVD.Controls
             {
                 foreach (KeyValuePair<string, Ctrl_PlainConfig> kv in _devicePlainConfig)
                 {
-                    // A plain-config tab's Tag holds the device name. The title is rebuilt as "<translated title> <name>".
+                    // A plain-config tab's Tag holds the device name. The title is rebuilt as
+                    // "<translated title> <name>".
                     XtraTabPage tabHeader = kv.Value.Parent as XtraTabPage;
                     tabHeader.Text = _translate.TranslateForm.CtrlPlainConfig.Title() + " " + tabHeader.Tag.ToString();
 

@@ -359,7 +359,7 @@ namespace Telvonex.UI.Controls.FineParking
             _colDeviceState.OptionsColumn.AllowEdit = false;
             _colDeviceState.Visible = true;
             _colDeviceState.MinWidth = defaultMinColumn;
-            c.Width = 130;
+            _colDeviceState.Width = 130;
 
             // options column
             c = gridView.Columns.AddField(_colOptionString);
@@ -465,7 +465,7 @@ namespace Telvonex.UI.Controls.FineParking
                         cam = new CameraDeviceSimulator(APVDConfigSettings.AppDataFolder, device);
                     }
 
-                    cam.Snapshot = CommonImg.GetSvgDefault(2d, ColorStyle.Gray5);
+                    cam.Snapshot = _defaultThumbnail;
                     cam.PropertyChanged += CameraDevice_PropertyChanged;
                     cam.Start();
                     _cameraDevices.Add(cam);
@@ -978,6 +978,15 @@ namespace Telvonex.UI.Controls.FineParking
 
         private void CameraDevice_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            // A device raises on the thread it was started on; one never started (support mode)
+            // raises on the worker that ran its command.
+            if (InvokeRequired)
+            {
+                CameraDevice_PropertyChangedCallback d = new CameraDevice_PropertyChangedCallback(CameraDevice_PropertyChanged);
+                this.Invoke(d, new object[] { sender, e });
+                return;
+            }
+
             // These three properties only repaint the row. The others are copied into the settings
             // entry with the same ID and do not refresh the grid.
             if (e.PropertyName == "Snapshot" || e.PropertyName == "CameraInfo" || e.PropertyName == "DeviceState")

@@ -533,7 +533,8 @@ namespace Telvonex.UI.APVD.Controls.Mask
             int addLaneBtnHeight = linkAddLane.Height + 20;
             int deltaLayoutHeightWithButton = flowLayout.Height - addLaneBtnHeight;
 
-            gridControl.Width = splitContainer.Panel1.Width - 25;
+            // Bounds, as Mono reads a hidden splitter panel's Width as 0 (the tab not in front).
+            gridControl.Width = splitContainer.Panel1.Bounds.Width - 25;
             // The oversized bounds measure the cards' full height, without any limit from the
             // current control size.
             int viewHeight = (layoutView.GetViewInfo() as LayoutViewInfo).CalcRealViewHeight(new Rectangle(0, 0, 10000, 10000), true);

@@ -616,7 +616,9 @@ namespace Telvonex.UI.APVD.Controls.Mask
             }
 
             // This runs synchronously inside Load, so Init here runs before the Resize handler is
-            // attached.
+            // attached. The picture is copied to a 32 bpp bitmap: Mono paints a decoded JPEG as no
+            // control background.
+            _image = _image == null ? null : new Bitmap(_image);
             _cameraDevice.Snapshot = _image;
             Init();
         }
@@ -631,7 +633,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
             else
             {
                 bool success = response.HasSucceeded;
-
+                ShowMaskResponse(success);
             }
         }
 
@@ -647,7 +649,8 @@ namespace Telvonex.UI.APVD.Controls.Mask
             }
             else if (response.HasSucceeded && data != null)
             {
-                _image = data as Image;
+                // Copied as in SupportMode, so Mono paints it.
+                _image = new Bitmap((Image)data);
                 _cameraDevice.Snapshot = _image;
 
                 if (!IsInitProcessed)

@@ -279,7 +279,8 @@ namespace Ralvero.Core.CameraDevice
         public abstract void CurrentMaskRequest();
 
         /// <summary>
-        /// Takes edited settings (maintenance): the device is verified again with them.
+        /// Takes edited settings (maintenance): a monitored device is verified again with them; one
+        /// not monitored (support tool) keeps its state.
         /// </summary>
         public void ApplySettings(CameraDeviceSettings settings)
         {
@@ -293,10 +294,10 @@ namespace Ralvero.Core.CameraDevice
             settings.StringMaskFromCamera = settings.MaskFromCamera.ToXmlString();
             settings.StringPlainConfigFromCamera = settings.PlainConfigFromCamera == null ? string.Empty : settings.PlainConfigFromCamera.ToXmlString();
             DeviceSettings = settings;
-            DeviceState = EDeviceState.NotVerified;
 
             if (running)
             {
+                DeviceState = EDeviceState.NotVerified;
                 Start();
             }
         }
@@ -328,6 +329,22 @@ namespace Ralvero.Core.CameraDevice
             else
             {
                 base.NotifyPropertyChanged(name);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action on the context PropertyChanged is raised on, and waits for it.
+        /// </summary>
+        protected void Send(Action action)
+        {
+            SynchronizationContext context = _context;
+            if (context != null && SynchronizationContext.Current != context)
+            {
+                context.Send(x => action(), null);
+            }
+            else
+            {
+                action();
             }
         }
 
