@@ -103,6 +103,7 @@ namespace Apvd.Tests
                 // The dialog is modal: a timer plays the user, typing the row as discovery and the
                 // credentials would leave it, waiting for model and serial, then checking it and Add.
                 CameraDeviceProperties row = null;
+                var watch = Stopwatch.StartNew();
                 using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
                 {
                     timer.Tick += (s, e) =>
@@ -117,6 +118,12 @@ namespace Apvd.Tests
                             row = new CameraDeviceProperties { IpAddress = "127.0.0.125", HttpPort = 12580, Name = "Gate", DeviceType = EDeviceType.SMARTCAM, User = "root" };
                             form.Output.Add(row);
                             row.Pwd = "pass";
+                        }
+                        else if (watch.Elapsed.TotalSeconds > 60)
+                        {
+                            // Model and serial never came: close the dialog so the test fails, not hangs.
+                            timer.Stop();
+                            Field<SimpleButton>(form, "btnCancel").PerformClick();
                         }
                         else if (!string.IsNullOrEmpty(row.SerialNumber))
                         {

@@ -28,7 +28,8 @@ namespace Apvd.Tests
             _port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
             _listener.Prefixes.Add("http://127.0.0.1:" + _port + "/");
-            _listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
+            // The challenge is sent by Serve: Mono's listener-side challenge can stall GetContext.
+            _listener.AuthenticationSchemeSelectorDelegate = r => r.Headers["Authorization"] == null ? AuthenticationSchemes.Anonymous : AuthenticationSchemes.Basic;
             _listener.Start();
             Task.Run(() => Serve());
         }
@@ -39,10 +40,14 @@ namespace Apvd.Tests
             {
                 HttpListenerContext ctx;
                 try { ctx = _listener.GetContext(); } catch { return; }
-                var id = (HttpListenerBasicIdentity)ctx.User.Identity;
+                var id = ctx.User == null ? null : (HttpListenerBasicIdentity)ctx.User.Identity;
                 string body = "";
-                if (id.Name != User || id.Password != Pwd)
+                ctx.Response.KeepAlive = false;
+                if (id == null || id.Name != User || id.Password != Pwd)
+                {
+                    ctx.Response.AddHeader("WWW-Authenticate", "Basic realm=\"test\"");
                     ctx.Response.StatusCode = 401;
+                }
                 else if (ctx.Request.Url.AbsolutePath == "/telvonex-cgi/param.cgi")
                     body = "root.Brand.ProdFullName=Telvonex P1448\nroot.Properties.Firmware.Version=10.12.1\nroot.Properties.System.SerialNumber=B8A44F0C11D2\n";
                 else if (ctx.Request.Url.AbsolutePath == "/setmask")

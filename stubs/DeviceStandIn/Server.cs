@@ -287,6 +287,9 @@ namespace DeviceStandIn
         {
             HttpListenerResponse r = ctx.Response;
             r.StatusCode = status;
+            // One request a connection: Mono's listener can stall on a kept-alive connection whose
+            // request body was left unread (a POST refused with the 401 challenge).
+            r.KeepAlive = false;
             r.ContentType = type;
             r.ContentLength64 = body.Length;
             r.OutputStream.Write(body, 0, body.Length);
