@@ -47,6 +47,13 @@ namespace Apvd.Tests
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class DeviceLayerTests : IClassFixture<DeviceStandInFixture>
     {
+        public DeviceLayerTests()
+        {
+            // No UI thread here: a WinForms context left on this thread by a screen test would
+            // queue the devices' events for a message loop that never runs.
+            SynchronizationContext.SetSynchronizationContext(null);
+        }
+
         private static CameraDeviceTelvonex Camera(int device, string pwd = "pass")
         {
             var settings = new CameraDeviceSettings { IpAddress = "127.0.0." + device, HttpPort = DeviceStandInFixture.CameraPort, AcapHttpPort = DeviceStandInFixture.AppPort, User = "root", Pwd = pwd, Name = "Camera " + device };

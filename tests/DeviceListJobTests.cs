@@ -84,6 +84,9 @@ namespace Apvd.Tests
         [Fact]
         public void ADiscoveredCameraIsAddedShownMonitoredAndRemoved()
         {
+            // The devices raise their events on the context they start on: a fresh one for this
+            // thread's message loop, not one an earlier screen test left behind.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Process standIn = StartStandIn();
             var settings = new APVDConfigSettings();
             var list = new Ctrl_DeviceList(settings, null);
