@@ -1312,7 +1312,40 @@ namespace DevExpress.XtraGrid.Views.Base
             Invalidate();
         }
 
-        internal virtual void FocusSurface() => GridControl?.Focus();
+        /// <summary>The control that draws the view inside its GridControl (made by CreateSurface).</summary>
+        internal Control Surface { get; private set; }
+
+        internal abstract Control CreateSurface();
+
+        internal override void AttachSurface()
+        {
+            if (Surface != null || GridControl == null)
+                return;
+            Surface = CreateSurface();
+            Surface.Dock = DockStyle.Fill;
+            GridControl.Controls.Add(Surface);
+            Surface.SendToBack();
+        }
+
+        internal override void DetachSurface()
+        {
+            if (Surface == null)
+                return;
+            HideEditor();
+            Surface.Parent?.Controls.Remove(Surface);
+            Surface.Dispose();
+            Surface = null;
+        }
+
+        internal void FocusSurface()
+        {
+            if (Surface != null)
+                Surface.Focus();
+            else
+                GridControl?.Focus();
+        }
+
+        public override void Invalidate() => Surface?.Invalidate();
 
         private void Editor_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1372,6 +1405,7 @@ namespace DevExpress.XtraGrid.Views.Base
             if (disposing)
             {
                 HideEditor();
+                DetachSurface();
                 _errorTip?.Dispose();
             }
             base.Dispose(disposing);

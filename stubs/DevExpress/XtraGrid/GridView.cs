@@ -115,7 +115,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Rows and columns; project grids (CustomGridView) derive from it.</summary>
     public class GridView : ColumnView
     {
-        private GridViewSurface _surface;
+        private GridViewSurface _surface => (GridViewSurface)Surface;
         private int _rowHeight = -1;
         private GridColumn _autoFillColumn;
 
@@ -214,28 +214,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void RaiseRowStyle(RowStyleEventArgs e) => RowStyle?.Invoke(this, e);
 
-        internal override void AttachSurface()
-        {
-            if (_surface != null || GridControl == null)
-                return;
-            _surface = new GridViewSurface(this) { Dock = DockStyle.Fill };
-            GridControl.Controls.Add(_surface);
-            _surface.SendToBack();
-        }
-
-        internal override void DetachSurface()
-        {
-            if (_surface == null)
-                return;
-            HideEditor();
-            _surface.Parent?.Controls.Remove(_surface);
-            _surface.Dispose();
-            _surface = null;
-        }
-
-        internal override void FocusSurface() => _surface?.Focus();
-
-        public override void Invalidate() => _surface?.Invalidate();
+        internal override Control CreateSurface() => new GridViewSurface(this);
 
         public override void LayoutChanged() => _surface?.ScheduleLayout();
 
@@ -250,13 +229,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         protected internal override void InvalidateRow(int rowHandle) => _surface?.InvalidateRowAt(IndexOfHandle(rowHandle));
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                DetachSurface();
-            base.Dispose(disposing);
-        }
     }
 
     /// <summary>The DataGridView the grid view paints itself on (rows are placeholders, the view has the data).</summary>

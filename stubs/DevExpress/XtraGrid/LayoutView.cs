@@ -70,7 +70,7 @@ namespace DevExpress.XtraGrid.Views.Layout
     public class LayoutView : ColumnView
     {
         internal const int CardSpacing = 6, Margin = 3;
-        private LayoutViewSurface _surface;
+        private LayoutViewSurface _surface => (LayoutViewSurface)Surface;
         private string _cardCaptionFormat = "{0}";
         private LayoutViewCard _templateCard;
 
@@ -175,28 +175,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 
         internal override void MakeCellVisible(int rowHandle, GridColumn column) => _surface?.MakeIndexVisible(IndexOfHandle(rowHandle));
 
-        internal override void AttachSurface()
-        {
-            if (_surface != null || GridControl == null)
-                return;
-            _surface = new LayoutViewSurface(this) { Dock = DockStyle.Fill };
-            GridControl.Controls.Add(_surface);
-            _surface.SendToBack();
-        }
-
-        internal override void DetachSurface()
-        {
-            if (_surface == null)
-                return;
-            HideEditor();
-            _surface.Parent?.Controls.Remove(_surface);
-            _surface.Dispose();
-            _surface = null;
-        }
-
-        internal override void FocusSurface() => _surface?.Focus();
-
-        public override void Invalidate() => _surface?.Invalidate();
+        internal override Control CreateSurface() => new LayoutViewSurface(this);
 
         public override void LayoutChanged() => _surface?.UpdateScroll();
 
@@ -205,13 +184,6 @@ namespace DevExpress.XtraGrid.Views.Layout
         protected internal override void OnFocusChanged() => _surface?.Invalidate();
 
         protected internal override void InvalidateRow(int rowHandle) => _surface?.Invalidate();
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                DetachSurface();
-            base.Dispose(disposing);
-        }
     }
 
     /// <summary>Draws the cards of a LayoutView and turns clicks into focus, selection and editing.</summary>
