@@ -12,6 +12,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using static Zeroconf.DnsMessage;
 
 namespace DeviceStandIn
 {
@@ -218,44 +219,6 @@ namespace DeviceStandIn
                 s.Write(bytes, 0, bytes.Length);
             }
             s.WriteByte(0);
-        }
-
-        static string ReadName(byte[] b, ref int pos)
-        {
-            var name = new StringBuilder();
-            int p = pos, jumps = 0;
-            while (true)
-            {
-                int length = b[p];
-                if ((length & 0xC0) == 0xC0)
-                {
-                    if (jumps++ == 0)
-                        pos = p + 2;
-                    if (jumps > 64)
-                        throw new IndexOutOfRangeException();
-                    p = ((length & 0x3F) << 8) | b[p + 1];
-                    continue;
-                }
-                p++;
-                if (length == 0)
-                    break;
-                name.Append(Encoding.UTF8.GetString(b, p, length)).Append('.');
-                p += length;
-            }
-            if (jumps == 0)
-                pos = p;
-            return name.ToString();
-        }
-
-        static int Read16(byte[] b, int pos)
-        {
-            return (b[pos] << 8) | b[pos + 1];
-        }
-
-        static void Write16(Stream s, int value)
-        {
-            s.WriteByte((byte)(value >> 8));
-            s.WriteByte((byte)value);
         }
     }
 }

@@ -126,7 +126,7 @@ namespace Zeroconf
             }
         }
 
-        static string ReadName(byte[] b, ref int pos)
+        internal static string ReadName(byte[] b, ref int pos)
         {
             var name = new StringBuilder();
             int p = pos, jumps = 0;
@@ -153,12 +153,12 @@ namespace Zeroconf
             return name.Length == 0 ? "." : name.ToString();
         }
 
-        static int Read16(byte[] b, int pos)
+        internal static int Read16(byte[] b, int pos)
         {
             return (b[pos] << 8) | b[pos + 1];
         }
 
-        static void Write16(Stream stream, int value)
+        internal static void Write16(Stream stream, int value)
         {
             stream.WriteByte((byte)(value >> 8));
             stream.WriteByte((byte)value);
