@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -9,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
 using Ralvero.Core.Types;
-using Telvonex.Core.Types;
 using Telvonex.Core.Types.Settings;
 using Telvonex.Software.APVD.Desktop;
 using Telvonex.UI.APVD.Controls;
@@ -18,6 +16,7 @@ using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Controls.FineParking;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
@@ -28,28 +27,12 @@ namespace Apvd.Tests
     [Collection(nameof(ProgramStartTests))]
     public class AppJobTests : IDisposable
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private readonly string _savedData = Software.AppDataFolderPath, _savedSettings = Software.AppUserSettingsPath;
-        private readonly CultureInfo _savedCulture = Thread.CurrentThread.CurrentCulture, _savedUiCulture = Thread.CurrentThread.CurrentUICulture;
-
-        public AppJobTests()
-        {
-            Software.AppDataFolderPath = Software.AppUserSettingsPath = Directory.CreateDirectory(_folder).FullName;
-        }
+        private readonly SettingsFolder _settings = new SettingsFolder();
 
         public void Dispose()
         {
             TranslateMain.CurrentCulture = CultureInfo.InvariantCulture;
-            Thread.CurrentThread.CurrentCulture = _savedCulture;
-            Thread.CurrentThread.CurrentUICulture = _savedUiCulture;
-            Software.AppDataFolderPath = _savedData;
-            Software.AppUserSettingsPath = _savedSettings;
-            Directory.Delete(_folder, true);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            _settings.Dispose();
         }
 
         private static BarEditItem MenuEntry(Ctrl_Main main, string menu, string name)
@@ -62,65 +45,36 @@ namespace Apvd.Tests
             return Equals(item.EditValue, true);
         }
 
-        // Runs on an STA thread with a timer answering the modal dialogs as the user would.
-        private static void RunWithDialogs(Action action, Action<Form> answer)
-        {
-            Exception error = null;
-            var thread = new Thread(() =>
-            {
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.OfType<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        answer(form);
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    action();
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                timer.Dispose();
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
-            Assert.Null(error);
-        }
-
         [Fact]
         public void LanguageChosenInTheMenuIsAppliedCheckedSavedAndRestoredAtTheNextStart()
         {
-            var settings = new APVDConfigSettings { SelectedLanguage = "en-US" };
-            int saves = 0;
-            using (var main = new Ctrl_Main(settings, null))
+            OnUi(() =>
             {
-                main.OnUpdateAppSettings += devices => saves++;
+                var settings = new APVDConfigSettings { SelectedLanguage = "en-US" };
+                int saves = 0;
+                using (var main = new Ctrl_Main(settings, null))
+                {
+                    main.OnUpdateAppSettings += devices => saves++;
 
-                MenuEntry(main, "barLanguages", "de").PerformClick();
+                    MenuEntry(main, "barLanguages", "de").PerformClick();
 
-                Assert.Equal("de", settings.SelectedLanguage);
-                Assert.True(saves > 0);
-                Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
-                Assert.True(IsChecked(MenuEntry(main, "barLanguages", "de")));
-                Assert.False(IsChecked(MenuEntry(main, "barLanguages", "en-US")));
-            }
+                    Assert.Equal("de", settings.SelectedLanguage);
+                    Assert.True(saves > 0);
+                    Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
+                    Assert.True(IsChecked(MenuEntry(main, "barLanguages", "de")));
+                    Assert.False(IsChecked(MenuEntry(main, "barLanguages", "en-US")));
+                }
 
-            // Next start: the saved file gives the same language back.
-            settings.ToXmlFile(APVDConfigSettings.SettingsFile);
-            var loaded = (APVDConfigSettings)Ralvero.Core.Types.Base.Serialization.NotEncodedSerializer.FromXmlFile(APVDConfigSettings.SettingsFile, typeof(APVDConfigSettings));
-            Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
-            using (var main = new Ctrl_Main(loaded, null))
-            {
-                Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
-                Assert.True(IsChecked(MenuEntry(main, "barLanguages", "de")));
-            }
+                // Next start: the saved file gives the same language back.
+                settings.ToXmlFile(APVDConfigSettings.SettingsFile);
+                var loaded = (APVDConfigSettings)Ralvero.Core.Types.Base.Serialization.NotEncodedSerializer.FromXmlFile(APVDConfigSettings.SettingsFile, typeof(APVDConfigSettings));
+                Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+                using (var main = new Ctrl_Main(loaded, null))
+                {
+                    Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
+                    Assert.True(IsChecked(MenuEntry(main, "barLanguages", "de")));
+                }
+            });
         }
 
         // A saved language equal to the system UI language skips the switch in Translate; the
@@ -128,46 +82,55 @@ namespace Apvd.Tests
         [Fact]
         public void SavedLanguageEqualToTheSystemLanguageIsKeptByLaterThreadSwitches()
         {
-            TranslateMain.CurrentCulture = CultureInfo.InvariantCulture;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
-            using (new Ctrl_Main(new APVDConfigSettings { SelectedLanguage = "en-US" }, null))
+            OnUi(() =>
             {
-                TranslateMain.SetCurrentThreadCulture();
-                Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
-            }
+                TranslateMain.CurrentCulture = CultureInfo.InvariantCulture;
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
+                using (new Ctrl_Main(new APVDConfigSettings { SelectedLanguage = "en-US" }, null))
+                {
+                    TranslateMain.SetCurrentThreadCulture();
+                    Assert.Equal("en-US", Thread.CurrentThread.CurrentUICulture.Name);
+                }
+            });
         }
 
         // The support tool saves the system language ("fr-FR"); the menu entry is the neutral "fr".
         [Fact]
         public void SpecificSavedLanguageChecksTheMenuEntryOfItsNeutralCulture()
         {
-            using (var main = new Ctrl_Main(new APVDConfigSettings { SelectedLanguage = "fr-FR" }, null))
+            OnUi(() =>
             {
-                var languages = Field<BarSubItem>(main, "barLanguages").ItemLinks.Select(l => (BarEditItem)l.Item);
-                Assert.Equal(new[] { "fr" }, languages.Where(IsChecked).Select(i => i.Tag.ToString()));
-            }
+                using (var main = new Ctrl_Main(new APVDConfigSettings { SelectedLanguage = "fr-FR" }, null))
+                {
+                    var languages = Field<BarSubItem>(main, "barLanguages").ItemLinks.Select(l => (BarEditItem)l.Item);
+                    Assert.Equal(new[] { "fr" }, languages.Where(IsChecked).Select(i => i.Tag.ToString()));
+                }
+            });
         }
 
         [Fact]
         public void UnitChosenInTheMenuIsSavedAndTheMaskEditorShowsDistancesInFeet()
         {
-            var settings = new APVDConfigSettings();
-            int saves = 0;
-            using (var main = new Ctrl_Main(settings, null))
+            OnUi(() =>
             {
-                main.OnUpdateAppSettings += devices => saves++;
-                MenuEntry(main, "barUnits", "Imperial").PerformClick();
-                Assert.True(IsChecked(MenuEntry(main, "barUnits", "Imperial")));
-                Assert.False(IsChecked(MenuEntry(main, "barUnits", "Metric")));
-            }
-            Assert.Equal("Imperial", settings.SelectedUnit);
-            Assert.Equal(1, saves);
+                var settings = new APVDConfigSettings();
+                int saves = 0;
+                using (var main = new Ctrl_Main(settings, null))
+                {
+                    main.OnUpdateAppSettings += devices => saves++;
+                    MenuEntry(main, "barUnits", "Imperial").PerformClick();
+                    Assert.True(IsChecked(MenuEntry(main, "barUnits", "Imperial")));
+                    Assert.False(IsChecked(MenuEntry(main, "barUnits", "Metric")));
+                }
+                Assert.Equal("Imperial", settings.SelectedUnit);
+                Assert.Equal(1, saves);
 
-            // FormMaskConfig hands the saved unit to the drawing of the mask.
-            var mask = new CT_Mask(1);
-            var editor = new DrawingMask(mask, new Chaussee.Config(mask, null), settings.SelectedUnit, new TranslateMain());
-            string distance = (string)typeof(DrawingMask).GetMethod("FormatDistance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { 10.0 });
-            Assert.Equal("32.8 " + new TranslateMain().TranslateType.MaskLane.Unit_Foot(), distance);
+                // FormMaskConfig hands the saved unit to the drawing of the mask.
+                var mask = new CT_Mask(1);
+                var editor = new DrawingMask(mask, new Chaussee.Config(mask, null), settings.SelectedUnit, new TranslateMain());
+                string distance = (string)typeof(DrawingMask).GetMethod("FormatDistance", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { 10.0 });
+                Assert.Equal("32.8 " + new TranslateMain().TranslateType.MaskLane.Unit_Foot(), distance);
+            });
         }
 
         [Fact]
@@ -175,10 +138,17 @@ namespace Apvd.Tests
         {
             string version = null;
             DialogResult result = DialogResult.None;
-            RunWithDialogs(() => result = new FormAbout(null).ShowDialog(), form =>
+            OnUi(() =>
             {
-                version = form.Controls.Find("lblVersion", true).Single().Text;
-                ((DevExpress.XtraEditors.SimpleButton)form.Controls.Find("btnOk", true).Single()).PerformClick();
+                using (var about = new FormAbout(null))
+                {
+                    about.Shown += (s, e) =>
+                    {
+                        version = Find<Control>(about, "lblVersion").Text;
+                        Find<DevExpress.XtraEditors.SimpleButton>(about, "btnOk").PerformClick();
+                    };
+                    result = about.ShowDialog();
+                }
             });
             Assert.Equal(new TranslateMain().TranslateForm.FormAbout.ClientVersion() + " " + Application.ProductVersion, version);
             Assert.Equal(DialogResult.OK, result);
@@ -188,18 +158,14 @@ namespace Apvd.Tests
         public void ConfirmedFactoryResetClosesTheMainWindowForTheReset()
         {
             FormApvdDesktopMain main = null;
-            string question = null;
-            RunWithDialogs(() =>
+            List<string> questions = null;
+            OnUi(() =>
             {
                 main = new FormApvdDesktopMain(new APVDConfigSettings());
                 main.Show();
-                Field<BarButtonItem>(main.Controls.OfType<Ctrl_Main>().Single(), "barResetFactory").PerformClick();
-            }, dialog =>
-            {
-                question = dialog.Controls.Find("lblMessage", true).Single().Text;
-                ((Button)dialog.Controls.Find("btn1", true).Single()).PerformClick();
+                questions = Answering(() => Field<BarButtonItem>(main.Controls.OfType<Ctrl_Main>().Single(), "barResetFactory").PerformClick(), DialogResult.OK);
             });
-            Assert.Equal(new TranslateMain().TranslateForm.FineParking.Confirmation_ResetFactory(), question);
+            Assert.Equal(new[] { new TranslateMain().TranslateForm.FineParking.Confirmation_ResetFactory() }, questions);
             Assert.True(main.ResetFactory);
             Assert.True(main.IsDisposed);
         }
@@ -211,7 +177,7 @@ namespace Apvd.Tests
             settings.UserPreference.MainWindowState = (int)FormWindowState.Normal;
             settings.UserPreference.MainWindowWidth = 1000;
             settings.UserPreference.MainWindowHeight = 700;
-            RunWithDialogs(() =>
+            OnUi(() =>
             {
                 var main = new FormApvdDesktopMain(settings);
                 int saves = 0;
@@ -229,35 +195,38 @@ namespace Apvd.Tests
                 saves = 0;
                 main.ManageClose();
                 Assert.Equal(1, saves);
-            }, dialog => { });
+            });
         }
 
         [Fact]
         public void DeviceGridRestoresItsColumnWidthAndSortAndItsSearchLeavesTheNamedRow()
         {
-            var settings = new APVDConfigSettings();
-            settings.Devices.Add(new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "North gate" });
-            settings.Devices.Add(new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "South gate" });
-            settings.UserPreference.DeviceListColumnDetails.Add(new ColumnDetail { Name = "Name", ColumnWidth = 263, Sort = (int)DevExpress.Data.ColumnSortOrder.Descending });
-            var list = new Ctrl_DeviceList(settings, null);
-            try
+            OnUi(() =>
             {
-                var view = Field<CustomGridView>(list, "gridView");
-                GridColumn name = view.Columns["Name"];
-                Assert.Equal(263, name.Width);
-                Assert.Equal(DevExpress.Data.ColumnSortOrder.Descending, name.SortOrder);
+                var settings = new APVDConfigSettings();
+                settings.Devices.Add(new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "North gate" });
+                settings.Devices.Add(new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "South gate" });
+                settings.UserPreference.DeviceListColumnDetails.Add(new ColumnDetail { Name = "Name", ColumnWidth = 263, Sort = (int)DevExpress.Data.ColumnSortOrder.Descending });
+                var list = new Ctrl_DeviceList(settings, null);
+                try
+                {
+                    var view = Field<CustomGridView>(list, "gridView");
+                    GridColumn name = view.Columns["Name"];
+                    Assert.Equal(263, name.Width);
+                    Assert.Equal(DevExpress.Data.ColumnSortOrder.Descending, name.SortOrder);
 
-                Field<TextBoxEditExtender>(list, "txtSearch").Text = "South";
-                Field<DevExpress.XtraEditors.SimpleButton>(list, "btnSearch").PerformClick();
+                    Field<TextBoxEditExtender>(list, "txtSearch").Text = "South";
+                    Field<DevExpress.XtraEditors.SimpleButton>(list, "btnSearch").PerformClick();
 
-                Assert.Equal(1, view.RowCount);
-                Assert.Equal("South gate", view.GetRowCellValue(0, name));
-            }
-            finally
-            {
-                list.OnDispose();
-                list.Dispose();
-            }
+                    Assert.Equal(1, view.RowCount);
+                    Assert.Equal("South gate", view.GetRowCellValue(0, name));
+                }
+                finally
+                {
+                    list.OnDispose();
+                    list.Dispose();
+                }
+            });
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -9,6 +7,7 @@ using Ralvero.Core.CameraDevice;
 using Ralvero.Core.Http.Mjpeg;
 using Ralvero.Core.Types;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 using static Ralvero.Core.CameraDevice.Types;
 using IncType = Ralvero.Core.Types.Aid.IncType;
 using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
@@ -16,28 +15,12 @@ using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 namespace Apvd.Tests
 {
     // The device stand-in playing one camera per test on 127.0.0.50-57 (camera port 18050, app port 18051).
-    public sealed class DeviceStandInFixture : IDisposable
+    public sealed class DeviceStandInFixture : StandInFixture
     {
         public const int CameraPort = 18050, AppPort = 18051;
-        private readonly Process _process;
 
-        public DeviceStandInFixture()
+        public DeviceStandInFixture() : base(string.Concat(Enumerable.Range(50, 8).Select(i => "--device=127.0.0." + i + " ")) + "--camera-port=" + CameraPort + " --app-port=" + AppPort)
         {
-            string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DeviceStandInFixture).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
-            string devices = string.Concat(Enumerable.Range(50, 8).Select(i => " --device=127.0.0." + i));
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"" + devices + " --camera-port=" + CameraPort + " --app-port=" + AppPort + " --minutes=5")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            // The first line is printed once the devices answer.
-            _process.StandardOutput.ReadLine();
-        }
-
-        public void Dispose()
-        {
-            _process.Kill();
-            _process.Dispose();
         }
     }
 
@@ -47,26 +30,9 @@ namespace Apvd.Tests
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class DeviceLayerTests : IClassFixture<DeviceStandInFixture>
     {
-        public DeviceLayerTests()
-        {
-            // No UI thread here: a WinForms context left on this thread by a screen test would
-            // queue the devices' events for a message loop that never runs.
-            SynchronizationContext.SetSynchronizationContext(null);
-        }
-
         private static CameraDeviceTelvonex Camera(int device, string pwd = "pass")
         {
-            var settings = new CameraDeviceSettings { IpAddress = "127.0.0." + device, HttpPort = DeviceStandInFixture.CameraPort, AcapHttpPort = DeviceStandInFixture.AppPort, User = "root", Pwd = pwd, Name = "Camera " + device };
-            return new CameraDeviceTelvonex(Path.GetTempPath()) { DeviceSettings = settings };
-        }
-
-        private static void WaitFor(Func<bool> condition, int seconds = 20)
-        {
-            for (int i = 0; i < seconds * 10 && !condition(); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(condition());
+            return StandInCamera("127.0.0." + device, DeviceStandInFixture.CameraPort, DeviceStandInFixture.AppPort, "Camera " + device, pwd);
         }
 
         private static Tuple<CommandResponse, object> Answer(CameraDeviceBase device, CameraDeviceCommandBase command)
@@ -102,7 +68,7 @@ namespace Apvd.Tests
             camera.Start();
             try
             {
-                WaitFor(() => camera.DeviceState != EDeviceState.NotVerified && camera.Snapshot != null);
+                PumpUntil(() => camera.DeviceState != EDeviceState.NotVerified && camera.Snapshot != null);
                 Assert.Equal(EDeviceState.ConfigNeeded, camera.DeviceState);
                 Assert.Equal("Telvonex TVX-PV200", camera.Model);
                 Assert.Equal("TVX7F000032", camera.SerialNumber);
@@ -132,12 +98,12 @@ namespace Apvd.Tests
             camera.Start();
             try
             {
-                WaitFor(() => camera.DeviceState == EDeviceState.ConfigNeeded);
+                PumpUntil(() => camera.DeviceState == EDeviceState.ConfigNeeded);
                 Assert.True(Answer(camera, new CameraDeviceCommand_SendMaskRequest(camera, null, MaskWithLane(camera))).Item1.HasSucceeded);
                 camera.CurrentMaskRequest();
                 Assert.Equal(1, camera.MaskFromCamera.lanes.Lanes.Single().laneId);
                 Assert.Equal(camera.MaskFromCamera.ToXmlString(), camera.DeviceSettings.StringMaskFromCamera);
-                WaitFor(() => camera.DeviceState == EDeviceState.Ready);
+                PumpUntil(() => camera.DeviceState == EDeviceState.Ready);
             }
             finally
             {
@@ -200,13 +166,13 @@ namespace Apvd.Tests
             camera.Start();
             try
             {
-                WaitFor(() => camera.DeviceState == EDeviceState.ConfigNeeded);
+                PumpUntil(() => camera.DeviceState == EDeviceState.ConfigNeeded);
                 camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = camera.HttpPort, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "wrong", Name = camera.Name, MaskFromCamera = camera.MaskFromCamera });
-                WaitFor(() => camera.DeviceState == EDeviceState.InvalidCredentials);
+                PumpUntil(() => camera.DeviceState == EDeviceState.InvalidCredentials);
 
                 camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = 18059, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "pass", Name = camera.Name, MaskFromCamera = camera.MaskFromCamera });
                 Assert.Equal("127.0.0.56:18059-18051", camera.ID);
-                WaitFor(() => camera.DeviceState == EDeviceState.NotJoinable);
+                PumpUntil(() => camera.DeviceState == EDeviceState.NotJoinable);
             }
             finally
             {
@@ -225,7 +191,7 @@ namespace Apvd.Tests
             stream.Start(camera.User, camera.Pwd, camera.MjpegStreamUrl, 20000);
             try
             {
-                WaitFor(() => frames > 0, 10);
+                PumpUntil(() => frames > 0, 10);
             }
             finally
             {
@@ -257,17 +223,17 @@ namespace Apvd.Tests
             simulator.Start();
             try
             {
-                WaitFor(() => simulator.Snapshot != null && simulator.DeviceState == EDeviceState.ConfigNeeded);
+                PumpUntil(() => simulator.Snapshot != null && simulator.DeviceState == EDeviceState.ConfigNeeded);
                 Assert.Equal("Simulator", simulator.Model);
                 Assert.True(Answer(simulator, new CameraDeviceCommand_SendMaskRequest(simulator, null, MaskWithLane(simulator))).Item1.HasSucceeded);
-                WaitFor(() => simulator.DeviceState == EDeviceState.Ready);
+                PumpUntil(() => simulator.DeviceState == EDeviceState.Ready);
 
                 Answer(simulator, new CameraDeviceCommand_SimulateEventRequest(simulator, null, IncType.PARKING_VIOLATION(), 1, 60));
                 Assert.Equal(1, Assert.Single((List<DeviceEvent>)Answer(simulator, new CameraDeviceCommand_EventListRequest(simulator, null)).Item2).LaneId);
 
                 Answer(simulator, new CameraDeviceCommand_AutoSwitchStatusRequest(simulator, null));
-                WaitFor(() => simulator.DeviceState == EDeviceState.StandBy, 5);
-                WaitFor(() => simulator.DeviceState == EDeviceState.Initialization, 5);
+                PumpUntil(() => simulator.DeviceState == EDeviceState.StandBy, 5);
+                PumpUntil(() => simulator.DeviceState == EDeviceState.Initialization, 5);
             }
             finally
             {
@@ -286,7 +252,7 @@ namespace Apvd.Tests
             camera.Start();
             try
             {
-                WaitFor(() => camera.DeviceState == EDeviceState.NotJoinable);
+                PumpUntil(() => camera.DeviceState == EDeviceState.NotJoinable);
             }
             finally
             {

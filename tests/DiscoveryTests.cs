@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
 using Ralvero.Core.Discovery;
@@ -16,18 +15,10 @@ namespace Apvd.Tests
         [Fact]
         public async Task FindsTheCameraAnnouncedOnLoopbackWithItsNameAndAddress()
         {
-            string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(DiscoveryTests).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
-            var info = new ProcessStartInfo("mono", "\"" + exe + "\" \"--device=127.0.0.41,Gate Camera\" --camera-port=18041 --app-port=18042 --minutes=2")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            };
-            using (Process device = Process.Start(info))
+            using (Process device = TestSetup.StartStandIn("\"--device=127.0.0.41,Gate Camera\" --camera-port=18041 --app-port=18042"))
             {
                 try
                 {
-                    // The first line is printed once the device answers.
-                    device.StandardOutput.ReadLine();
                     IList<DiscoveredDevice> found = await new DiscoveryEngine(3, 2, 500, new CancellationTokenSource()).GetSmartCamDevicesAsync();
                     DiscoveredDevice camera = Assert.Single(found, d => d.IpAddress == "127.0.0.41");
                     Assert.Equal("Gate Camera", camera.Name);

@@ -1,17 +1,13 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Ralvero.Core.CameraDevice;
 using Ralvero.Core.Types;
 using Telvonex.Core.Types.Settings;
 using Telvonex.UI.APVD.Controls;
-using Telvonex.UI.Common.Controls;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
@@ -32,22 +28,6 @@ namespace Apvd.Tests
             return device;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
-        }
-
-        private static void PumpUntil(Func<bool> condition, int seconds = 30)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition() && watch.Elapsed.TotalSeconds < seconds)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(condition());
-        }
-
         private static XtraForm Open(CameraDeviceBase device, out Ctrl_EventList control)
         {
             var form = new XtraForm();
@@ -59,55 +39,48 @@ namespace Apvd.Tests
         [Fact]
         public void ASimulatedViolationIsListedOnTheFirstNonSystemLaneAndTheSearchFiltersIt()
         {
-            Ctrl_EventList control;
-            using (Open(Device(100, 3), out control))
+            OnUi(() =>
             {
-                var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(control, "gridControl").MainView;
-                var simulate = Find<SimpleButton>(control, "btnSimulateEvent");
-                simulate.PerformClick();
-                Assert.False(simulate.Enabled);
+                Ctrl_EventList control;
+                using (Open(Device(100, 3), out control))
+                {
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(control, "gridControl").MainView;
+                    var simulate = Find<SimpleButton>(control, "btnSimulateEvent");
+                    simulate.PerformClick();
+                    Assert.False(simulate.Enabled);
 
-                // The list refreshes by itself 2 s after the simulation, which locks Refresh for 3 s.
-                PumpUntil(() => grid.RowCount == 1);
-                Assert.False(Find<SimpleButton>(control, "btnRefresh").Enabled);
-                DeviceEvent evt = (DeviceEvent)grid.GetRow(0);
-                Assert.Equal(3, evt.LaneId);
-                Assert.Equal(EEventState.Ongoing, evt.EventState);
-                Assert.True((DateTime.UtcNow - evt.StartTimeUtc).TotalMinutes < 1);
+                    // The list refreshes by itself 2 s after the simulation, which locks Refresh for 3 s.
+                    PumpUntil(() => grid.RowCount == 1);
+                    Assert.False(Find<SimpleButton>(control, "btnRefresh").Enabled);
+                    DeviceEvent evt = (DeviceEvent)grid.GetRow(0);
+                    Assert.Equal(3, evt.LaneId);
+                    Assert.Equal(EEventState.Ongoing, evt.EventState);
+                    Assert.True((DateTime.UtcNow - evt.StartTimeUtc).TotalMinutes < 1);
 
-                var search = Find<TextEdit>(control, "txtSearch");
-                search.Text = "Terminated";
-                Find<SimpleButton>(control, "btnSearch").PerformClick();
-                Assert.Equal(0, grid.RowCount);
-                search.Text = "Ongoing";
-                Find<SimpleButton>(control, "btnSearch").PerformClick();
-                Assert.Equal(1, grid.RowCount);
-            }
+                    var search = Find<TextEdit>(control, "txtSearch");
+                    search.Text = "Terminated";
+                    Find<SimpleButton>(control, "btnSearch").PerformClick();
+                    Assert.Equal(0, grid.RowCount);
+                    search.Text = "Ongoing";
+                    Find<SimpleButton>(control, "btnSearch").PerformClick();
+                    Assert.Equal(1, grid.RowCount);
+                }
+            });
         }
 
         [Fact]
         public void ADeviceWhoseMaskHasNoLanesShowsTheMaskNotSetMessageAndSimulatesNothing()
         {
-            var messages = new List<string>();
-            Ctrl_EventList control;
-            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
-            using (Open(Device(), out control))
+            OnUi(() =>
             {
-                answer.Tick += (s, e) =>
+                Ctrl_EventList control;
+                using (Open(Device(), out control))
                 {
-                    foreach (FormGenericDialog dlg in Application.OpenForms.OfType<FormGenericDialog>().Where(f => f.Visible).ToList())
-                    {
-                        messages.Add(Find<Control>(dlg, "lblMessage").Text);
-                        dlg.DialogResult = DialogResult.OK;
-                    }
-                };
-                answer.Start();
-                var simulate = Find<SimpleButton>(control, "btnSimulateEvent");
-                simulate.PerformClick();
-
-                Assert.Equal(new[] { new Telvonex.UI.Common.Languages.TranslateMain().TranslateForm.DeviceEvent.Error_MaskNotSet() }, messages);
-                Assert.True(simulate.Enabled);
-            }
+                    var simulate = Find<SimpleButton>(control, "btnSimulateEvent");
+                    Assert.Equal(new[] { new Telvonex.UI.Common.Languages.TranslateMain().TranslateForm.DeviceEvent.Error_MaskNotSet() }, Answering(() => simulate.PerformClick(), DialogResult.OK));
+                    Assert.True(simulate.Enabled);
+                }
+            });
         }
     }
 }

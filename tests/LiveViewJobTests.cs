@@ -1,36 +1,19 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
-using Ralvero.Core.CameraDevice;
 using Ralvero.Core.FwkC;
 using Xunit;
-using static Ralvero.Core.CameraDevice.Types;
+using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
     // The device stand-in playing two cameras on 127.0.0.118-119 (camera port 11984, app port 11985).
-    public sealed class LiveViewStandInFixture : IDisposable
+    public sealed class LiveViewStandInFixture : StandInFixture
     {
         public const int CameraPort = 11984, AppPort = 11985;
-        private readonly Process _process;
 
-        public LiveViewStandInFixture()
+        public LiveViewStandInFixture() : base("--device=127.0.0.118 --device=127.0.0.119 --camera-port=" + CameraPort + " --app-port=" + AppPort)
         {
-            string exe = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(LiveViewStandInFixture).Assembly.Location), "../../../stubs/DeviceStandIn/bin/Debug/DeviceStandIn.exe"));
-            _process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" --device=127.0.0.118 --device=127.0.0.119 --camera-port=" + CameraPort + " --app-port=" + AppPort + " --minutes=5")
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-            _process.StandardOutput.ReadLine();
-        }
-
-        public void Dispose()
-        {
-            _process.Kill();
-            _process.Dispose();
         }
     }
 
@@ -46,8 +29,7 @@ namespace Apvd.Tests
 
             public Live(int device, string pwd)
             {
-                var settings = new CameraDeviceSettings { IpAddress = "127.0.0." + device, HttpPort = LiveViewStandInFixture.CameraPort, AcapHttpPort = LiveViewStandInFixture.AppPort, User = "root", Pwd = pwd, Name = "Camera " + device };
-                var camera = new CameraDeviceTelvonex(Path.GetTempPath()) { DeviceSettings = settings };
+                var camera = StandInCamera("127.0.0." + device, LiveViewStandInFixture.CameraPort, LiveViewStandInFixture.AppPort, "Camera " + device, pwd);
                 Stream = new CLive(camera.MjpegStreamUrl, camera.User, camera.Pwd, IntPtr.Zero, -1, -1, 20000);
                 Stream.OnFpsMeasure += fps =>
                 {
@@ -58,27 +40,18 @@ namespace Apvd.Tests
             }
         }
 
-        private static void WaitFor(Func<bool> condition, int seconds)
-        {
-            for (int i = 0; i < seconds * 10 && !condition(); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(condition());
-        }
-
         [Fact]
         public void TwoDevicesStreamAtOnceAndStopWhenClosed()
         {
             Live[] lives = { new Live(118, "pass"), new Live(119, "pass") };
             try
             {
-                WaitFor(() => lives.All(l => l.BestFps > 0), 30);
+                PumpUntil(() => lives.All(l => l.BestFps > 0), 30);
                 foreach (Live l in lives)
                 {
                     // The size the panel is fitted to; the lock is tried for 1 ms only.
                     int width = 0, height = 0;
-                    WaitFor(() => l.Stream.GetImageSize(out width, out height), 5);
+                    PumpUntil(() => l.Stream.GetImageSize(out width, out height), 5);
                     Assert.Equal(640, width);
                     Assert.Equal(480, height);
                 }
@@ -93,7 +66,7 @@ namespace Apvd.Tests
 
             // Once closed, the display thread ends and reports no more.
             int[] reports = null;
-            WaitFor(() =>
+            PumpUntil(() =>
             {
                 int[] before = lives.Select(l => l.Reports).ToArray();
                 Thread.Sleep(1000);
@@ -109,7 +82,7 @@ namespace Apvd.Tests
             try
             {
                 // The display thread keeps reporting while the reader is refused and retries.
-                WaitFor(() => live.Reports >= 30, 30);
+                PumpUntil(() => live.Reports >= 30, 30);
                 Assert.True(live.BestFps <= 0);
                 Assert.Equal(-1, live.Stream.GetFps());
             }

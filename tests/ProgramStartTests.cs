@@ -1,15 +1,11 @@
-using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
-using Telvonex.Core.Types;
 using Telvonex.Core.Types.Settings;
 using Telvonex.Software.APVD.Desktop;
-using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Languages;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
@@ -25,50 +21,21 @@ namespace Apvd.Tests
         [Fact]
         public void UnreadableSettingsFileIsReportedRenamedToErrorAndReplacedByDefaults()
         {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            string savedData = Software.AppDataFolderPath, savedSettings = Software.AppUserSettingsPath;
-            // The settings paths join with a backslash: with or without MONO_IOMAP they stay under this folder.
-            Software.AppDataFolderPath = Software.AppUserSettingsPath = Directory.CreateDirectory(Path.Combine(folder, "s")).FullName;
-            try
+            using (var settings = new SettingsFolder())
             {
                 File.WriteAllText(APVDConfigSettings.SettingsFile, "<APVDConfigSettings><Devices>");
                 MethodInfo loadSettings = typeof(FormApvdDesktopMain).Assembly.GetType("Telvonex.Software.APVD.Desktop.Program")
                     .GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Static);
-                string dialogText = null;
+                List<string> dialogs = null;
                 APVDConfigSettings loaded = null;
-                var thread = new Thread(() =>
-                {
-                    // Answers the modal warning as the user would.
-                    var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (FormGenericDialog dialog in Application.OpenForms.OfType<FormGenericDialog>().Where(d => d.Visible).ToList())
-                        {
-                            dialogText = dialog.Controls.Find("lblMessage", true).Single().Text;
-                            dialog.Close();
-                        }
-                    };
-                    timer.Start();
-                    loaded = (APVDConfigSettings)loadSettings.Invoke(null, null);
-                    timer.Dispose();
-                });
-                thread.IsBackground = true;
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                Assert.True(thread.Join(TimeSpan.FromSeconds(30)));
+                OnUi(() => dialogs = Answering(() => loaded = (APVDConfigSettings)loadSettings.Invoke(null, null)));
 
-                Assert.Equal(new TranslateMain().TranslateForm.FineParking.Warning_FailToLoadUserSettings(), dialogText);
+                Assert.Equal(new[] { new TranslateMain().TranslateForm.FineParking.Warning_FailToLoadUserSettings() }, dialogs);
                 Assert.NotNull(loaded);
                 Assert.Empty(loaded.Devices);
                 Assert.False(File.Exists(APVDConfigSettings.SettingsFile));
-                string error = Assert.Single(Directory.GetFiles(folder, "*.error", SearchOption.AllDirectories));
+                string error = Assert.Single(Directory.GetFiles(settings.Folder, "*.error", SearchOption.AllDirectories));
                 Assert.Equal("<APVDConfigSettings><Devices>", File.ReadAllText(error));
-            }
-            finally
-            {
-                Software.AppDataFolderPath = savedData;
-                Software.AppUserSettingsPath = savedSettings;
-                Directory.Delete(folder, true);
             }
         }
     }

@@ -1,12 +1,12 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Text;
 using Telvonex.Core.Types;
 using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Languages;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
@@ -16,9 +16,14 @@ namespace Apvd.Tests
         [Fact]
         public void GenericDialogReturnsTheResultOfThePressedButton()
         {
-            var dialog = new FormGenericDialog("Save the changes?", "Save", DialogResult.Yes, "No", DialogResult.No, "Cancel", DialogResult.Cancel, null);
-            dialog.Shown += (s, e) => dialog.Controls.Find("btn2", true).OfType<Button>().Single().PerformClick();
-            Assert.Equal(DialogResult.No, dialog.ShowDialog());
+            OnUi(() =>
+            {
+                using (var dialog = new FormGenericDialog("Save the changes?", "Save", DialogResult.Yes, "No", DialogResult.No, "Cancel", DialogResult.Cancel, null))
+                {
+                    dialog.Shown += (s, e) => Find<Button>(dialog, "btn2").PerformClick();
+                    Assert.Equal(DialogResult.No, dialog.ShowDialog());
+                }
+            });
         }
 
         [Fact]

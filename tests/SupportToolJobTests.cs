@@ -14,10 +14,10 @@ using Telvonex.Core.Types.Settings;
 using Telvonex.Core.Types.Units;
 using Telvonex.Software.APVD.SupportTool;
 using Telvonex.UI.APVD.Controls;
-using Telvonex.UI.Common.Controls;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Controls.FineParking;
 using Xunit;
+using static Apvd.Tests.TestSetup;
 using static Ralvero.Core.CameraDevice.Types;
 using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 
@@ -29,12 +29,10 @@ namespace Apvd.Tests
     [Collection(nameof(ProgramStartTests))]
     public class SupportToolJobTests : IDisposable
     {
-        private readonly string _folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        private readonly string _savedData = Software.AppDataFolderPath, _savedSettings = Software.AppUserSettingsPath;
+        private readonly SettingsFolder _settings = new SettingsFolder();
 
         public SupportToolJobTests()
         {
-            Software.AppDataFolderPath = Software.AppUserSettingsPath = Directory.CreateDirectory(_folder).FullName;
             Software.SupportMode = true;
         }
 
@@ -42,14 +40,7 @@ namespace Apvd.Tests
         {
             Software.SupportMode = false;
             TranslateMain.CurrentCulture = CultureInfo.InvariantCulture;
-            Software.AppDataFolderPath = _savedData;
-            Software.AppUserSettingsPath = _savedSettings;
-            Directory.Delete(_folder, true);
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+            _settings.Dispose();
         }
 
         // Two cameras as the desktop saves them: the monitoring has read the first one's mask (a
@@ -67,12 +58,12 @@ namespace Apvd.Tests
                     SnapshotBase64 = Ralvero.Core.Syst.Imaging.ImageToJpegBase64String(new Bitmap(64, 48))
                 });
             }
-            var first = new CameraDeviceTelvonex(_folder) { DeviceSettings = desktop.Devices[0] };
+            var first = new CameraDeviceTelvonex(_settings.Folder) { DeviceSettings = desktop.Devices[0] };
             CT_Mask mask = first.MaskFromCamera.GetClone();
             mask.lanes.AddLane(new CT_Mask.CT_Lanes.CT_Lane { laneId = 1 });
             first.MaskFromCamera = mask;
 
-            string file = Path.Combine(_folder, "customer_Settings.xml");
+            string file = Path.Combine(_settings.Folder, "customer_Settings.xml");
             desktop.ToXmlFile(file);
             return file;
         }
@@ -80,61 +71,36 @@ namespace Apvd.Tests
         [Fact]
         public void DesktopSettingsFileOpensWithItsDevicesOfflineAndTheirMaskAndAnInvalidFileIsReported()
         {
-            string file = DesktopSettingsFile(), invalid = Path.Combine(_folder, "invalid.xml");
+            string file = DesktopSettingsFile(), invalid = Path.Combine(_settings.Folder, "invalid.xml");
             File.WriteAllText(invalid, "<APVDConfigSettings><Devices>");
-            Exception error = null;
-            var dialogs = new List<string>();
-            var thread = new Thread(() =>
+            OnUi(() =>
             {
-                // Answers the error message as the user would.
-                var timer = new System.Windows.Forms.Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                using (var answers = new DialogAnswerer())
+                using (var form = new FormApvdSupportMain(new APVDConfigSettings()))
                 {
-                    foreach (FormGenericDialog dialog in Application.OpenForms.OfType<FormGenericDialog>().Where(d => d.Visible).ToList())
-                    {
-                        dialogs.Add(dialog.Controls.Find("lblMessage", true).Single().Text);
-                        dialog.Close();
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    using (var form = new FormApvdSupportMain(new APVDConfigSettings()))
-                    {
-                        MethodInfo open = typeof(FormApvdSupportMain).GetMethod("CtrlMain_OnOpenAPVDSettings", BindingFlags.NonPublic | BindingFlags.Instance);
-                        open.Invoke(form, new object[] { file });
+                    MethodInfo open = typeof(FormApvdSupportMain).GetMethod("CtrlMain_OnOpenAPVDSettings", BindingFlags.NonPublic | BindingFlags.Instance);
+                    open.Invoke(form, new object[] { file });
 
-                        var main = Field<Ctrl_Main>(form, "_ctrlMain");
-                        var devices = Field<List<CameraDeviceBase>>(Field<Ctrl_DeviceList>(main, "_ctrlDeviceList"), "_cameraDevices");
-                        Assert.EndsWith(" - customer_Settings.xml", form.Text);
-                        Assert.Equal(new[] { "Camera 2", "Camera 3" }, devices.Select(d => d.Name));
-                        Assert.Equal(new[] { "127.0.124.2", "127.0.124.3" }, devices.Select(d => d.IpAddress));
-                        Assert.All(devices, d => Assert.Equal(EDeviceState.DEVICE_STATE_REMOVED, d.DeviceState));
-                        Assert.All(devices, d => Assert.True(d.AppVersion == new Version("2.1.0") && d.Snapshot != null));
-                        Assert.Equal(1, devices[0].MaskFromCamera.lanes.Lanes.Single().laneId);
-                        Assert.Empty(devices[1].MaskFromCamera.lanes.Lanes);
-                        Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
-                        Assert.Equal(EUnits.Imperial.ToString(), Field<APVDConfigSettings>(main, "_appSettings").SelectedUnit);
-                        Assert.True(form.WindowState == FormWindowState.Normal && form.Width == 900);
+                    var main = Field<Ctrl_Main>(form, "_ctrlMain");
+                    var devices = Field<List<CameraDeviceBase>>(Field<Ctrl_DeviceList>(main, "_ctrlDeviceList"), "_cameraDevices");
+                    Assert.EndsWith(" - customer_Settings.xml", form.Text);
+                    Assert.Equal(new[] { "Camera 2", "Camera 3" }, devices.Select(d => d.Name));
+                    Assert.Equal(new[] { "127.0.124.2", "127.0.124.3" }, devices.Select(d => d.IpAddress));
+                    Assert.All(devices, d => Assert.Equal(EDeviceState.DEVICE_STATE_REMOVED, d.DeviceState));
+                    Assert.All(devices, d => Assert.True(d.AppVersion == new Version("2.1.0") && d.Snapshot != null));
+                    Assert.Equal(1, devices[0].MaskFromCamera.lanes.Lanes.Single().laneId);
+                    Assert.Empty(devices[1].MaskFromCamera.lanes.Lanes);
+                    Assert.Equal("de", Thread.CurrentThread.CurrentUICulture.Name);
+                    Assert.Equal(EUnits.Imperial.ToString(), Field<APVDConfigSettings>(main, "_appSettings").SelectedUnit);
+                    Assert.True(form.WindowState == FormWindowState.Normal && form.Width == 900);
 
-                        // An invalid file is reported; the tool keeps the open file's devices.
-                        open.Invoke(form, new object[] { invalid });
-                        Assert.Equal(new[] { new TranslateMain().TranslateForm.Common.Error_InvalidXmlFile() }, dialogs);
-                        Assert.Equal(2, devices.Count);
-                        Assert.False(form.IsDisposed);
-                    }
+                    // An invalid file is reported; the tool keeps the open file's devices.
+                    open.Invoke(form, new object[] { invalid });
+                    Assert.Equal(new[] { new TranslateMain().TranslateForm.Common.Error_InvalidXmlFile() }, answers.Messages);
+                    Assert.Equal(2, devices.Count);
+                    Assert.False(form.IsDisposed);
                 }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                timer.Dispose();
             });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
-            Assert.Null(error);
         }
     }
 }
