@@ -1,7 +1,10 @@
 using System;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using Ralvero.Core.FwkC;
+using Telvonex.UI.APVD.Controls;
 using Xunit;
 using static Apvd.Tests.TestSetup;
 
@@ -17,79 +20,85 @@ namespace Apvd.Tests
         }
     }
 
-    // D5: the live view's stream (CLive as Ctrl_LiveView opens it) against the device stand-in.
+    // D5: the live view as Ctrl_DeviceList.StartLive opens it (FormLiveView hosting Ctrl_LiveView, whose CLive
+    // reads the device's MJPEG stream), against the device stand-in.
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class LiveViewJobTests : IClassFixture<LiveViewStandInFixture>
     {
-        // The stream as Ctrl_LiveView.Init opens it, counting the fps reports and keeping the best.
+        // A live window of one stand-in camera, counting its stream's fps reports and keeping the best.
         private sealed class Live
         {
+            public readonly FormLiveView Form;
+            public readonly Ctrl_LiveView View;
             public readonly CLive Stream;
             public int Reports, BestFps = -1;
 
-            public Live(int device, string pwd)
+            public Live(int device, string pwd, XtraForm parent)
             {
-                var camera = StandInCamera("127.0.0." + device, LiveViewStandInFixture.CameraPort, LiveViewStandInFixture.AppPort, "Camera " + device, pwd);
-                Stream = new CLive(camera.MjpegStreamUrl, camera.User, camera.Pwd, IntPtr.Zero, -1, -1, 20000);
+                Form = new FormLiveView(StandInCamera("127.0.0." + device, LiveViewStandInFixture.CameraPort, LiveViewStandInFixture.AppPort, "Camera " + device, pwd), parent);
+                View = Form.Controls.OfType<Ctrl_LiveView>().Single();
+                Stream = Field<CLive>(View, "_cLive");
                 Stream.OnFpsMeasure += fps =>
                 {
                     Interlocked.Increment(ref Reports);
                     BestFps = Math.Max(BestFps, fps);
                 };
-                Stream.Play();
+                Form.Show();
             }
         }
 
         [Fact]
         public void TwoDevicesStreamAtOnceAndStopWhenClosed()
         {
-            Live[] lives = { new Live(118, "pass"), new Live(119, "pass") };
-            try
+            OnUi(() =>
             {
-                PumpUntil(() => lives.All(l => l.BestFps > 0), 30);
-                foreach (Live l in lives)
+                using (var parent = new XtraForm())
                 {
-                    // The size the panel is fitted to; the lock is tried for 1 ms only.
-                    int width = 0, height = 0;
-                    PumpUntil(() => l.Stream.GetImageSize(out width, out height), 5);
-                    Assert.Equal(640, width);
-                    Assert.Equal(480, height);
-                }
-            }
-            finally
-            {
-                foreach (Live l in lives)
-                {
-                    l.Stream.Dispose();
-                }
-            }
+                    Live[] lives = { new Live(118, "pass", parent), new Live(119, "pass", parent) };
+                    Assert.False(parent.Enabled);
+                    // With the first measured frame the camera icon gives way to the picture, fitted to the 640x480 image.
+                    PumpUntil(() => lives.All(l => !Find<PictureEdit>(l.View, "picCamera").Visible), 30);
+                    foreach (Live l in lives)
+                    {
+                        PanelControl panel = Find<PanelControl>(l.View, "panelControl");
+                        Assert.Equal(DockStyle.None, panel.Dock);
+                        Assert.InRange(panel.Width * 480 - panel.Height * 640, -640, 640);
+                        Assert.True(l.BestFps > 0);
+                        l.Form.Close();
+                    }
+                    Assert.True(parent.Enabled);
+                    Assert.Null(Field<CLive>(lives[0].View, "_cLive"));
 
-            // Once closed, the display thread ends and reports no more.
-            int[] reports = null;
-            PumpUntil(() =>
-            {
-                int[] before = lives.Select(l => l.Reports).ToArray();
-                Thread.Sleep(1000);
-                reports = lives.Select(l => l.Reports).ToArray();
-                return before.SequenceEqual(reports);
-            }, 10);
+                    // Once closed, the display threads end and report no more.
+                    PumpUntil(() =>
+                    {
+                        int[] before = lives.Select(l => l.Reports).ToArray();
+                        Thread.Sleep(1000);
+                        return before.SequenceEqual(lives.Select(l => l.Reports));
+                    }, 10);
+                }
+            });
         }
 
         [Fact]
         public void WrongPasswordGivesNoFrames()
         {
-            var live = new Live(118, "wrong");
-            try
+            OnUi(() =>
             {
-                // The display thread keeps reporting while the reader is refused and retries.
-                PumpUntil(() => live.Reports >= 30, 30);
-                Assert.True(live.BestFps <= 0);
-                Assert.Equal(-1, live.Stream.GetFps());
-            }
-            finally
-            {
-                live.Stream.Dispose();
-            }
+                var live = new Live(118, "wrong", null);
+                try
+                {
+                    // The display thread keeps reporting while the reader is refused and retries.
+                    PumpUntil(() => live.Reports >= 30, 30);
+                    Assert.True(live.BestFps <= 0);
+                    Assert.Equal(-1, live.Stream.GetFps());
+                    Assert.True(Find<PictureEdit>(live.View, "picCamera").Visible);
+                }
+                finally
+                {
+                    live.Form.Close();
+                }
+            });
         }
     }
 }
