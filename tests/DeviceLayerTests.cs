@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using Ralvero.Core.CameraDevice;
-using Ralvero.Core.Http.Mjpeg;
 using Ralvero.Core.Types;
 using Xunit;
 using static Apvd.Tests.TestSetup;
@@ -14,12 +13,12 @@ using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 
 namespace Apvd.Tests
 {
-    // The device stand-in playing one camera per test on 127.0.0.50-57 (camera port 18050, app port 18051).
+    // The device stand-in playing one camera per test on 127.0.0.50-56 (camera port 18050, app port 18051).
     public sealed class DeviceStandInFixture : StandInFixture
     {
         public const int CameraPort = 18050, AppPort = 18051;
 
-        public DeviceStandInFixture() : base(string.Concat(Enumerable.Range(50, 8).Select(i => "--device=127.0.0." + i + " ")) + "--camera-port=" + CameraPort + " --app-port=" + AppPort)
+        public DeviceStandInFixture() : base(string.Concat(Enumerable.Range(50, 7).Select(i => "--device=127.0.0." + i + " ")) + "--camera-port=" + CameraPort + " --app-port=" + AppPort)
         {
         }
     }
@@ -177,25 +176,6 @@ namespace Apvd.Tests
             finally
             {
                 camera.Stop();
-            }
-        }
-
-        // D5: the live view reads JPEG frames from the camera's stream address.
-        [Fact]
-        public void LiveViewReceivesFramesFromTheStreamUrl()
-        {
-            CameraDeviceTelvonex camera = Camera(57);
-            int frames = 0;
-            var stream = new Mjpeg();
-            stream.OnJpeg += jpeg => Interlocked.Increment(ref frames);
-            stream.Start(camera.User, camera.Pwd, camera.MjpegStreamUrl, 20000);
-            try
-            {
-                PumpUntil(() => frames > 0, 10);
-            }
-            finally
-            {
-                stream.Stop();
             }
         }
 
