@@ -30,7 +30,7 @@ namespace Apvd.Tests
         // Opened on the lane tab, where the lanes are edited. (Until the tab is shown the lane
         // controls have no window, and their error timer, started at load, changes them from a
         // pool thread while the UI thread lays them out.)
-        private static FormMaskConfig Open(CameraDeviceBase device)
+        internal static FormMaskConfig Open(CameraDeviceBase device)
         {
             var form = new FormMaskConfig(device, new APVDConfigSettings { HideTutorial = true }, new TranslateMain(), -1, null);
             form.Show();

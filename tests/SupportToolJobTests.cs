@@ -14,6 +14,7 @@ using Telvonex.Core.Types.Settings;
 using Telvonex.Core.Types.Units;
 using Telvonex.Software.APVD.SupportTool;
 using Telvonex.UI.APVD.Controls;
+using Telvonex.UI.APVD.Controls.Mask;
 using Telvonex.UI.Common.Languages;
 using Telvonex.UI.Controls.FineParking;
 using Xunit;
@@ -23,7 +24,7 @@ using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 
 namespace Apvd.Tests
 {
-    // Support tool (S1): a customer's settings file, written by the desktop, opened through
+    // Support tool (S1, S3): a customer's settings file, written by the desktop, opened through
     // FormApvdSupportMain's open handler (what the open-file buttons call with the chosen file).
     // Sets the process-wide support mode and UI culture, so it runs in the program start collection.
     [Collection(nameof(ProgramStartTests))]
@@ -99,6 +100,29 @@ namespace Apvd.Tests
                     Assert.Equal(new[] { new TranslateMain().TranslateForm.Common.Error_InvalidXmlFile() }, answers.Messages);
                     Assert.Equal(2, devices.Count);
                     Assert.False(form.IsDisposed);
+                }
+            });
+        }
+
+        // S3: a device's mask is shown from what the file stored, read-only.
+        [Fact]
+        public void MaskOfAnOpenedFileIsShownFromTheFileAndCannotBeSavedLoadedOrRefreshed()
+        {
+            string file = DesktopSettingsFile();
+            OnUi(() =>
+            {
+                using (var form = new FormApvdSupportMain(new APVDConfigSettings()))
+                {
+                    typeof(FormApvdSupportMain).GetMethod("CtrlMain_OnOpenAPVDSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { file });
+                    CameraDeviceBase device = Field<List<CameraDeviceBase>>(Field<Ctrl_DeviceList>(Field<Ctrl_Main>(form, "_ctrlMain"), "_ctrlDeviceList"), "_cameraDevices")[0];
+                    using (FormMaskConfig mask = MaskJobTests.Open(device))
+                    {
+                        Assert.Equal(1, Field<CT_Mask>(mask, "_mask").lanes.Lanes.Single().laneId);
+                        Assert.Equal(new Size(64, 48), Field<Image>(mask, "_image").Size);
+                        Assert.False(Field<Control>(mask, "btnSave").Enabled);
+                        Assert.All(new[] { "barLoadFile", "barSaveFile", "barRefreshImage" }, n => Assert.False(Field<DevExpress.XtraBars.BarItem>(mask, n).Enabled));
+                        mask.Close();
+                    }
                 }
             });
         }
