@@ -405,7 +405,7 @@ namespace Ralvero.Core.CameraDevice
         /// <summary>
         /// The detection app is the application the camera lists from the Ralvero vendor.
         /// </summary>
-        private static TelvonexApplication FindDetectionApp(TelvonexCameraInfo info)
+        protected static TelvonexApplication FindDetectionApp(TelvonexCameraInfo info)
         {
             if (info == null || info.Applications == null)
             {
