@@ -133,7 +133,7 @@ namespace Apvd.Tests
         {
             OnUi(() =>
             {
-                var known = new CameraDeviceSimulator(Path.GetTempPath()) { DeviceSettings = new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "Known" } };
+                var known = Simulator("Known");
                 using (var form = new FormAddDevice(new List<CameraDeviceBase> { known }, new APVDConfigSettings(), null))
                 {
                     var view = (GridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridControl").MainView;

@@ -18,7 +18,7 @@ namespace Apvd.Tests
     {
         private static CameraDeviceSimulator Device(params int[] laneIds)
         {
-            var device = new CameraDeviceSimulator(Path.GetTempPath()) { DeviceSettings = new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "Sim" } };
+            var device = Simulator("Sim");
             var mask = new CT_Mask();
             foreach (int id in laneIds)
             {

@@ -22,11 +22,6 @@ namespace Apvd.Tests
     [Collection(nameof(ProgramStartTests))]
     public class MaskJobTests
     {
-        private static CameraDeviceSimulator Device()
-        {
-            return new CameraDeviceSimulator(Path.GetTempPath()) { DeviceSettings = new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = "Sim" } };
-        }
-
         // Opened on the lane tab, where the lanes are edited. (Until the tab is shown the lane
         // controls have no window, and their error timer, started at load, changes them from a
         // pool thread while the UI thread lays them out.)
@@ -56,7 +51,7 @@ namespace Apvd.Tests
         {
             OnUi(() =>
             {
-                var device = Device();
+                var device = Simulator("Sim");
                 var translate = new TranslateMain();
                 using (var answerer = new DialogAnswerer(DialogResult.OK, DialogResult.Yes))
                 {
@@ -87,7 +82,7 @@ namespace Apvd.Tests
         {
             OnUi(() =>
             {
-                var device = Device();
+                var device = Simulator("Sim");
                 string before = device.MaskFromCamera.ToXmlString();
                 using (var answerer = new DialogAnswerer(DialogResult.OK))
                 using (FormMaskConfig form = Open(device))
@@ -120,7 +115,7 @@ namespace Apvd.Tests
                 try
                 {
                     using (var answerer = new DialogAnswerer(DialogResult.OK) { File = file })
-                    using (FormMaskConfig form = Open(Device()))
+                    using (FormMaskConfig form = Open(Simulator("Sim")))
                     {
                         AddLane(form);
                         int[] lanes = LaneIds(form.Output);

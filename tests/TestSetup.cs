@@ -166,6 +166,12 @@ namespace Apvd.Tests
             return new CameraDeviceTelvonex(Path.GetTempPath()) { DeviceSettings = settings };
         }
 
+        // A simulator device, as the hidden simulator row of the add-device form stores it.
+        internal static CameraDeviceSimulator Simulator(string name)
+        {
+            return new CameraDeviceSimulator(Path.GetTempPath()) { DeviceSettings = new CameraDeviceSettings { DeviceType = EDeviceType.SIMULATOR, IpAddress = "127.0.0.1", Name = name } };
+        }
+
         // Answers each message box (FormGenericDialog) with its button for the earliest of Answers it
         // offers (else its first button), keeps their texts, and types File into a file dialog.
         internal sealed class DialogAnswerer : IDisposable
