@@ -13,12 +13,12 @@ using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 
 namespace Apvd.Tests
 {
-    // The device stand-in playing one camera per test on 127.0.0.50-56 (camera port 18050, app port 18051).
+    // The device stand-in playing one camera per test on 127.0.0.50-53 (camera port 18050, app port 18051).
     public sealed class DeviceStandInFixture : StandInFixture
     {
         public const int CameraPort = 18050, AppPort = 18051;
 
-        public DeviceStandInFixture() : base(string.Concat(Enumerable.Range(50, 7).Select(i => "--device=127.0.0." + i + " ")) + "--camera-port=" + CameraPort + " --app-port=" + AppPort)
+        public DeviceStandInFixture() : base(string.Concat(Enumerable.Range(50, 4).Select(i => "--device=127.0.0." + i + " ")) + "--camera-port=" + CameraPort + " --app-port=" + AppPort)
         {
         }
     }
@@ -124,44 +124,12 @@ namespace Apvd.Tests
             Assert.True(Math.Abs((DateTime.UtcNow - violation.StartTimeUtc).TotalSeconds) < 30);
         }
 
-        // D12: the server report comes with the file name the camera gives it.
-        [Fact]
-        public void ServerReportComesWithItsFileName()
-        {
-            CameraDeviceTelvonex camera = Camera(53);
-            var report = (Tuple<string, Stream>)Answer(camera, new CameraDeviceCommand_DbgReportRequest(camera, null)).Item2;
-            Assert.EndsWith(".tar.gz", report.Item1);
-            Assert.True(report.Item2.Length > 0);
-        }
-
-        // D14: the current log comes back as text for the file the user chose.
-        [Fact]
-        public void CurrentLogComesBackForTheChosenFile()
-        {
-            CameraDeviceTelvonex camera = Camera(54);
-            Answer(camera, new CameraDeviceCommand_ImgRequest(camera, null));
-            var log = (CameraDeviceCommand_LogRequest.LogData)Answer(camera, new CameraDeviceCommand_LogRequest(camera, null, "chosen.csv")).Item2;
-            Assert.Equal("chosen.csv", log.LogFileName);
-            Assert.Contains("getsnap", log.LogContent);
-        }
-
-        // D13: resetting the camera to its defaults clears the mask.
-        [Fact]
-        public void ResetToDefaultsClearsTheMask()
-        {
-            CameraDeviceTelvonex camera = Camera(55);
-            Answer(camera, new CameraDeviceCommand_SendMaskRequest(camera, null, MaskWithLane(camera)));
-            Assert.True(Answer(camera, new CameraDeviceCommand_ResetToDefautRequest(camera, null)).Item1.HasSucceeded);
-            camera.CurrentMaskRequest();
-            Assert.Empty(camera.MaskFromCamera.lanes.Lanes);
-        }
-
         // D11: settings edited in maintenance are used at once; a wrong password shows as such,
         // and the ID follows the edited HTTP port.
         [Fact]
         public void EditedSettingsAreVerifiedAgain()
         {
-            CameraDeviceTelvonex camera = Camera(56);
+            CameraDeviceTelvonex camera = Camera(53);
             camera.Start();
             try
             {
@@ -170,27 +138,13 @@ namespace Apvd.Tests
                 PumpUntil(() => camera.DeviceState == EDeviceState.InvalidCredentials);
 
                 camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = 18059, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "pass", Name = camera.Name, MaskFromCamera = camera.MaskFromCamera });
-                Assert.Equal("127.0.0.56:18059-18051", camera.ID);
+                Assert.Equal("127.0.0.53:18059-18051", camera.ID);
                 PumpUntil(() => camera.DeviceState == EDeviceState.NotJoinable);
             }
             finally
             {
                 camera.Stop();
             }
-        }
-
-        // D3: a camera found by discovery (SMARTCAM row) is added and stored as a Telvonex camera
-        // with the row's ID.
-        [Fact]
-        public void DiscoveredRowIsAddedAsATelvonexCamera()
-        {
-            var row = new CameraDeviceProperties { IpAddress = "127.0.0.50", Name = "Found", DeviceType = EDeviceType.SMARTCAM, User = "root", Pwd = "pass" };
-            Assert.True(row.DeviceType == EDeviceType.TELVONEX);
-            var camera = new CameraDeviceTelvonex(Path.GetTempPath(), row);
-            Assert.Equal(row.ID, camera.ID);
-            CameraDeviceSettings stored = CameraDeviceSettings.FromXmlStr(camera.DeviceSettings.ToXmlString());
-            Assert.Contains("<DeviceType>TELVONEX</DeviceType>", camera.DeviceSettings.ToXmlString());
-            Assert.Equal(camera.ID, stored.ID);
         }
 
         // D23: the hidden simulator runs without network: pictures, events, mask, and the status

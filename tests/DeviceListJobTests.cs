@@ -147,10 +147,11 @@ namespace Apvd.Tests
                     view.SelectRow(view.FindRow(first));
                     Assert.Equal(new[] { Translate.TranslateForm.AddDevice.Warning_IPInvalid() }, Answering(() => add.PerformClick(), DialogResult.OK));
 
-                    // Two rows for one device (same address and ports) cannot both be added.
+                    // Two rows for one device (same address and ports) cannot both be added; the message
+                    // names the other row.
                     view.SetRowCellValue(view.FindRow(first), view.Columns["IpAddress"], "127.0.0.126");
                     view.SelectRow(view.FindRow(second));
-                    Assert.Equal(new[] { Translate.TranslateForm.AddDevice.Warning_DuplicateCamera() }, Answering(() => add.PerformClick(), DialogResult.OK));
+                    Assert.Equal(new[] { string.Format(Translate.TranslateForm.AddDevice.Warning_DuplicateCamera(), "Second") }, Answering(() => add.PerformClick(), DialogResult.OK));
                     Assert.NotEqual(DialogResult.OK, form.DialogResult);
                     Assert.Equal(2, form.Output.Count);
 

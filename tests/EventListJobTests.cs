@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -13,7 +14,8 @@ using static Ralvero.Core.CameraDevice.Types;
 namespace Apvd.Tests
 {
     // A device's event list and simulated violations (D7, D8): Ctrl_EventList as Ctrl_Main.AddEventsTab
-    // builds it, on a simulator device.
+    // builds it, on a simulator device and on a camera of the device stand-in.
+    [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class EventListJobTests
     {
         private static CameraDeviceSimulator Device(params int[] laneIds)
@@ -79,6 +81,43 @@ namespace Apvd.Tests
                     var simulate = Find<SimpleButton>(control, "btnSimulateEvent");
                     Assert.Equal(new[] { new Telvonex.UI.Common.Languages.TranslateMain().TranslateForm.DeviceEvent.Error_MaskNotSet() }, Answering(() => simulate.PerformClick(), DialogResult.OK));
                     Assert.True(simulate.Enabled);
+                }
+            });
+        }
+
+        // A refresh the device refuses (the password changed in maintenance) fails and keeps the rows.
+        [Fact]
+        public void ARefusedRefreshKeepsTheListedEvents()
+        {
+            OnUi(() =>
+            {
+                using (Process standIn = StartStandIn("--device=127.0.0.61 --camera-port=18061 --app-port=18062"))
+                {
+                    try
+                    {
+                        CameraDeviceTelvonex camera = StandInCamera("127.0.0.61", 18061, 18062, "Gate");
+                        camera.MaskFromCamera.lanes.Lanes.Add(new CT_Mask.CT_Lanes.CT_Lane { laneId = 1 });
+                        Ctrl_EventList control;
+                        using (Open(camera, out control))
+                        {
+                            var grid = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(control, "gridControl").MainView;
+                            var refresh = Find<SimpleButton>(control, "btnRefresh");
+                            Find<SimpleButton>(control, "btnSimulateEvent").PerformClick();
+                            PumpUntil(() => grid.RowCount == 1 && refresh.Enabled);
+
+                            camera.ApplySettings(new CameraDeviceSettings { IpAddress = camera.IpAddress, HttpPort = camera.HttpPort, AcapHttpPort = camera.AcapHttpPort, User = "root", Pwd = "wrong", MaskFromCamera = camera.MaskFromCamera });
+                            bool? succeeded = null;
+                            refresh.PerformClick();
+                            camera.CommandRequest(new CameraDeviceCommand_EventListRequest(this, (id, response, data) => succeeded = response.HasSucceeded));
+                            PumpUntil(() => succeeded.HasValue && refresh.Enabled);
+                            Assert.False(succeeded.Value);
+                            Assert.Equal(1, grid.RowCount);
+                        }
+                    }
+                    finally
+                    {
+                        standIn.Kill();
+                    }
                 }
             });
         }

@@ -6,10 +6,13 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Layout;
 using Ralvero.Core.CameraDevice;
 using Ralvero.Core.Types;
 using Telvonex.Core.Types.Settings;
 using Telvonex.UI.APVD.Controls.Mask;
+using Telvonex.UI.Common.Types;
 using Telvonex.UI.Common.Languages;
 using Xunit;
 using static Apvd.Tests.TestSetup;
@@ -60,6 +63,9 @@ namespace Apvd.Tests
                         Assert.NotNull(device.Snapshot);
                         AddLane(form);
                         Assert.Single(LaneIds(form.Output));
+                        var lane = Field<Ctrl_Lane>(form, "_ctrlLane");
+                        Field<LayoutView>(lane, "layoutView").SetRowCellValue(0, Field<LayoutViewColumn>(lane, "colTimeThreshold"), 120);
+                        Field<LayoutView>(lane, "layoutView").SetRowCellValue(0, Field<LayoutViewColumn>(lane, "colSensitivity"), MaskLane.SENSITIVITY.High);
                         Field<SimpleButton>(form, "btnSave").PerformClick();
 
                         PumpUntil(() => answerer.Messages.Contains(translate.TranslateType.CameraDevice.Warning_SendCommandSuccess()));
@@ -71,6 +77,8 @@ namespace Apvd.Tests
                     {
                         Assert.Equal(LaneIds(device.MaskFromCamera), LaneIds(again.Output));
                         Assert.Single(LaneIds(again.Output));
+                        MaskLane card = (MaskLane)Field<LayoutView>(Field<Ctrl_Lane>(again, "_ctrlLane"), "layoutView").GetRow(0);
+                        Assert.Equal(Tuple.Create(120, MaskLane.SENSITIVITY.High), Tuple.Create(card.ThresholdDuration, card.Sensitivity));
                         again.Close();
                     }
                 }
@@ -83,10 +91,10 @@ namespace Apvd.Tests
             OnUi(() =>
             {
                 var device = Simulator("Sim");
-                string before = device.MaskFromCamera.ToXmlString();
                 using (var answerer = new DialogAnswerer(DialogResult.OK))
                 using (FormMaskConfig form = Open(device))
                 {
+                    string before = device.MaskFromCamera.ToXmlString();
                     AddLane(form);
                     AddLane(form);
                     // Both lanes under one id: a blocking error.

@@ -16,8 +16,8 @@ namespace DeviceStandIn
     public class Device
     {
         /// <summary>
-        /// What 012 new CT_Mask().ToXmlString() writes (default geometry, no lanes). Once part 012
-        /// builds, this and DefaultConfig can come from the 012 classes instead.
+        /// What 012 CT_Mask.ToXmlString() writes for a new mask (default geometry, no lanes) whose
+        /// possible functions list the lane type and incident this camera detects (lane, parking violation).
         /// </summary>
         public const string DefaultMask =
             "<Mask CameraId=\"0\"><Global Version=\"7\" CameraName=\"BASE64=Pw==\" MaskName=\"?\" GroupId=\"0\" MaskId=\"1\" Pk=\"0\" AutoAdj=\"True\" ImgX=\"0\" ImgY=\"0\" ImgWidth=\"-1\" ImgHeight=\"-1\" AnaCounter=\"0\" Error=\"False\" />"
@@ -26,7 +26,8 @@ namespace DeviceStandIn
             + "<TelvonexH1 Left=\"300\" Top=\"100\" Right=\"400\" Bottom=\"100\" Length=\"7\" />"
             + "<TelvonexH2 Left=\"150\" Top=\"300\" Right=\"300\" Bottom=\"300\" Length=\"7\" />"
             + "<TelvonexV Left=\"225\" Top=\"300\" Right=\"350\" Bottom=\"100\" Length=\"20\" /></Geometry>"
-            + "<PossibleFunctions UseAdjacendies=\"False\" CameraMoving=\"False\" STD=\"False\" ATD=\"False\" />"
+            + "<PossibleFunctions UseAdjacendies=\"False\" CameraMoving=\"False\" STD=\"False\" ATD=\"False\">"
+            + "<PossibleLane LaneType=\"LANE\"><PossibleIncidents><PossibleIncident IncType=\"ParkingViolation\" /></PossibleIncidents></PossibleLane></PossibleFunctions>"
             + "<Lanes><Settings /></Lanes></Mask>";
 
         /// <summary>

@@ -154,7 +154,7 @@ namespace Ralvero.Core.Http.HttpConnector
 
         public List<HttpXCamV21.Incident> GetIncidentList(bool includeImage, int timeOutMSec)
         {
-            return HttpXCamV21.GetIncidentList(_ip, _appPort, _user, _pwd, includeImage, timeOutMSec);
+            return HttpXCamV21.GetIncidentList(_ip, _appPort, _user, _pwd, includeImage, timeOutMSec, false);
         }
 
         /// <summary>

@@ -382,10 +382,11 @@ namespace Telvonex.UI.APVD.Controls
         /// </summary>
         /// <param name="device"></param>
         /// <returns></returns>
-        bool IsKnownDeviceRow(CameraDeviceProperties device)
+        bool IsKnownDeviceRow(CameraDeviceProperties device, out string knownName)
         {
             CameraDeviceProperties listMatch = _list.FirstOrDefault(x => x != device && x.ID == device.ID);
             CameraDeviceBase knowMatch = _knownDevices.Find(a => a.ID == device.ID);
+            knownName = listMatch != null ? listMatch.Name : knowMatch?.Name;
             return listMatch != null || knowMatch != null;
         }
 
@@ -537,9 +538,9 @@ namespace Telvonex.UI.APVD.Controls
                     {
                         error = _translate.TranslateForm.AddDevice.Warning_IPInvalid();
                     }
-                    else if (IsKnownDeviceRow(cam))
+                    else if (IsKnownDeviceRow(cam, out string knownName))
                     {
-                        error = _translate.TranslateForm.AddDevice.Warning_DuplicateCamera();
+                        error = string.Format(_translate.TranslateForm.AddDevice.Warning_DuplicateCamera(), knownName);
                     }
                     else if (string.IsNullOrEmpty(cam.Name.Trim()))
                     {
@@ -1040,9 +1041,9 @@ namespace Telvonex.UI.APVD.Controls
                 errorColumn = AddErrorText(e, errorTexts, _translate.TranslateForm.AddDevice.Warning_IPInvalid(), "IpAddress");
             }
             // check duplicate naming
-            else if (IsKnownDeviceRow(ipRow))
+            else if (IsKnownDeviceRow(ipRow, out string knownName))
             {
-                errorColumn = AddErrorText(e, errorTexts, _translate.TranslateForm.AddDevice.Warning_DuplicateCamera(), "IpAddress");
+                errorColumn = AddErrorText(e, errorTexts, string.Format(_translate.TranslateForm.AddDevice.Warning_DuplicateCamera(), knownName), "IpAddress");
             }
           
             if (string.IsNullOrEmpty(ipRow.Name.Trim()))

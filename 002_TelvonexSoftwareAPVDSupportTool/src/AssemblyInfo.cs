@@ -1,0 +1,5 @@
+using System.Reflection;
+
+// The About box (Application.ProductVersion) and the log lines show this version; the same as the
+// desktop (006).
+[assembly: AssemblyVersion("2.2.0.0")]
