@@ -1019,6 +1019,12 @@ namespace Telvonex.UI.APVD.Controls.Mask
             {
                 components.Dispose();
             }
+            // Under Mono a closed form's control may be disposed without OnHandleDestroyed; its
+            // timer stops here too, or each tick would wait on an Invoke that never runs.
+            if (disposing && _timerErrorUpdate != null)
+            {
+                _timerErrorUpdate.Stop();
+            }
             base.Dispose(disposing);
         }
 
