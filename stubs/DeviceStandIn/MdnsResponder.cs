@@ -206,19 +206,5 @@ namespace DeviceStandIn
             WriteName(ms, name);
             return ms.ToArray();
         }
-
-        /// <summary>
-        /// Labels split at dots (an instance name keeps its own spaces), without compression.
-        /// </summary>
-        static void WriteName(Stream s, string name)
-        {
-            foreach (string label in name.TrimEnd('.').Split('.'))
-            {
-                byte[] bytes = Encoding.UTF8.GetBytes(label);
-                s.WriteByte((byte)bytes.Length);
-                s.Write(bytes, 0, bytes.Length);
-            }
-            s.WriteByte(0);
-        }
     }
 }

@@ -48,13 +48,7 @@ namespace Zeroconf
             Write16(stream, 0);
             foreach (var q in questions)
             {
-                foreach (string label in q.Key.TrimEnd('.').Split('.'))
-                {
-                    byte[] bytes = Encoding.UTF8.GetBytes(label);
-                    stream.WriteByte((byte)bytes.Length);
-                    stream.Write(bytes, 0, bytes.Length);
-                }
-                stream.WriteByte(0);
+                WriteName(stream, q.Key);
                 Write16(stream, q.Value);
                 Write16(stream, 1);
             }
@@ -156,6 +150,20 @@ namespace Zeroconf
         internal static int Read16(byte[] b, int pos)
         {
             return (b[pos] << 8) | b[pos + 1];
+        }
+
+        /// <summary>
+        /// Labels split at dots (an instance name keeps its own spaces), without compression.
+        /// </summary>
+        internal static void WriteName(Stream stream, string name)
+        {
+            foreach (string label in name.TrimEnd('.').Split('.'))
+            {
+                byte[] bytes = Encoding.UTF8.GetBytes(label);
+                stream.WriteByte((byte)bytes.Length);
+                stream.Write(bytes, 0, bytes.Length);
+            }
+            stream.WriteByte(0);
         }
 
         internal static void Write16(Stream stream, int value)
