@@ -17,6 +17,8 @@ namespace Telvonex.UI.Common.Controls.Helper
     /// </summary>
     public class GridViewStyle
     {
+        private static readonly Bitmap BlankErrorImage = new Bitmap(1, 1);
+
         public static void ApplyGridViewStyle(GridView gridview)
         {
             ApplyGridViewStyle(gridview, true);
@@ -135,8 +137,7 @@ namespace Telvonex.UI.Common.Controls.Helper
 
         /// <summary>
         /// Runs each time an editor opens, and the handlers are added to the editor shown at that
-        /// moment. If the grid reuses the same editor instance, the handlers build up over repeated
-        /// opens.
+        /// moment. Any earlier copies are removed first, so a reused editor instance holds one of each.
         /// </summary>
         private static void GridView_ShownEditor(object sender, System.EventArgs e)
         {
@@ -160,10 +161,12 @@ namespace Telvonex.UI.Common.Controls.Helper
                     var editor = (selectedGridView.ActiveEditor) as TextEdit;
                     // A 1x1 blank bitmap stands in for the error icon, so an error shows only as
                     // the red underline.
-                    editor.ErrorImageOptions.Image = new Bitmap(1, 1);
+                    editor.ErrorImageOptions.Image = BlankErrorImage;
+                    editor.Paint -= new PaintEventHandler(ActiveEditor_Paint);
                     editor.Paint += new PaintEventHandler(ActiveEditor_Paint);
                     // Repainting on every keystroke keeps the underline colour in step with the
                     // value being typed.
+                    editor.TextChanged -= new System.EventHandler(Text_TextChanged);
                     editor.TextChanged += new System.EventHandler(Text_TextChanged);
                 }
             }
