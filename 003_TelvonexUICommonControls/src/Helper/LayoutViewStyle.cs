@@ -39,7 +39,7 @@ namespace Telvonex.UI.Common.Controls.Helper
 
         /// <summary>
         /// Unlike the grid version, this leaves out ComboBoxEdit and does not replace the error
-        /// icon. The handlers are added every time an editor is shown.
+        /// icon. Any earlier copies of the handlers are removed before they are added again.
         /// </summary>
         private static void LayoutView_ShownEditor(object sender, System.EventArgs e)
         {
@@ -60,6 +60,8 @@ namespace Telvonex.UI.Common.Controls.Helper
                     // The cast through TextEdit works because every type listed above derives from
                     // it.
                     Control editor = (Control)((selectedLayoutView.ActiveEditor) as TextEdit);
+                    editor.Paint -= new PaintEventHandler(ActiveEditor_Paint);
+                    editor.TextChanged -= new System.EventHandler(Text_TextChanged);
                     editor.Paint += new PaintEventHandler(ActiveEditor_Paint);
                     editor.TextChanged += new System.EventHandler(Text_TextChanged);
                 }
