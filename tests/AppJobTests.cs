@@ -199,6 +199,20 @@ namespace Apvd.Tests
         }
 
         [Fact]
+        public void AWindowClosedMinimizedOpensMaximized()
+        {
+            var settings = new APVDConfigSettings();
+            settings.UserPreference.MainWindowState = (int)FormWindowState.Minimized;
+            OnUi(() =>
+            {
+                using (var main = new FormApvdDesktopMain(settings))
+                {
+                    Assert.Equal(FormWindowState.Maximized, main.WindowState);
+                }
+            });
+        }
+
+        [Fact]
         public void DeviceGridRestoresItsColumnWidthAndSortAndItsSearchLeavesTheNamedRow()
         {
             OnUi(() =>

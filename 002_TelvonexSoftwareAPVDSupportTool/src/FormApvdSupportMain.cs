@@ -86,10 +86,12 @@ namespace Telvonex.Software.APVD.SupportTool
                 _appSettings.SelectedUnit = EUnits.Metric.ToString();
             }
 
-            // If the saved state is Maximized, the saved width and height are not applied here.
+            // If the saved state is Maximized or Minimized, the saved width and height are not
+            // applied here.
             // Resize is hooked only in Load, so these changes are not written back during
             // construction.
-            if (_appSettings.UserPreference.MainWindowState != (int)this.WindowState)
+            if (_appSettings.UserPreference.MainWindowState != (int)this.WindowState
+                && _appSettings.UserPreference.MainWindowState != (int)FormWindowState.Minimized)
             {
                 this.WindowState = (FormWindowState)_appSettings.UserPreference.MainWindowState;
                 this.Width = _appSettings.UserPreference.MainWindowWidth;

@@ -117,7 +117,8 @@ namespace Telvonex.Software.APVD.Desktop
             CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.CT_HMI.ToString(), CLog.CT_EVT_TYPE.CT_EVT_INFO, CLog.CT_EVT_CODE.CT_OPER_95_HMI_START_SW, CLog.CT_FUNCTION.CT_111, WindowsIdentity.GetCurrent().Name);
 
             // Maximized is the default. The stored state and size are applied only when the stored
-            // state differs, so a stored maximized state never restores a width or height.
+            // state differs and is not minimized, so a stored maximized or minimized state never
+            // restores a width or height.
             this.WindowState = FormWindowState.Maximized;
 
             // Language
@@ -134,7 +135,8 @@ namespace Telvonex.Software.APVD.Desktop
             }
 
             // Size
-            if (_appSettings.UserPreference.MainWindowState != (int) this.WindowState)
+            if (_appSettings.UserPreference.MainWindowState != (int) this.WindowState
+                && _appSettings.UserPreference.MainWindowState != (int) FormWindowState.Minimized)
             {
                 this.WindowState = (FormWindowState)_appSettings.UserPreference.MainWindowState;
                 this.Width = (int)_appSettings.UserPreference.MainWindowWidth;
