@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Telvonex.Core.Types.Settings;
 using Telvonex.Software.APVD.Desktop;
 using Telvonex.UI.Common.Languages;
@@ -36,6 +39,40 @@ namespace Apvd.Tests
                 Assert.False(File.Exists(APVDConfigSettings.SettingsFile));
                 string error = Assert.Single(Directory.GetFiles(settings.Folder, "*.error", SearchOption.AllDirectories));
                 Assert.Equal("<APVDConfigSettings><Devices>", File.ReadAllText(error));
+            }
+        }
+
+        [Fact]
+        public void UnreadableLegacySettingsFileIsRenamedToErrorAndTheProgramGoesOn()
+        {
+            // The desktop program as the user starts it, its settings folder under XDG_DATA_HOME.
+            string data = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string folder = Directory.CreateDirectory(Path.Combine(data, "Telvonex_Communications_AB", APVDConfigSettings.ApvdAppName)).FullName;
+            File.WriteAllText(Path.Combine(folder, APVDConfigSettings.ApvdAppName + "_All.xml"), "not the legacy format");
+            string exe = typeof(FormApvdDesktopMain).Assembly.Location;
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false };
+            start.EnvironmentVariables["XDG_DATA_HOME"] = data;
+            using (Process desktop = Process.Start(start))
+            {
+                try
+                {
+                    for (int i = 0; i < 600 && !desktop.HasExited && Directory.GetFiles(folder, "*_All.xml_*.error").Length == 0; i++)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    Assert.Single(Directory.GetFiles(folder, "*_All.xml_*.error"));
+                    Thread.Sleep(2000);
+                    Assert.False(desktop.HasExited);
+                }
+                finally
+                {
+                    if (!desktop.HasExited)
+                    {
+                        desktop.Kill();
+                    }
+                    desktop.WaitForExit();
+                    Directory.Delete(data, true);
+                }
             }
         }
     }

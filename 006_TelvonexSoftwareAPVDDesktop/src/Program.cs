@@ -59,14 +59,31 @@ namespace Telvonex.Software.APVD.Desktop
             // Recover the legacy settings file if present
             if (File.Exists(APVDConfigSettings.OldSettingsFile))
             {
-                // The legacy file holds settings and credentials together; the credentials are
-                // split out here and written to their own file when saved.
-                APVDConfigSettings = (APVDConfigSettings)LegacyEncodedSerializer.FromXmlFile(APVDConfigSettings.OldSettingsFile, typeof(APVDConfigSettings));
-                APVDConfigCredentials = APVDConfigSettings.ExtractCredentials();
-                // The rename sends later starts to the else branch. The
-                // "_yyyyMMdd_HHmmss.recovered" suffix is formatted with the invariant culture, so
-                // its digits do not follow the user's locale.
-                File.Move(APVDConfigSettings.OldSettingsFile, APVDConfigSettings.OldSettingsFile + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".recovered");
+                try
+                {
+                    // The legacy file holds settings and credentials together; the credentials are
+                    // split out here and written to their own file when saved.
+                    APVDConfigSettings = (APVDConfigSettings)LegacyEncodedSerializer.FromXmlFile(APVDConfigSettings.OldSettingsFile, typeof(APVDConfigSettings));
+                    APVDConfigCredentials = APVDConfigSettings.ExtractCredentials();
+                    // The rename sends later starts to the else branch. The
+                    // "_yyyyMMdd_HHmmss.recovered" suffix is formatted with the invariant culture, so
+                    // its digits do not follow the user's locale.
+                    File.Move(APVDConfigSettings.OldSettingsFile, APVDConfigSettings.OldSettingsFile + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".recovered");
+                }
+                catch (Exception ex)
+                {
+                    CLog.LogEx(APVDConfigSettings.AppDataFolder, CLog.CT_MOD_NAMES.CT_HMI.ToString(), CLog.CT_EVT_TYPE.CT_EVT_ERREUR, "Load legacy settings", CLog.CT_FUNCTION.CT_111, WindowsIdentity.GetCurrent().Name, ex.Message?.ToString());
+
+                    // Backup
+                    if (File.Exists(APVDConfigSettings.OldSettingsFile))
+                    {
+                        File.Move(APVDConfigSettings.OldSettingsFile, APVDConfigSettings.OldSettingsFile + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss", CultureInfo.InvariantCulture) + ".error");
+                    }
+
+                    APVDConfigSettings = LoadSettings();
+                    APVDConfigCredentials = LoadCredentials();
+                    APVDConfigSettings.Update(APVDConfigCredentials);
+                }
             }
             else
             {
