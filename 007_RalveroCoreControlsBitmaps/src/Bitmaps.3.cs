@@ -61,7 +61,7 @@ namespace Ralvero.Core.Controls.Bitmaps
             public static Bitmap GetBmpAddBookmarkDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.AddBookmark_disabled; }
             public static Bitmap GetBmpCameraToggle() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Camera_norm; }
             public static Bitmap GetBmpCameraToggleOver() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Camera_over; }
-            public static Bitmap GetBmpCameraToggleDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Collapse_disabled; }
+            public static Bitmap GetBmpCameraToggleDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Camera_disabled; }
             public static Bitmap GetBmpLaneToggle() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Lane_norm; }
             public static Bitmap GetBmpLaneToggleOver() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Lane_over; }
             public static Bitmap GetBmpLaneToggleDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlDashboard.Lane_disabled; }
