@@ -164,7 +164,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpOldIncFinishedAck()
             {
-                return Resources.CtrlListIncident.Old_Finished_NoAck;
+                return Resources.CtrlListIncident.Old_Finished_Ack;
             }
 
             public static Bitmap GetBmpOldIncFinishedNoAck()
@@ -370,7 +370,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpCameraToggleDisabled()
             {
-                return Resources.CtrlDashboard.Collapse_disabled;
+                return Resources.CtrlDashboard.Camera_disabled;
             }
 
             #endregion
@@ -791,7 +791,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpCameraToggleDisabled()
             {
-                return Resources.CtrlMeasure.Collapse_disabled;
+                return Resources.CtrlMeasure.Camera_disabled;
             }
 
             #endregion
