@@ -951,7 +951,7 @@ namespace Ralvero.Core.Controls.Bitmaps {
              /// Play button bitmap when it is disabled.
              /// </summary>
             public static Bitmap GetBmpPlayDisabled() {
-                return Resources.CtrlSlideshow.prev_disabled;
+                return Resources.CtrlSlideshow.play_disabled;
             }
     
             /// <summary>
