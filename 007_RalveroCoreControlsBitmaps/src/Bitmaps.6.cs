@@ -42,7 +42,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpNextDisabled()
             {
-                return Resources.CtrlSlideshow.pause_disabled;
+                return Resources.CtrlSlideshow.next_disabled;
             }
 
             // ===========================================================
