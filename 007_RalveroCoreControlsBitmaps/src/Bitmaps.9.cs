@@ -523,7 +523,7 @@ namespace Ralvero.Core.Controls.Bitmaps
         // Override GetHashCode (by System.Object)
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _imgCat.GetHashCode();
         }
         
         // Member
