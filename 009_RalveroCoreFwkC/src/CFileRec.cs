@@ -433,7 +433,9 @@ namespace Ralvero.Core.FwkC
                 // nbIncidents.
                 try
                 {
-                    incidentList.Add(GetIncident(i));
+                    IncidentFileRec incident = GetIncident(i);
+                    if (incident != null)
+                        incidentList.Add(incident);
                 }
                 catch
                 {
