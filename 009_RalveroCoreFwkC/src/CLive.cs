@@ -274,6 +274,7 @@ namespace Ralvero.Core.FwkC
 			}
 			
 			// Liberation des ressources
+			_mutexOverlay.WaitOne();
 			if (_pObjetDebugImage != IntPtr.Zero){
 				CVideoDbg.FreeObjet(_pObjetDebugImage);
 				_pObjetDebugImage = IntPtr.Zero;
@@ -282,6 +283,7 @@ namespace Ralvero.Core.FwkC
 				CVideoDbg.FreeObjet(_pObjetDebugWindow);
 				_pObjetDebugWindow = IntPtr.Zero;
 			}
+			_mutexOverlay.ReleaseMutex();
 			
 			return status;
 		}
@@ -370,7 +372,7 @@ namespace Ralvero.Core.FwkC
 					else if (_pLiveRtspDx != IntPtr.Zero) CRtspDx.RTSP_DXW_SetHwndParams(_pLiveRtspDx, _hWnd, _hDcWidth, _hDcHeight, _srcX, _srcY, _srcWidth, _srcHeight, _pipX, _pipY, _pipWidth, _pipHeight, _hWndPip, -1, -1, null);
 					else if (_pLiveRalvero != IntPtr.Zero) LIVE_DSW_SetHwndParamsEx3(_pLiveRalvero, _hWnd, _hDcWidth, _hDcHeight, _srcX, _srcY, _srcWidth, _srcHeight, (int)_arrowXpc, (int)_arrowYpc, _downScaleFreq);
 					else if (_mjpeg != null) _mjpeg.SetHDCParams(_hWnd, _hDcWidth, _hDcHeight, _srcX, _srcY, _srcWidth, _srcHeight, (int)_arrowXpc, (int)_arrowYpc);
-				} else if (_hWnd != hWnd || _hDcWidth != hDcWidth || _hDcHeight != hDcHeight || _srcX != srcX || _srcY != srcY || _srcWidth != srcWidth || _srcHeight != srcHeight || _arrowXpc != arrowXpc || _arrowYpc != arrowYpc || _hWndPip != hWndPip || _pipWidth != pipWidth || _pipHeight != pipHeight) {
+				} else if (_hWnd != hWnd || _hDcWidth != hDcWidth || _hDcHeight != hDcHeight || _srcX != srcX || _srcY != srcY || _srcWidth != srcWidth || _srcHeight != srcHeight || _arrowXpc != arrowXpc || _arrowYpc != arrowYpc || _hWndPip != hWndPip || _pipX != pipX || _pipY != pipY || _pipWidth != pipWidth || _pipHeight != pipHeight) {
 					_hWnd = hWnd;
 					_hWndPip = hWndPip;
 					_hDcWidth = hDcWidth;
