@@ -135,9 +135,12 @@ namespace Ralvero.Core.FwkC
 
 			// The drawing target is cleared before closing so the library stops painting into the
 			// window first.
-			LIVE_DS_SetHDC(_hLive, IntPtr.Zero, 0, 0, 0, 0);
-			LIVE_DS_Close(_hLive);
-            _hLive = IntPtr.Zero;
+			IntPtr hLive = Interlocked.Exchange(ref _hLive, IntPtr.Zero);
+			if (hLive != IntPtr.Zero)
+			{
+				LIVE_DS_SetHDC(hLive, IntPtr.Zero, 0, 0, 0, 0);
+				LIVE_DS_Close(hLive);
+			}
         }
 
         /// <summary>
@@ -167,11 +170,11 @@ namespace Ralvero.Core.FwkC
                 // After this a second Close does nothing, and the object cannot be restarted
                 // because the thread is created only in the constructor.
                 _thread = null;
-				if (_hLive != IntPtr.Zero)
+				IntPtr hLive = Interlocked.Exchange(ref _hLive, IntPtr.Zero);
+				if (hLive != IntPtr.Zero)
 				{
-					LIVE_DS_SetHDC(_hLive, IntPtr.Zero, 0, 0, 0, 0);
-					LIVE_DS_Close(_hLive);
-					_hLive = IntPtr.Zero;
+					LIVE_DS_SetHDC(hLive, IntPtr.Zero, 0, 0, 0, 0);
+					LIVE_DS_Close(hLive);
 				}
             }
             return true;
