@@ -70,8 +70,9 @@ namespace Ralvero.Core.FwkC
 
 			// The plug-in receives the decompressed image and the compressed source together; both
 			// are freed right after, so it must not keep them past this call.
+			bool ok = false;
 			if (_hLoadImp != IntPtr.Zero)
-				CT_CamPlugInSetImage(_hLoadImp, objRgb, objCpr, ctTime);
+				ok = (CT_CamPlugInSetImage(_hLoadImp, objRgb, objCpr, ctTime) > 0);
 
 			if (objCpr != IntPtr.Zero)
 				CImage.CT_FreeObjet(out objCpr);
@@ -81,8 +82,8 @@ namespace Ralvero.Core.FwkC
 
 			if (ctTime != IntPtr.Zero)
 				ApiTypes.FreeCT_Time(ctTime);
-			// Always returns false, whatever the plug-in reported.
-			return false;
+			// Success means the plug-in returned a value above zero.
+			return ok;
 		}
 
 		public bool SetImage(IntPtr rgbImage, IntPtr cprImage, IntPtr imageTime)
