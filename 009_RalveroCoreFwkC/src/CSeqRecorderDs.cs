@@ -369,7 +369,7 @@ namespace Ralvero.Core.FwkC
                             if (inc.startEvt > incOsd.startEvt)
                             {
                                 incOsd = inc;
-                                // The text is refilled from the raw format only when a later
+                                // The text is also refilled from the raw format when a later
                                 // incident replaces the first active one found.
                                 _osd_Text = _osd_Text_format.Replace("%A", incOsd.incType.ToLanguageString());
                                 _osd_Text = _osd_Text.Replace("%D", incOsd.startEvt.ToShortDateString());
@@ -380,6 +380,11 @@ namespace Ralvero.Core.FwkC
                 }
                 if (incOsd != null)
                 {
+                    _osd_Text = _osd_Text_format;
+                    if (incOsd.incType != null)
+                        _osd_Text = _osd_Text.Replace("%A", incOsd.incType.ToLanguageString());
+                    _osd_Text = _osd_Text.Replace("%D", incOsd.startEvt.ToShortDateString());
+                    _osd_Text = _osd_Text.Replace("%T", incOsd.startEvt.ToLongTimeString());
                     float incX = -1, incY = -1;
 
                     // The arrow position is turned into a percentage of the image; for example, x
