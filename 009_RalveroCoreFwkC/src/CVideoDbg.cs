@@ -101,9 +101,8 @@ namespace Ralvero.Core.FwkC
             {
                 if (points == null || points.Count < 4)
                     return false;
-                // Unlike the other draw calls, this passes ToArgb() unconverted. Alpha stays in
-                // the high byte, R and B are not swapped, and transparent is not mapped to 0.
-                return VDBG_AddPolygone(_pVideoDbg, points[0].Y, points[0].X, points[1].Y, points[1].X, points[2].Y, points[2].X, points[3].Y, points[3].X, (uint)forColor.ToArgb(), (uint)backColor.ToArgb()) != 0;
+                // Like the other draw calls, colors are converted through ColorToRgb.
+                return VDBG_AddPolygone(_pVideoDbg, points[0].Y, points[0].X, points[1].Y, points[1].X, points[2].Y, points[2].X, points[3].Y, points[3].X, ColorToRgb(forColor), ColorToRgb(backColor)) != 0;
             }
             catch { return false; }
         }
@@ -114,7 +113,7 @@ namespace Ralvero.Core.FwkC
             {
                 if (points == null || points.Length < 4)
                     return false;
-                return VDBG_AddPolygone(_pVideoDbg, points[0].Y, points[0].X, points[1].Y, points[1].X, points[2].Y, points[2].X, points[3].Y, points[3].X, (uint)forColor.ToArgb(), (uint)backColor.ToArgb()) != 0;
+                return VDBG_AddPolygone(_pVideoDbg, points[0].Y, points[0].X, points[1].Y, points[1].X, points[2].Y, points[2].X, points[3].Y, points[3].X, ColorToRgb(forColor), ColorToRgb(backColor)) != 0;
             }
             catch { return false; }
         }
@@ -125,18 +124,18 @@ namespace Ralvero.Core.FwkC
             {
                 // Rescales to destRect's size and locks as 32bpp ARGB. That way the 32 bits per
                 // pixel and the stride passed below match the buffer.
-                Bitmap vBitmapOrg = new Bitmap(bmp, destRect.Width, destRect.Height);
+                using Bitmap vBitmapOrg = new Bitmap(bmp, destRect.Width, destRect.Height);
 
                 var vBmpData = vBitmapOrg.LockBits(new Rectangle(0, 0, vBitmapOrg.Width, vBitmapOrg.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
                 var vAddr = vBmpData.Scan0;
 
                 // The pixel address is valid only while locked. The native call must finish using
                 // it before UnlockBits.
-                var vRes = (VDBG_AddBitmapEx(_pVideoDbg, vAddr, vBitmapOrg.Height, vBitmapOrg.Width, 32, vBmpData.Stride, destRect.Y, destRect.X, 1) != 0);
-
-                // If AddBitmapEx throws, this unlock is skipped and the catch returns false. The
-                // scaled bitmap is never disposed on any path.
-                vBitmapOrg.UnlockBits(vBmpData);
+                bool vRes;
+                try { vRes = (VDBG_AddBitmapEx(_pVideoDbg, vAddr, vBitmapOrg.Height, vBitmapOrg.Width, 32, vBmpData.Stride, destRect.Y, destRect.X, 1) != 0); }
+                // The unlock runs even if AddBitmapEx throws. The scaled bitmap is disposed on
+                // every path.
+                finally { vBitmapOrg.UnlockBits(vBmpData); }
                 return vRes;
             }
             catch { return false; }
