@@ -146,7 +146,7 @@ namespace Ralvero.Core.FwkC
 			// header included. The caller frees the buffer with FreeHGlobal.
 			IntPtr outPtr = Marshal.AllocHGlobal(40 + jpegSize);
 
-			Marshal.WriteByte(outPtr, 0, 1);
+			Marshal.WriteInt32(outPtr, 0, 1);
 			Marshal.WriteInt32(outPtr, 4, jpegSize);
 			Marshal.WriteInt32(outPtr, 8, height);
 			Marshal.WriteInt32(outPtr, 12, width);
@@ -161,6 +161,7 @@ namespace Ralvero.Core.FwkC
 			Marshal.WriteByte(outPtr, 30, 0);
 			Marshal.WriteByte(outPtr, 31, 0);
 			Marshal.WriteInt32(outPtr, 32, jpegSize + 40);
+			Marshal.WriteInt32(outPtr, 36, 0);
 
 			for (int i = 0; i < jpegSize; i++)
 			{
@@ -382,6 +383,9 @@ namespace Ralvero.Core.FwkC
 				return false;
 			}
 
+			IntPtr ptr = IntPtr.Zero;
+			CFileRec recordMedia = null;
+
 			try
 			{
 				// The destination is removed first so the record file is always written fresh.
@@ -392,7 +396,7 @@ namespace Ralvero.Core.FwkC
 
 				MKV_init();
 
-				IntPtr ptr = MKV_open(source);
+				ptr = MKV_open(source);
 
 				// get this information from header
 
@@ -404,7 +408,7 @@ namespace Ralvero.Core.FwkC
 
 				MKV_getFrameRate(ptr, out fps);
 
-				CFileRec recordMedia = new CFileRec(destination, cameraId, cameraName, currentDateTime);
+				recordMedia = new CFileRec(destination, cameraId, cameraName, currentDateTime);
 
 				Int32 ms;
 				Int32 val;
@@ -462,6 +466,7 @@ namespace Ralvero.Core.FwkC
 				}
 
 				MKV_close(ptr);
+				ptr = IntPtr.Zero;
 
 				// This is the time just after the last frame, so it is used as the upper bound for
 				// matching incidents.
@@ -538,6 +543,7 @@ namespace Ralvero.Core.FwkC
 				}
 
 				recordMedia.Dispose();
+				recordMedia = null;
 
 				CLog.Log("Ralvero.Core.FwkC", CLog.CT_EVT_TYPE.INFO, CLog.CT_EVT_CODE.operational, CLog.CT_FUNCTION._600_COREBASE_MKV, "", "Mkv.Convert : '" + source + "' to '" + destination + "'");
 
@@ -547,6 +553,16 @@ namespace Ralvero.Core.FwkC
 			catch (Exception x)
 			{
 				CLog.Log("Ralvero.Core.FwkC", CLog.CT_EVT_TYPE.ERROR, CLog.CT_EVT_CODE.technical, CLog.CT_FUNCTION._600_COREBASE_MKV, "", "Mkv.Convert : '" + source + "' error = " + x.Message);
+				try
+				{
+					if (ptr != IntPtr.Zero)
+						MKV_close(ptr);
+					if (recordMedia != null)
+						recordMedia.Dispose();
+				}
+				catch (Exception)
+				{
+				}
 				return false;
 			}
 		}
