@@ -265,10 +265,8 @@ namespace Ralvero.Core.FwkC
             }
 
             // Seven ints make up one CT_TIME value, so with 4-byte ints each buffer is 28 bytes.
-            IntPtr dataTime1 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(int)) * 7);
-            dataTime1 = ApiTypes.DateTimeToCT_Time(dataFrom);
-            IntPtr dataTime2 = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(int)) * 7);
-            dataTime2 = ApiTypes.DateTimeToCT_Time(dataUntil);
+            IntPtr dataTime1 = ApiTypes.DateTimeToCT_Time(dataFrom);
+            IntPtr dataTime2 = ApiTypes.DateTimeToCT_Time(dataUntil);
 
             // The native result counts as success only when it equals 1.
             bool ret = (ONVIF_SetRecordingSummary(_hOnVif, nbRecordings, dataTime1, dataTime2) == 1);
