@@ -247,29 +247,32 @@ public class Osd
 				{
 					// With no lane width, the circle size defaults to 20% of the frame width.
 					size = 20 * srcWidth / 100;
-				} else {
+				} else if (opacityX > 0) {
 					// arrowX/opacityX rescales the mask width to video pixels. For example, a lane
 					// width of 40 at a ratio of 2 gives 3*40*2/2 = 120.
 					size = 3 * size * arrowX / (2 * opacityX);   // Width = 3/2 LaneWidth
+				} else {
+					// At the left edge the ratio comes from the frame and mask widths.
+					size = mask.@global.imgWidth > 0 ? 3 * size * srcWidth / (2 * mask.@global.imgWidth) : 3 * size / 2;
 				}
 				Rectangle r = new Rectangle(arrowX - size / 2, arrowY - size / 2, size, size);
 				// This is a 2.4 s cycle with 300 ms steps: four growing rings, then fading 0.6,
 				// 0.4, 0.2, 0.1, then 300 ms with nothing drawn.
 				int sep = (DateTime.UtcNow.Second * 1000 + DateTime.UtcNow.Millisecond) % 2400;
 				if (sep < 300) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle1_Style2(), 0.6f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle1_Style2(), 0.6f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 600) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle2_Style2(), 0.6f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle2_Style2(), 0.6f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 900) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle3_Style2(), 0.6f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle3_Style2(), 0.6f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 1200) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.6f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.6f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 1500) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.4f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.4f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 1800) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.2f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.2f)) videoDbg.DrawBitmap(r, b);
 				} else if (sep < 2100) {
-					videoDbg.DrawBitmap(r, (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.1f));
+					using (Bitmap b = (Bitmap)SetImgOpacity(Bitmaps.Osd.GetBmpInc_Circle4_Style2(), 0.1f)) videoDbg.DrawBitmap(r, b);
 				}
 				DisplayIncIcon(videoDbg, incType, srcWidth, srcHeight, osdIncidentLocation, incBitmaps);
 			}
