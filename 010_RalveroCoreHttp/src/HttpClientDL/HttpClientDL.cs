@@ -39,6 +39,8 @@ namespace Ralvero.Core.Http.HttpClientDL
                 public const string LabelVehicle = "vehicle";
                 public string label = "";
                 public double probability = 0;
+                // The server sends the score under the short key "p".
+                public double p { get { return probability; } set { probability = value; } }
 
                 public Resultats() { }
                 /// <summary>
