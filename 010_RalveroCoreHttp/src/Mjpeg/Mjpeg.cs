@@ -256,6 +256,9 @@ namespace Ralvero.Core.Http.Mjpeg
                 if (newLineDelimiterType == null)
                     newLineDelimiterType = ExtractDelimiterType(buffer, boundaryBytes, ref pos, ref bufferInsertPosition, ref rest);
 
+                if (newLineDelimiterType == null)
+                    continue;
+
                 if (jpegSearch)
                     StartJpegSearch(buffer, newLineDelimiterType, ref pos, ref bufferInsertPosition, ref rest, ref startJpegPosition, ref jpegSearch);
 
