@@ -258,7 +258,10 @@ namespace Ralvero.Core.Http.Nkf
                 httpReq.Credentials = new NetworkCredential(user, pwd);
                 HttpWebResponse response = (HttpWebResponse)httpReq.GetResponse();
                 Stream strm = response.GetResponseStream();
-                Bitmap jpg = new Bitmap(strm);
+                MemoryStream jpgStream = new MemoryStream();
+                strm.CopyTo(jpgStream);
+                jpgStream.Position = 0;
+                Bitmap jpg = new Bitmap(jpgStream);
                 response.Close();
                 return jpg;
             }
