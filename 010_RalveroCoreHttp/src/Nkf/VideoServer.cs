@@ -269,6 +269,8 @@ namespace Ralvero.Core.Http.Nkf
             HttpWebResponse res = (HttpWebResponse)req.GetResponse();
             TextReader r = new StreamReader(res.GetResponseStream());
             String s = r.ReadToEnd();
+            r.Close();
+            res.Close();
             return true;
         }
 
@@ -589,9 +591,12 @@ namespace Ralvero.Core.Http.Nkf
                 req.Credentials = new NetworkCredential(user, pwd);
                 HttpWebResponse res = (HttpWebResponse)req.GetResponse();
                 Stream imgStr = res.GetResponseStream();
-                // Image.FromStream keeps using the stream, and the response is closed right after;
-                // use of the image may depend on the data already being decoded here.
-                System.Drawing.Image image = System.Drawing.Image.FromStream(imgStr);
+                // Image.FromStream keeps using the stream, so the image is read from an in-memory
+                // copy that stays valid after the response is closed.
+                MemoryStream ms = new MemoryStream();
+                imgStr.CopyTo(ms);
+                ms.Position = 0;
+                System.Drawing.Image image = System.Drawing.Image.FromStream(ms);
                 res.Close();
                 return image;
             }
@@ -682,7 +687,7 @@ namespace Ralvero.Core.Http.Nkf
             try
             {
                 //http://<Device IP>/api/rtspClient.cgi?Action=connect&Uri=<RTSP URL of server to play>
-                String url = "http://" + ip + "/api/rtspClient.cgi?Action=connect&Uri=" + rtspUrl;
+                String url = "http://" + ip + "/api/rtspClient.cgi?Action=connect&Uri=" + Uri.EscapeDataString(rtspUrl);
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
                 req.Credentials = new NetworkCredential(user, pwd);
                 req.Method = "GET";

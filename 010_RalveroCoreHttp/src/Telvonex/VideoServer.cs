@@ -167,6 +167,8 @@ namespace Ralvero.Core.Http.Telvonex
             HttpWebResponse wresp = (HttpWebResponse)wreq.GetResponse();
             TextReader reader = new StreamReader(wresp.GetResponseStream());
             String result = reader.ReadToEnd();
+            reader.Close();
+            wresp.Close();
             return true;
         }
 
