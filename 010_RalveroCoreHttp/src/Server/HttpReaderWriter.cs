@@ -98,13 +98,14 @@ namespace Ralvero.Core.Http.Server
 
             string strEnTete = "HTTP/" + protocolVersion + " " + strCode + " " + strResult + "\r\n" +
                 "Content-Type: text/html;charset=utf-8\r\n" +
-                "Content-Length: " + strMsg.Length + "\r\n";
+                "Content-Length: " + Encoding.UTF8.GetByteCount(strMsg) + "\r\n";
             this.Write(strEnTete);
 
             this.Stream.Flush();
 
             this.Write("\r\n");
-            this.Write(strMsg);
+            byte[] body = Encoding.UTF8.GetBytes(strMsg);
+            this.Stream.Write(body, 0, body.Length);
 
             this.Stream.Flush();
         }
@@ -292,8 +293,8 @@ namespace Ralvero.Core.Http.Server
 
                             resource = nextPart.Remove(ind, nextPart.Length - ind);
 
-                            if (resource.Length > 0) protocolVersion = nextPart.Replace(resource, "").Replace("HTTP/", "");
-                            else protocolVersion = nextPart.Replace("HTTP/", "");
+                            if (resource.Length > 0) protocolVersion = nextPart.Replace(resource, "").Replace("HTTP/", "").Trim();
+                            else protocolVersion = nextPart.Replace("HTTP/", "").Trim();
                         }
                         else if (cmdLine.StartsWith("POST /"))
                         {
@@ -303,8 +304,8 @@ namespace Ralvero.Core.Http.Server
 
                             resource = nextPart.Remove(ind, nextPart.Length - ind);
 
-                            if (resource.Length > 0) protocolVersion = nextPart.Replace(resource, "").Replace("HTTP/", "");
-                            else protocolVersion = nextPart.Replace("HTTP/", "");
+                            if (resource.Length > 0) protocolVersion = nextPart.Replace(resource, "").Replace("HTTP/", "").Trim();
+                            else protocolVersion = nextPart.Replace("HTTP/", "").Trim();
                         }
                         else
                         {
@@ -408,6 +409,7 @@ namespace Ralvero.Core.Http.Server
 
             int finalCount = 0; 
             int count = 0;
+            int expected = -1;
 
             try
             {
@@ -418,7 +420,9 @@ namespace Ralvero.Core.Http.Server
                     finalCount += count;
                     Array.Resize(ref buffer, buffer.Length + count);
                     Array.Copy(buffer2, 0, buffer, buffer.Length - count, count);
-                } while (count > 0);
+                    if (count > 0) this.Stream.ReadTimeout = System.Threading.Timeout.Infinite;
+                    if (expected < 0) expected = ExpectedLength(buffer, finalCount);
+                } while (count > 0 && (expected < 0 || finalCount < expected));
             }
             catch
             {
@@ -429,6 +433,17 @@ namespace Ralvero.Core.Http.Server
                 return Encoding.ASCII.GetString(buffer, 0, finalCount);
             else return null;
 
+        }
+
+        private static int ExpectedLength(byte[] buffer, int count)
+        {
+            string text = Encoding.ASCII.GetString(buffer, 0, count);
+            int sep = 4;
+            int end = text.IndexOf("\r\n\r\n", StringComparison.Ordinal);
+            if (end < 0) { end = text.IndexOf("\n\n", StringComparison.Ordinal); sep = 2; }
+            if (end < 0) return -1;
+            Match m = Regex.Match(text.Substring(0, end), @"(?im)^Content-Length:\s*(\d+)");
+            return end + sep + (m.Success ? int.Parse(m.Groups[1].Value) : 0);
         }
 
         public void Dispose()
