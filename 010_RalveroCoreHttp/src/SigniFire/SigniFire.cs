@@ -46,10 +46,15 @@ namespace Ralvero.Core.Http.SigniFire
                HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://" + ip + "/operator/image.cgi?quality="+quality);
                req.Credentials = new NetworkCredential(user, pwd);
                req.Timeout = HttpTimeOutMSec;
-               HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-               Stream responseStream = resp.GetResponseStream();
-               Bitmap result = new Bitmap(responseStream);
-               return result;
+               using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+               using (Stream responseStream = resp.GetResponseStream())
+               {
+                   MemoryStream buffer = new MemoryStream();
+                   responseStream.CopyTo(buffer);
+                   buffer.Position = 0;
+                   Bitmap result = new Bitmap(buffer);
+                   return result;
+               }
             }catch {
                 return null;
             }
@@ -66,11 +71,16 @@ namespace Ralvero.Core.Http.SigniFire
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://" + ip + "/operator/image.cgi?quality=" + quality);
                 req.Credentials = new NetworkCredential(user, pwd);
                 req.Timeout = HttpTimeOutMSec;
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-                Stream responseStream = resp.GetResponseStream();
-                System.Drawing.Image result = System.Drawing.Image.FromStream(responseStream);
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                using (Stream responseStream = resp.GetResponseStream())
+                {
+                    MemoryStream buffer = new MemoryStream();
+                    responseStream.CopyTo(buffer);
+                    buffer.Position = 0;
+                    System.Drawing.Image result = System.Drawing.Image.FromStream(buffer);
 
-                return result;
+                    return result;
+                }
             }
             catch
             {
@@ -89,9 +99,11 @@ namespace Ralvero.Core.Http.SigniFire
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://" + ip + "/operator/status.cgi?action=states");
                 req.Credentials = new NetworkCredential(user, pwd);
                 req.Timeout = HttpTimeOutMSec;
-                HttpWebResponse resp = (HttpWebResponse)req.GetResponse();
-                TextReader reader = new StreamReader(resp.GetResponseStream());
-                httpResponse = reader.ReadToEnd();
+                using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
+                using (TextReader reader = new StreamReader(resp.GetResponseStream()))
+                {
+                    httpResponse = reader.ReadToEnd();
+                }
 
                 char[] sep = new char[] { '\r', '\n' };
                 // Both CR and LF are separators and empty entries are dropped, so CRLF and LF
