@@ -25,19 +25,19 @@ namespace Ralvero.Core.Http.Soap
 		}
 
 		/// <summary>
-		/// Builds the envelope by joining strings. Names and values go in as raw markup, so a value
-		/// containing '&lt;' or '&amp;' makes the parse below throw before anything is sent.
+		/// Builds the envelope by joining strings. Names go in as raw markup; values are escaped
+		/// before they are added.
 		/// </summary>
 		public static string HttpSoapRequest( string webServiceUrl, string nameSpace, string method, List<Parameter> parameters )
 		{
 			try
 			{
-				string requete = "<soapenv:Envelope xmlns:soapenv=\"http://www.w3.org/2003/05/soap-envelope\">" +
+				string requete = "<soapenv:Envelope xmlns:soapenv=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
 									"<soapenv:Body xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">" +
 									"<" + method + " xmlns=\"" + nameSpace + "\">";
 
 				foreach( Parameter parameter in parameters )
-					requete = requete + "<" + parameter.name + ">" + parameter.value + "</" + parameter.name + ">";
+					requete = requete + "<" + parameter.name + ">" + System.Security.SecurityElement.Escape( parameter.value ) + "</" + parameter.name + ">";
 
 				requete = requete + "</" + method + ">" +
 									"</soapenv:Body>" +
@@ -51,7 +51,7 @@ namespace Ralvero.Core.Http.Soap
 				HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create( webServiceUrl );
 				// 100,000,000 ms is about 27.8 hours.
 				webRequest.Timeout = 100000000;
-				webRequest.Headers.Add( "SOAPAction", nameSpace + "/" + method );
+				webRequest.Headers.Add( "SOAPAction", nameSpace.TrimEnd( '/' ) + "/" + method );
 				webRequest.ContentType = "text/xml; charset=utf-8";
 				webRequest.Method = "POST";
 
@@ -59,12 +59,16 @@ namespace Ralvero.Core.Http.Soap
 				xmlDoc.Save( stream );
 				stream.Close();
 
-				WebResponse webResponse = webRequest.GetResponse();
-				stream = webResponse.GetResponseStream();
-				StreamReader rd = new StreamReader( stream );
-				string reponse = rd.ReadToEnd();
+				using( WebResponse webResponse = webRequest.GetResponse() )
+				{
+					stream = webResponse.GetResponseStream();
+					using( StreamReader rd = new StreamReader( stream ) )
+					{
+						string reponse = rd.ReadToEnd();
 
-				return reponse;
+						return reponse;
+					}
+				}
 			}
 			catch( Exception ex )
 			{
