@@ -37,9 +37,22 @@ namespace Ralvero.Core.Http.Sources.HttpLicense
         public string ToJsonString()
         {
             if (_type == ObjType.STRING)
-                return "\"" + _name + "\":\"" + _value + "\"";
+                return "\"" + _name + "\":\"" + EscapeJson(_value) + "\"";
             else
                 return "\"" + _name + "\":" + _value.ToString();
+        }
+
+        private static string EscapeJson(string s)
+        {
+            if (s == null) return s;
+            var sb = new System.Text.StringBuilder();
+            foreach (char c in s)
+            {
+                if (c == '"' || c == '\\') sb.Append('\\').Append(c);
+                else if (c < 0x20) sb.Append("\\u").Append(((int)c).ToString("x4"));
+                else sb.Append(c);
+            }
+            return sb.ToString();
         }
         #endregion
     }
