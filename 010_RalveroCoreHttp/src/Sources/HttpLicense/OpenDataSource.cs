@@ -8,7 +8,7 @@ namespace Ralvero.Core.Http.Sources.HttpLicense
     public class OpenDataSource
     {
         #region Const
-        private const string ContentTypeJson = "Content-type: application/json; charset=utf-8\r\n";
+        private const string ContentTypeJson = "application/json; charset=utf-8";
         private const int HttpTimeOutMSec = 2000;
         #endregion
 
