@@ -656,9 +656,8 @@ namespace Ralvero.Core.Http.Telvonex
                             f = true;
                         if (value.ToLower().Contains("continuousirismove"))
                             i = true;
-                        // This matches only a line reading "autofocus=on"; a line reading
-                        // "autofocus=yes" does not set af.
-                        if (value.ToLower().Contains("autofocus=on"))
+                        // A line reading "autofocus=on" or "autofocus=yes" sets af.
+                        if (value.ToLower().Contains("autofocus=on") || value.ToLower().Contains("autofocus=yes"))
                             af = true;
                     }
                 }
