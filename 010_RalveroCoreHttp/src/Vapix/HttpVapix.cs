@@ -160,13 +160,13 @@ namespace Ralvero.Core.Http.Vapix
                     if (obj == null || obj.GetType() == System.Type.GetType("System.DBNull")) return false;
 
                     System.Type t = typeof(VapixReply);
-                    PropertyInfo[] properties = t.GetProperties();
-                    foreach (PropertyInfo propertyInfo in properties)
+                    FieldInfo[] fields = t.GetFields();
+                    foreach (FieldInfo fieldInfo in fields)
                     {
-                        if (propertyInfo.CanRead & propertyInfo.CanWrite)
+                        if (!fieldInfo.IsStatic)
                         {
-                            object p1 = t.GetProperty(propertyInfo.Name).GetValue(this, null);
-                            object p2 = t.GetProperty(propertyInfo.Name).GetValue(obj, null);
+                            object p1 = fieldInfo.GetValue(this);
+                            object p2 = fieldInfo.GetValue(obj);
 
                             if (p1 != null && p1.Equals(p2) == false) return false;
                             if (p2 != null && p2.Equals(p1) == false) return false;
