@@ -448,9 +448,9 @@ namespace Ralvero.Core.Http.XCam
                 uri += "port=" + serverHttpPort.ToString();
                 first = false;
 
-                // This tests the device credentials user and pwd, but the values it appends are
-                // serverUser and serverPwd.
-                if (user != null && pwd != null)
+                // This tests the server credentials serverUser and serverPwd, which are the values
+                // it appends.
+                if (serverUser != null && serverPwd != null)
                 {
                     if (!first) uri += "&";
                     uri += "user=" + serverUser + "&pass=" + serverPwd;
@@ -519,10 +519,12 @@ namespace Ralvero.Core.Http.XCam
 
                 HttpWebRequest myRequest = GetWebRequest(ip, port, user, pwd, uri);
 
-                HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
-
-                TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
-                string str = myTextReader.ReadToEnd();
+                string str;
+                using (HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse())
+                {
+                    TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
+                    str = myTextReader.ReadToEnd();
+                }
 
                 SubscriptionList slist = SubscriptionList.FromXmlStr(str);
 
@@ -552,10 +554,12 @@ namespace Ralvero.Core.Http.XCam
                     myRequest.Timeout = timeOutMSec;
                 }
 
-                HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
-
-                TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
-                string str = myTextReader.ReadToEnd();
+                string str;
+                using (HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse())
+                {
+                    TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
+                    str = myTextReader.ReadToEnd();
+                }
 
                 Information info = Information.FromXmlStr(str);
 
@@ -590,10 +594,12 @@ namespace Ralvero.Core.Http.XCam
 
                 HttpWebRequest myRequest = GetWebRequest(ip, port, user, pwd, uri);
 
-                HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse();
-
-                TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
-                string str = myTextReader.ReadToEnd();
+                string str;
+                using (HttpWebResponse myResponse = (HttpWebResponse)myRequest.GetResponse())
+                {
+                    TextReader myTextReader = new StreamReader(myResponse.GetResponseStream());
+                    str = myTextReader.ReadToEnd();
+                }
 
                 return XmlStringToIncidentList(str, cameraId);
             }
