@@ -87,7 +87,7 @@ namespace Ralvero.Core.Http.XCam
         System.TimeZone localZone = System.TimeZone.CurrentTimeZone;
 
         // total offset north east positive GMT+1 = +3.600, GMT-5 = -18.000
-        int offset = (int)localZone.GetUtcOffset(System.DateTime.Now).TotalMinutes;
+        int offset = (int)System.TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes;
 
         var timeZoneInfo = new TimeZoneInfo();
         // Integer division truncates toward zero, so both parts keep the sign of the total: 330

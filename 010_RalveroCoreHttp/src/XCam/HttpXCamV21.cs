@@ -1606,7 +1606,7 @@ namespace Ralvero.Core.Http.XCam
                 TimeZoneOffset timeZoneOffset = new TimeZoneOffset();
                 // The offset is in minutes east of UTC: UTC+1 gives 60 and UTC-3:30 gives -210.
                 // The cast truncates any fraction of a minute.
-                timeZoneOffset.STOffsetMn = (int)(z.GetUtcOffset(System.DateTime.Now).TotalMinutes);
+                timeZoneOffset.STOffsetMn = (int)(System.TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes);
                 return timeZoneOffset;
             }
 
@@ -2362,7 +2362,6 @@ namespace Ralvero.Core.Http.XCam
                                 ret = -1;
                         }
                     }
-                    ret = -1;
                     return ret;
                 }
                 //=====================================================================
@@ -2832,8 +2831,8 @@ namespace Ralvero.Core.Http.XCam
                 // Only the first bounding box feeds Height and Width. With no boxes both stay 0.
                 if (inc.BoundingBoxes.Count > 0)
                 {
-                    ids.Height = inc.BoundingBoxes[0].Right - inc.BoundingBoxes[0].Left;
-                    ids.Width = inc.BoundingBoxes[0].Bottom - inc.BoundingBoxes[0].Top;
+                    ids.Height = inc.BoundingBoxes[0].Bottom - inc.BoundingBoxes[0].Top;
+                    ids.Width = inc.BoundingBoxes[0].Right - inc.BoundingBoxes[0].Left;
                 }
                 // Every box is copied in source order, including the first one already used above.
                 foreach (Ralvero.Core.Types.BoundingBox bbox in inc.BoundingBoxes)
@@ -3373,7 +3372,7 @@ namespace Ralvero.Core.Http.XCam
                 method += "port=" + serverHttpPort;
                 isFirst = false;
 
-                if (user != null && pwd != null)
+                if (serverUser != null || serverPwd != null)
                 {
                     if (!isFirst) method += "&";
                     // EscapeDataString percent-encodes '&', '=' and spaces, so a credential stays
