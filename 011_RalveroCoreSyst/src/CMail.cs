@@ -31,8 +31,10 @@ namespace Ralvero.Core.Syst
                     Attachment attachment = new Attachment(fileName);
                     SendMail.Attachments.Add(attachment);
                 }
-                SmtpClient smtp = new SmtpClient(SMTPServer);
-                smtp.Send(SendMail);
+                using (SmtpClient smtp = new SmtpClient(SMTPServer))
+                {
+                    smtp.Send(SendMail);
+                }
             }
             catch (Exception ex)
             {
@@ -40,6 +42,7 @@ namespace Ralvero.Core.Syst
             }
             finally
             {
+                SendMail.Dispose();
                 SendMail = null;
                 iso = null;
 
@@ -85,23 +88,27 @@ namespace Ralvero.Core.Syst
             string user, string pwd, bool ssl, bool InHTML, string fileName)
         {
             Encoding iso = Encoding.GetEncoding("iso-8859-1");
-            MailMessage SendMail = new MailMessage(mailFrom, mailTo);
-            SendMail.Body = contenu.ToString();
-            SendMail.BodyEncoding = iso;
-            SendMail.IsBodyHtml = InHTML;
-            SendMail.Subject = subject;
-            if(fileName != null)
+            using (MailMessage SendMail = new MailMessage(mailFrom, mailTo))
             {
-                Attachment attachment = new Attachment(fileName);
-                SendMail.Attachments.Add(attachment);
+                SendMail.Body = contenu.ToString();
+                SendMail.BodyEncoding = iso;
+                SendMail.IsBodyHtml = InHTML;
+                SendMail.Subject = subject;
+                if(fileName != null)
+                {
+                    Attachment attachment = new Attachment(fileName);
+                    SendMail.Attachments.Add(attachment);
+                }
+                using (SmtpClient smtp = new SmtpClient(SMTPServer))
+                {
+                    smtp.EnableSsl = ssl;
+                    if (user != null && pwd != null && user != "")
+                    {
+                        smtp.Credentials = new System.Net.NetworkCredential(user, pwd);
+                    }
+                    smtp.Send(SendMail);
+                }
             }
-            SmtpClient smtp = new SmtpClient(SMTPServer);
-            smtp.EnableSsl = ssl;
-            if (user != null && pwd != null && user != "")
-            {
-                smtp.Credentials = new System.Net.NetworkCredential(user, pwd);
-            }
-            smtp.Send(SendMail);
         }
 
         public static void SendMail(string contenu, string subject, String mailTo, String mailFrom, String SMTPServer,
