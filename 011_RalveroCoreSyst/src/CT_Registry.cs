@@ -87,7 +87,7 @@ namespace Ralvero.Core.Syst
                 RegistryKey rkLocalMachine = null;
                 try
                 {
-                    rkLocalMachine = Registry.LocalMachine.OpenSubKey(keyPath, true);
+                    rkLocalMachine = Registry.LocalMachine.OpenSubKey(keyPath, false);
                     if (rkLocalMachine == null)
                     {
                         return null;
