@@ -64,7 +64,6 @@ namespace Ralvero.Core.Syst
 
            try
            {
-               errorList.Add(CheckSecurity.IsValidXmlFormat(bufferToCheck));
                errorList.Add(CheckSecurity.IsValidMinSize(bufferToCheck, nbCharMin));
                errorList.Add(CheckSecurity.IsValidMaxSize(bufferToCheck, nbCharMax));
 
@@ -178,7 +177,7 @@ namespace Ralvero.Core.Syst
 
                foreach (Char c in charTab)
                {
-                   if (reg.IsMatch(bufferToCheck) == false)
+                   if (reg.IsMatch(c.ToString()) == false)
                    {
                        sErrorCode = ESecurityError.NotPrintableError;
                    }
