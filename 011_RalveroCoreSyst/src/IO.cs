@@ -804,9 +804,9 @@ namespace Ralvero.Core.Syst
                 // OpenOrCreate creates an empty file if there is none.
                 file = WaitAndOpenFile(path, FileMode.OpenOrCreate, System.IO.FileAccess.Read);
                 string data;
-                // The caller gets the stream back through file, but closing this reader also
-                // closes that stream.
-                StreamReader sr = new StreamReader(file);
+                // The caller gets the stream back through file, and it stays open after this
+                // reader is closed.
+                StreamReader sr = new StreamReader(file, System.Text.Encoding.UTF8, true, 1024, true);
                 data = sr.ReadToEnd();
                 sr.Close();
                 return data;
@@ -851,6 +851,10 @@ namespace Ralvero.Core.Syst
                         return new FileStream(path, fileMode, fileAccess, FileShare.None);
                     }
                     catch (FileNotFoundException)
+                    {
+                        return null;
+                    }
+                    catch (DirectoryNotFoundException)
                     {
                         return null;
                     }
