@@ -86,6 +86,7 @@ namespace Ralvero.Core.Syst
             {
                 MemoryStream memoryStream = new MemoryStream();
                 memoryStream.Write(bytes, 0, bytes.Length);
+                memoryStream.Position = 0;
                 Bitmap bitmap = new Bitmap(memoryStream);
                 return bitmap;
             }
