@@ -330,8 +330,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                         CMsiManagement msiMngt = new CMsiManagement();
                         msiMngt.path = mngtObj.Path.ToString();
                         msiMngt.name = mngtObj["Name"].ToString();
-                        msiMngt.version = mngtObj["Version"].ToString();
-                        msiMngt.vendor = mngtObj["Vendor"].ToString();
+                        msiMngt.version = Convert.ToString(mngtObj["Version"]);
+                        msiMngt.vendor = Convert.ToString(mngtObj["Vendor"]);
                         msiMngt.productGUID = mngtObj["IdentifyingNumber"].ToString();
                         msiMngt.patchGUID = "";
                         msiMngt.patchLocation = "";
@@ -433,7 +433,7 @@ namespace Ralvero.Core.Syst.MsiInstall
 
                             CMsiManagement msiMngt = new CMsiManagement();
                             msiMngt.name = mngtObj["Name"].ToString();
-                            msiMngt.version = mngtObj["Version"].ToString();
+                            msiMngt.version = Convert.ToString(mngtObj["Version"]);
                             msiMngt.vendor = mngtObj["Vendor"].ToString();
                             msiMngt.productGUID = mngtObj["IdentifyingNumber"].ToString();
                             msiMngt.patchGUID = "";
@@ -459,7 +459,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                     ManagementPath mp = new ManagementPath("StdRegProv");
                     ManagementClass reg = new ManagementClass(wmiMngt2._scope, mp, null);
                     ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
-                    inParams["sSubKeyName"] = @"Installer\Patches";
+                    inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
                     // 0x80000002 is the StdRegProv handle for HKEY_LOCAL_MACHINE. Because hDefKey
                     // is a uint in WMI, the value must stay unsigned.
                     inParams["hDefKey"] = 0x80000002;
@@ -479,8 +479,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                                 // grows with the number of registered patches. A null result here
                                 // makes the ToLower below throw. The catch then returns only the
                                 // products, without any patch entries.
-                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "Installer\\Patches\\" + name + "\\SourceList", "PackageName");
-                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
+                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
+                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
 
                                 if (msp.ToLower().Contains("ralvero_"))
                                 {
@@ -618,8 +618,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                         {
                             CMsiManagement msiMngt = new CMsiManagement();
                             msiMngt.name = mngtObj["Name"].ToString();
-                            msiMngt.version = mngtObj["Version"].ToString();
-                            msiMngt.vendor = mngtObj["Vendor"].ToString();
+                            msiMngt.version = Convert.ToString(mngtObj["Version"]);
+                            msiMngt.vendor = Convert.ToString(mngtObj["Vendor"]);
                             msiMngt.productGUID = mngtObj["IdentifyingNumber"].ToString();
                             msiMngt.patchGUID = "";
                             msiMngt.patchLocation = "";
@@ -644,7 +644,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                     ManagementPath mp = new ManagementPath("StdRegProv");
                     ManagementClass reg = new ManagementClass(wmiMngt2._scope, mp, null);
                     ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
-                    inParams["sSubKeyName"] = @"Installer\Patches";
+                    inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
                     inParams["hDefKey"] = 0x80000002;
 
                     ManagementBaseObject outParams = reg.InvokeMethod("EnumKey", inParams, null);
@@ -656,8 +656,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                         {
                             foreach (string name in returnValue)
                             {
-                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "Installer\\Patches\\" + name + "\\SourceList", "PackageName");
-                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
+                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
+                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
 
                                 if (msp.ToLower().Contains("ralvero_"))
                                 {
@@ -764,7 +764,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                         {
                             CMsiManagement msiMngt = new CMsiManagement();
                             msiMngt.name = mngtObj["Name"].ToString();
-                            msiMngt.version = mngtObj["Version"].ToString();
+                            msiMngt.version = Convert.ToString(mngtObj["Version"]);
                             msiMngt.vendor = mngtObj["Vendor"].ToString();
                             msiMngt.productGUID = mngtObj["IdentifyingNumber"].ToString();
                             msiMngt.path = mngtObj.Path.ToString();
@@ -780,27 +780,27 @@ namespace Ralvero.Core.Syst.MsiInstall
                     }
 
                     //on tri la liste hors boucle foreach
-                    CMsiManagement fwMngt = null;
-                    CMsiManagement msMngt = null;
-                    CMsiManagement myMngt = null;
+                    List<CMsiManagement> fwMngt = new List<CMsiManagement>();
+                    List<CMsiManagement> msMngt = new List<CMsiManagement>();
+                    List<CMsiManagement> myMngt = new List<CMsiManagement>();
                     // The index only advances when nothing is removed, because RemoveAt shifts the
-                    // next item into slot i. If two names fall in the same kind, only the last one
-                    // seen is kept in its variable.
+                    // next item into slot i. If two names fall in the same kind, all of them are
+                    // kept in their list, in the order seen.
                     for (int i = 0; i < msiMngtList.Count; )
                     {
                         if (msiMngtList[i].name.Contains("Framework"))
                         {
-                            fwMngt = msiMngtList[i];
+                            fwMngt.Add(msiMngtList[i]);
                             msiMngtList.RemoveAt(i);
                         }
                         else if (msiMngtList[i].name.Contains("MediaServer"))
                         {
-                            msMngt = msiMngtList[i];
+                            msMngt.Add(msiMngtList[i]);
                             msiMngtList.RemoveAt(i);
                         }
                         else if (msiMngtList[i].name.ToLower().Contains("MySQL".ToLower()))
                         {
-                            myMngt = msiMngtList[i];
+                            myMngt.Add(msiMngtList[i]);
                             msiMngtList.RemoveAt(i);
                         }
                         else
@@ -808,9 +808,9 @@ namespace Ralvero.Core.Syst.MsiInstall
                     }
 
                     //on les remet à la fin
-                    if (msMngt != null) msiMngtList.Add(msMngt);
-                    if (fwMngt != null) msiMngtList.Add(fwMngt);
-                    if (myMngt != null) msiMngtList.Add(myMngt);
+                    if (msMngt != null) msiMngtList.AddRange(msMngt);
+                    if (fwMngt != null) msiMngtList.AddRange(fwMngt);
+                    if (myMngt != null) msiMngtList.AddRange(myMngt);
                 }
                 catch
                 {
@@ -840,7 +840,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                 {
                     if (list[i].name == msiToUninstall.name)
                     {
-                        if (!UnInstallMSI(ipDistante, username, password, list[i]))
+                        if (!UnInstallMSP(ipDistante, username, password, list[i]))
                             success = false;
                     }
                 }
@@ -1260,35 +1260,35 @@ namespace Ralvero.Core.Syst.MsiInstall
                 }
             }
 
-            CMsiManagement fwMngt = null;
-            CMsiManagement msMngt = null;
-            CMsiManagement myMngt = null;
+            List<CMsiManagement> fwMngt = new List<CMsiManagement>();
+            List<CMsiManagement> msMngt = new List<CMsiManagement>();
+            List<CMsiManagement> myMngt = new List<CMsiManagement>();
             for (int i = 0; i < list.Count; )
             {
                 if (list[i].name.Contains("Framework"))
                 {
-                    fwMngt = list[i];
+                    fwMngt.Add(list[i]);
                     list.RemoveAt(i);
                 }
                 else if (list[i].name.Contains("MediaServer"))
                 {
-                    msMngt = list[i];
+                    msMngt.Add(list[i]);
                     list.RemoveAt(i);
                 }
                 else if (list[i].name.ToLower().Contains("MySQL".ToLower()))
                 {
-                    myMngt = list[i];
+                    myMngt.Add(list[i]);
                     list.RemoveAt(i);
                 }
                 else
                     i++;
             }
             if (msMngt != null)
-                list.Add(msMngt);
+                list.AddRange(msMngt);
             if (fwMngt != null)
-                list.Add(fwMngt);
+                list.AddRange(fwMngt);
             if (myMngt != null)
-                list.Add(myMngt);
+                list.AddRange(myMngt);
 
             bool erreur = true;
             // Only products are uninstalled here, in list order. erreur starts true and turns
@@ -1385,35 +1385,35 @@ namespace Ralvero.Core.Syst.MsiInstall
                 }
 
                 //on place fwMngt  à la fin
-                CMsiManagement fwMngt = null;
-                CMsiManagement msMngt = null;
-                CMsiManagement myMngt = null;
+                List<CMsiManagement> fwMngt = new List<CMsiManagement>();
+                List<CMsiManagement> msMngt = new List<CMsiManagement>();
+                List<CMsiManagement> myMngt = new List<CMsiManagement>();
                 for (int i = 0; i < list.Count; )
                 {
                     if (list[i].name.Contains("Framework"))
                     {
-                        fwMngt = list[i];
+                        fwMngt.Add(list[i]);
                         list.RemoveAt(i);
                     }
                     else if (list[i].name.Contains("MediaServer"))
                     {
-                        msMngt = list[i];
+                        msMngt.Add(list[i]);
                         list.RemoveAt(i);
                     }
                     else if (list[i].name.ToLower().Contains("MySQL".ToLower()))
                     {
-                        myMngt = list[i];
+                        myMngt.Add(list[i]);
                         list.RemoveAt(i);
                     }
                     else
                         i++;
                 }
                 if (msMngt != null)
-                    list.Add(msMngt);
+                    list.AddRange(msMngt);
                 if (fwMngt != null)
-                    list.Add(fwMngt);
+                    list.AddRange(fwMngt);
                 if (myMngt != null)
-                    list.Add(myMngt);
+                    list.AddRange(myMngt);
 
 
                 for (int i = 0; i < list.Count; i++)
@@ -1437,7 +1437,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                         ManagementClass reg = new ManagementClass(wmiMngt._scope, mp, null);
 
                         ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
-                        inParams["sSubKeyName"] = @"Installer\Products";
+                        inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Products";
                         inParams["hDefKey"] = 0x80000002;
 
                         ManagementBaseObject outParams = reg.InvokeMethod("EnumKey", inParams, null);
@@ -1452,14 +1452,14 @@ namespace Ralvero.Core.Syst.MsiInstall
                                     // Products are matched by the ProductName value in their
                                     // registry key, compared with the WMI Name exactly and
                                     // case-sensitively. Each call opens a new connection.
-                                    string msiName = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "Installer\\Products\\" + name, "ProductName");
+                                    string msiName = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Products\\" + name, "ProductName");
 
                                     for (int i = 0; i < erreur.Count; i++)
                                     {
                                         if (erreur[i].Equals(msiName))
                                         {
                                             //supprimer la cle de registre
-                                            if (!DeleteRegisterKey(mp, reg, 0x80000002, @"Installer\Products\" + name))
+                                            if (!DeleteRegisterKey(mp, reg, 0x80000002, @"SOFTWARE\Classes\Installer\Products\" + name))
                                             {
                                                 success = false;
                                                 path = "CWmiManagement::UnInstallAllCitiMsi - \\\\" + ipDistante + " " + msiName;
