@@ -287,12 +287,12 @@ namespace Ralvero.Core.Syst
                 ManagementClass mc = new ManagementClass("Win32_Process");
                 foreach (ManagementObject mo in mc.GetInstances())
                 {
-                    // CommandLine is null for processes this account cannot inspect, so ToString
-                    // throws and the rest of the list is dropped.
+                    // CommandLine is null for processes this account cannot inspect; an empty
+                    // string is stored for them.
                     if (mo["Name"].ToString().ToLower() == processNameWithoutExtension.ToLower()+".exe")
                     {
                         int id = 0; int.TryParse(mo["ProcessId"].ToString(),out id);
-                        list.Add(new ProcessInfo(id,mo["CommandLine"].ToString()));
+                        list.Add(new ProcessInfo(id,Convert.ToString(mo["CommandLine"])));
                     }
                 }
             }
