@@ -95,13 +95,11 @@ namespace Ralvero.Core.Types
 				}
 
 				/// <summary>
-				/// Keeps the default hash, which is not derived from the right value. Equal
-				/// instances can therefore hash differently, and hash-based collections will not
-				/// treat them as duplicates.
+				/// Derived from the right value, so equal instances hash alike.
 				/// </summary>
 				public override int GetHashCode()
 				{
-					return base.GetHashCode();
+					return right.GetHashCode();
 				}
 				#endregion
 
@@ -630,7 +628,7 @@ namespace Ralvero.Core.Types
 				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.ResetGuiPref));
 
 				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.AidFilter));
-				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.MultiConfig));
+				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.MultiConfigTraffic));
 				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.LOS));
 				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.SpatialCounting));
 				accessRightsByFunctionAdmin.rights.Add(new AccessRight(AccessRight.ERight.ActionRules));
