@@ -4350,6 +4350,7 @@ namespace Ralvero.Core.Types
 					if(iType == 22)
 					{
 						this._incType = INCTYPE.CameraMove;
+						return;
 					}
 					else
 					{
