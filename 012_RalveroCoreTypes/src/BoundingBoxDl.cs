@@ -105,7 +105,7 @@ namespace Ralvero.Core.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.ToXmlString().GetHashCode();
         }
 
         public string ToXmlString()
