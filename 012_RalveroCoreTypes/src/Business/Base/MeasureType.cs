@@ -115,7 +115,7 @@ namespace Ralvero.Core.Types.Business.Base
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ((int)_mesCat).GetHashCode();
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace Ralvero.Core.Types.Business.Base
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (_mesType == null) ? 0 : this.ToString().GetHashCode();
         }
 
         public MeasureType() { }
