@@ -353,7 +353,10 @@ namespace Ralvero.Core.Types.Business.Data
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (Id * 397 ^ CameraId) * 397 ^ PeriodMSec;
+            }
         }
         public override string ToString()
         {
