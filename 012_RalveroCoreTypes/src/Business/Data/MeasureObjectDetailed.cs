@@ -321,7 +321,7 @@ namespace Ralvero.Core.Types.Business.Data
         //---------------------------------------------------------------------
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ToXmlString().GetHashCode();
         }
 
         //---------------------------------------------------------------------
