@@ -358,7 +358,18 @@ namespace Ralvero.Core.Types.Business.Data
         //---------------------------------------------------------------------
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _id.GetHashCode();
+                hash = hash * 31 + _cameraId.GetHashCode();
+                hash = hash * 31 + (_cameraName != null ? _cameraName.GetHashCode() : 0);
+                hash = hash * 31 + (_seqName != null ? _seqName.GetHashCode() : 0);
+                hash = hash * 31 + (_slaveFileNames != null ? _slaveFileNames.GetHashCode() : 0);
+                hash = hash * 31 + (_seqPath != null ? _seqPath.GetHashCode() : 0);
+                hash = hash * 31 + _startTime.GetHashCode();
+                return hash;
+            }
         }
 
         //---------------------------------------------------------------------
