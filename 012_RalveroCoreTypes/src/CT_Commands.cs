@@ -70,8 +70,9 @@ namespace Ralvero.Core.Types
 				// null state.
 				if (cameraState.errorComm) return true;
                 // Lane and incident checks return true when the mask is null or the list is empty,
-                // because no element is found that disagrees. Lane ids and incident types that the
-                // mask does not contain are skipped, not counted as failures.
+                // because no element is found that disagrees; a null list, meaning all, gives false.
+                // Lane ids and incident types that the mask does not contain are skipped, not
+                // counted as failures.
                 switch (command.commandType.value)
                 {
                     case CommandType.ECommandType.ActivateCamera:
@@ -105,7 +106,9 @@ namespace Ralvero.Core.Types
                         // CT_Command_BaseLanes. A command built with only the base class and this
                         // type would throw InvalidCastException here.
                         CT_Command_BaseLanes commandIL = (CT_Command_BaseLanes)command;
-                        if (mask != null)
+                        // A null list means all lanes, which cannot be confirmed lane by lane.
+                        if (commandIL.laneIds == null) retVal = false;
+                        else if (mask != null)
                         {
                             // The break leaves only this inner loop. retVal is already false, so
                             // stopping at the first lane that disagrees does not change the
@@ -129,7 +132,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.UnInhibitCameraLane:
                         CT_Command_BaseLanes commandUIL = (CT_Command_BaseLanes)command;
-                        if (mask != null)
+                        if (commandUIL.laneIds == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandUIL.laneIds.Count; i++)
                             {
@@ -150,7 +154,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.InvertLaneDirection:
                         CT_Command_BaseLanes commandILD = (CT_Command_BaseLanes)command;
-                        if (mask != null)
+                        if (commandILD.laneIds == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandILD.laneIds.Count; i++)
                             {
@@ -179,7 +184,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.NormalLaneDirection:
                         CT_Command_BaseLanes commandNLD = (CT_Command_BaseLanes)command;
-                        if (mask != null)
+                        if (commandNLD.laneIds == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandNLD.laneIds.Count; i++)
                             {
@@ -207,7 +213,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.ActivateCameraLanesIncidents:
                         CT_Command_BaseLanesIncidents commandACLI = (CT_Command_BaseLanesIncidents)command;
-                        if (mask != null)
+                        if (commandACLI.laneIds == null || commandACLI.incTypes == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandACLI.laneIds.Count; i++)
                             {
@@ -237,7 +244,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.DeActivateCameraLanesIncidents:
                         CT_Command_BaseLanesIncidents commandDCLI = (CT_Command_BaseLanesIncidents)command;
-                        if (mask != null)
+                        if (commandDCLI.laneIds == null || commandDCLI.incTypes == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandDCLI.laneIds.Count; i++)
                             {
@@ -265,7 +273,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.InhibitCameraLanesIncidents:
                         CT_Command_BaseLanesIncidents commandIlci = (CT_Command_BaseLanesIncidents)command;
-                        if (mask != null)
+                        if (commandIlci.laneIds == null || commandIlci.incTypes == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandIlci.laneIds.Count; i++)
                             {
@@ -296,7 +305,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.UnInhibitCameraLanesIncidents:
                         CT_Command_BaseLanesIncidents commandUICLI = (CT_Command_BaseLanesIncidents)command;
-                        if (mask != null)
+                        if (commandUICLI.laneIds == null || commandUICLI.incTypes == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandUICLI.laneIds.Count; i++)
                             {
@@ -324,7 +334,8 @@ namespace Ralvero.Core.Types
 
                     case CommandType.ECommandType.SetIncidentParams:
                         CT_Command_SetIncidentParams commandSIP = (CT_Command_SetIncidentParams)command;
-                        if (mask != null)
+                        if (commandSIP.laneIds == null) retVal = false;
+                        else if (mask != null)
                         {
                             for (int i = 0; i < commandSIP.laneIds.Count; i++)
                             {
@@ -3094,9 +3105,8 @@ namespace Ralvero.Core.Types
 				CT_Command_Base.CommandType.ECommandType commandType  
 					= commands[i].commandType.value;
                 // Each type must be listed here. Any type that reaches the default throws
-                // ArgumentException, and no partial XML is returned. SeqAvailable,
-                // InhibitAllIncidentsExcept variants aside, is parsed by the constructor but has
-                // no case here, so it reaches the default.
+                // ArgumentException, and no partial XML is returned. Every type parsed by the
+                // constructor has a case here.
                 switch (commandType)
                 {
                     case CT_Command_Base.CommandType.ECommandType.ActivateCamera:
@@ -3222,6 +3232,11 @@ namespace Ralvero.Core.Types
                     case CT_Command_Base.CommandType.ECommandType.RequestJpeg:
                         CT_Command_RequestJpeg commandRqJpeg = (CT_Command_RequestJpeg)commands[i];
                         Ralvero.Core.Syst.xml.AddNodeToDocument(xmlDoc, commandRqJpeg.ToXmlNode(xmlDoc));
+                        break;
+
+                    case CT_Command_Base.CommandType.ECommandType.SeqAvailable:
+                        CT_Command_SeqAvailable commandSeqAvailable = (CT_Command_SeqAvailable)commands[i];
+                        Ralvero.Core.Syst.xml.AddNodeToDocument(xmlDoc, commandSeqAvailable.ToXmlNode(xmlDoc));
                         break;
 
                     case CT_Command_Base.CommandType.ECommandType.SeqNotification:
