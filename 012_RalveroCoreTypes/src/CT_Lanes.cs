@@ -331,17 +331,18 @@ namespace Ralvero.Core.Types
                     }
 
                     // For each inhibited incident, the first incident of the same type in the
-                    // other list decides; when no type matches, nothing is returned here and the
-                    // loop goes on, so two lists of equal length with different types still give
-                    // true.
+                    // other list decides; when no type matches, the lanes count as having
+                    // different rules.
                     foreach (CT_Incident myIncident in _myIncidentsInhibited)
                     {
+                        bool typeFound = false;
                         foreach (CT_Incident otherIncident in _otherIncidentInhibited)
                         {
                             if (myIncident.incType == otherIncident.incType)
                             {
                                 if (myIncident.IsInhibited == otherIncident.IsInhibited)
                                 {
+                                    typeFound = true;
                                     break;
                                 }
                                 else
@@ -349,6 +350,10 @@ namespace Ralvero.Core.Types
                                     return false;
                                 }
                             }
+                        }
+                        if (!typeFound)
+                        {
+                            return false;
                         }
                     }
                     ///>>  On compare UNIQUEMENT l'état règle VIDEO_ID
