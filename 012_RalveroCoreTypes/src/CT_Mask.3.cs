@@ -568,8 +568,7 @@ namespace Ralvero.Core.Types
                     if (nodePossibleIncidents != null)
                     {
                         XmlNodeList listPossibleInc = xml.XML_NODE_GetChilds(nodePossibleIncidents);
-                        if (listPossibleInc == null) return;
-                        for (Int32 i = 0; i < listPossibleInc.Count; i++)
+                        for (Int32 i = 0; listPossibleInc != null && i < listPossibleInc.Count; i++)
                         {
                             // Incident entries that fail to parse are dropped one by one, and the
                             // rest are kept.
