@@ -866,9 +866,9 @@ namespace Ralvero.Core.Types
 						foreach (CT_Lane.CT_Incident incident in lane.Incidents)
 							if ((incident.incType != exceptIncType) && (!incident.IsDisabled))
 							{
-								// For a single lane the state comes from incActive, not
-								// IsInhibited, and the last matching incident decides the result.
-								if (incident.incActive == false)
+								// For a single lane the state comes from IsInhibited, and the
+								// last matching incident decides the result.
+								if (incident.IsInhibited)
 									mask = CT_Inhibit.Always; 
 								else
 									mask = CT_Inhibit.Never; 
