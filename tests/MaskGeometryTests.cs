@@ -37,5 +37,23 @@ namespace Apvd.Tests
             var mask = NewMask();
             Assert.Empty(mask.geometry.GetGeometryErrors(640, 480));
         }
+
+        [Fact]
+        public void EqualHorizontalSpansKeepTheLastScaleAndAFlatXvIsNotVertical()
+        {
+            var mask = NewMask();
+            double e = mask.geometry.E;
+            mask.geometry.Xh2.col1 = mask.geometry.Xh1.col1;
+            mask.geometry.Xh2.col2 = mask.geometry.Xh1.col2;
+            Assert.False(mask.geometry.ComputeGeometry());
+            Assert.Equal(e, mask.geometry.E);
+
+            // Drawn from right to left, nearly flat.
+            mask.geometry.Xv.col1 = 400;
+            mask.geometry.Xv.lig1 = 300;
+            mask.geometry.Xv.col2 = 100;
+            mask.geometry.Xv.lig2 = 310;
+            Assert.Contains(CT_Mask.Error.EError.Geo_XvNotVertical, mask.geometry.GetGeometryErrors(640, 480).Select(x => x.ErrorCode));
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace Ralvero.Core.Types
                 // [0, pi). An angle within pi/8 (22.5°) of 0 or of pi is treated as horizontal,
                 // not vertical. For example, a drop of 10 rows over 100 columns gives about 0.0997
                 // rad, which raises Geo_XvNotVertical.
-                if (Math.Abs(angleTelvonexV % 3.14) < Math.PI / 8.0)
+                if (Math.Abs(angleTelvonexV % 3.14) < Math.PI / 8.0 || Math.Abs(angleTelvonexV) > Math.PI * (7.0 / 8.0))
                 {
                     var erreurImg = new Error(Error.EError.Geo_XvNotVertical, Error.ECategory.Geometry);
                     if (!erreurs.Contains(erreurImg))
@@ -505,6 +505,8 @@ namespace Ralvero.Core.Types
                     // row: col/d = A*(lig - lig0), which reaches zero at row lig0. With the
                     // default axes, rows 100 and 300, spans 100 and 150, and d1 = d2 = 70, this
                     // gives A ≈ -0.00357 and lig0 = -300.
+                    if (col1 / d1 == col2 / d2)
+                        return false;
                     this.A = ((col1 / d1 - col2 / d2) / (lig1 - lig2));
                     this.lig0 = (lig1 - col1 / (d1 * this.A));
                     // E comes from the scaled Xv length divided by the difference of 1/(row -
