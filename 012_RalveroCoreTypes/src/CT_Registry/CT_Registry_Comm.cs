@@ -175,7 +175,7 @@ namespace Ralvero.Core.Types.CT_Registry
                         keyBridgeConfInfo = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\RALVERO\\Comms\\Bridge\\IpPortServ0\\Primaire");
                         keyBridgeConfInfo.SetValue("portActif", "yes");
                     }
-                    string returnValue = keyBridgeConfInfo.GetValue("portActif").ToString();
+                    string returnValue = keyBridgeConfInfo.GetValue("portActif", "yes").ToString();
 
                     keyBridgeConfInfo.Close();
 
