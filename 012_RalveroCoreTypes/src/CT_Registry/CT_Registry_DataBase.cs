@@ -66,13 +66,13 @@ namespace Ralvero.Core.Types.CT_Registry
                     key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\RALVERO\\SYSTEM\\DataBase");
                 if(key==null)
                     key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\RALVERO\\SYSTEM\\DataBase",false);
-                System.Security.AccessControl.RegistrySecurity rs = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity rs = key.GetAccessControl();
                 if (Environment.OSVersion.Version.Major >= 6)
                 {
                     String userName = "IIS_IUSRS";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.WriteKey, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {                        
@@ -83,13 +83,19 @@ namespace Ralvero.Core.Types.CT_Registry
                     String userName = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.WriteKey, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {
                     }
                 }
-                key.SetAccessControl(rs);
+                try
+                {
+                    key.SetAccessControl(rs);
+                }
+                catch
+                {
+                }
                 return key;
             }
             catch
@@ -323,9 +329,9 @@ namespace Ralvero.Core.Types.CT_Registry
                     object value = key.GetValue(SqlServerUserAlter);
                     if (value != null)
                     {
-                        String strValue = value.ToString();
+                        bool bValue = Boolean.Parse(value.ToString());
                         key.Close();
-                        return Boolean.Parse(strValue);
+                        return bValue;
                     }
                     else
                     {
