@@ -68,9 +68,13 @@ namespace Ralvero.Core.Types.CT_Registry
             {
                 string ralveroRootPath = null;
                 string ralveroWorkdir = null;
-                // GetFolderKey returns null on any failure, so a null here means the registry
-                // defaults below apply.
+                // GetFolderKey returns null on any failure; the key is then opened read-only, and a
+                // null after that means the registry defaults below apply.
                 RegistryKey keyPath = GetFolderKey();
+                if (keyPath == null)
+                {
+                    keyPath = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry32).OpenSubKey(@"SOFTWARE\RALVERO\SYSTEM\FOLDERS");
+                }
                 if (keyPath != null)
                 {
                     try
@@ -148,8 +152,8 @@ namespace Ralvero.Core.Types.CT_Registry
         }
 
         /// <summary>
-        /// Opens or creates the folders key in the 32-bit registry view and replaces its access
-        /// control so that web-server accounts get full control.
+        /// Opens or creates the folders key in the 32-bit registry view and adds read access for
+        /// web-server accounts to its access control.
         /// </summary>
         private static RegistryKey GetFolderKey()
         {
@@ -166,7 +170,7 @@ namespace Ralvero.Core.Types.CT_Registry
                     keyPath = hklm.CreateSubKey(@"SOFTWARE\RALVERO\SYSTEM\FOLDERS");
                 }
 
-                RegistrySecurity MyRegistrySecurity = new RegistrySecurity();
+                RegistrySecurity MyRegistrySecurity = keyPath.GetAccessControl();
                 // Version 6 and above use the IIS_IUSRS group; older systems use the machine-local
                 // ASPNET account.
                 if (System.Environment.OSVersion.Version.Major >= 6)
@@ -174,9 +178,9 @@ namespace Ralvero.Core.Types.CT_Registry
                     string id = "IIS_IUSRS";
                     try
                     {
-                        // If the account cannot be resolved the rule is skipped, and an empty
-                        // security descriptor is still applied below.
-                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.FullControl, AccessControlType.Allow));
+                        // If the account cannot be resolved the rule is skipped, and the existing
+                        // access list is still written back below.
+                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.ReadKey, AccessControlType.Allow));
                     }
                     catch { }
                 }
@@ -185,12 +189,12 @@ namespace Ralvero.Core.Types.CT_Registry
                     string id = Dns.GetHostName() + "\\" + "ASPNET";
                     try
                     {
-                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.FullControl, AccessControlType.Allow));
+                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.ReadKey, AccessControlType.Allow));
                     }
                     catch { }
                 }
                 // Needs write access to the key's permissions; if that fails, the outer catch
-                // returns null and callers fall back to defaults.
+                // returns null.
                 keyPath.SetAccessControl(MyRegistrySecurity);
 
                 return keyPath;
@@ -264,19 +268,19 @@ namespace Ralvero.Core.Types.CT_Registry
                     keyPath = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\RALVERO\SYSTEM\FOLDERS");
                 }
                 // A second, read-only open covers the case where creation returned null; a null
-                // here makes SetAccessControl throw and the method return false.
+                // here makes GetAccessControl throw and the method return false.
                 if (keyPath == null)
                 {
                     keyPath = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\RALVERO\SYSTEM\FOLDERS");
                 }
 
-                RegistrySecurity MyRegistrySecurity = new RegistrySecurity();
+                RegistrySecurity MyRegistrySecurity = keyPath.GetAccessControl();
                 if (System.Environment.OSVersion.Version.Major >= 6)
                 {
                     string id = "IIS_IUSRS";
                     try
                     {
-                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.FullControl, AccessControlType.Allow));
+                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.ReadKey, AccessControlType.Allow));
                     }
                     catch { }
                 }
@@ -285,7 +289,7 @@ namespace Ralvero.Core.Types.CT_Registry
                     string id = Dns.GetHostName() + "\\" + "ASPNET";
                     try
                     {
-                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.FullControl, AccessControlType.Allow));
+                        MyRegistrySecurity.AddAccessRule(new RegistryAccessRule(id, RegistryRights.ReadKey, AccessControlType.Allow));
                     }
                     catch { }
                 }
