@@ -132,13 +132,13 @@ namespace Ralvero.Core.Types.CT_Registry {
                     key = Registry.LocalMachine.CreateSubKey(KeyNameStartup + "\\" + KeyNameProcessus + "\\" + processName);
                 if (key == null)
                     key = Registry.LocalMachine.OpenSubKey(KeyNameStartup + "\\" + KeyNameProcessus + "\\" + processName,false);
-                System.Security.AccessControl.RegistrySecurity rs = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity rs = key.GetAccessControl();
                 if (Environment.OSVersion.Version.Major >= 6)//Windows VISTA or Windows 7
                 {
                     String userName = "IIS_IUSRS";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {
@@ -149,7 +149,7 @@ namespace Ralvero.Core.Types.CT_Registry {
                     String userName = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {
@@ -174,13 +174,13 @@ namespace Ralvero.Core.Types.CT_Registry {
                     key = Registry.LocalMachine.CreateSubKey(KeyNameStartup + "\\" + KeyNameProcessus);
                 if (key == null)
                     key = Registry.LocalMachine.OpenSubKey(KeyNameStartup + "\\" + KeyNameProcessus, false);
-                System.Security.AccessControl.RegistrySecurity rs = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity rs = key.GetAccessControl();
                 if (Environment.OSVersion.Version.Major >= 6)//Windows VISTA or Windows 7
                 {
                     String userName = "IIS_IUSRS";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {
@@ -191,7 +191,7 @@ namespace Ralvero.Core.Types.CT_Registry {
                     String userName = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.FullControl, System.Security.AccessControl.AccessControlType.Allow));
+                        rs.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(userName, System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, System.Security.AccessControl.AccessControlType.Allow));
                     }
                     catch
                     {
