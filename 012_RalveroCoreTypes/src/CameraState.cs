@@ -121,8 +121,7 @@ namespace Ralvero.Core.Types
 
 		public int cameraId;								// Identifiant caméra
 		/// <summary>
-		/// Maps the primary fault to its category. CAMERA_MOVING_CAMERAIP, INACTIVE_CAMERAIP's
-		/// neighbours in the warning list and NOERROR are not listed and fall to the default,
+		/// Maps the primary fault to its category. NOERROR is not listed and falls to the default,
 		/// NoError.
 		/// </summary>
 		public ErrorType errorType
@@ -167,6 +166,7 @@ namespace Ralvero.Core.Types
 					case ErrorLevel.WARNING_RADAR:
 					case ErrorLevel.CAMERA_MOVING_ANALYZER:
 					case ErrorLevel.CAMERA_MOVING_ENCODER:
+					case ErrorLevel.CAMERA_MOVING_CAMERAIP:
 						return ErrorType.Warning;
 
 					default:
