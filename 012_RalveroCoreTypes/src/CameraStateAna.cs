@@ -1023,6 +1023,10 @@ namespace Ralvero.Core.Types	// Anciennement CT_CameraState
 						return false;
 					if ( camMoving != cameraState.camMoving ) 
 						return false;
+					if ( camMovingActive != cameraState.camMovingActive )
+						return false;
+					if ( ifgNumber != cameraState.ifgNumber )
+						return false;
 					if ( cameraActive != cameraState.cameraActive )
 						return false;
 					if ( computerName != cameraState.computerName )
