@@ -187,12 +187,16 @@ namespace Ralvero.Core.Types
 					catch ( Exception )
 					{
 					}
-                    // TryParse writes false or 0 when parsing fails. A missing CameraActive
-                    // therefore loads as inactive, and a missing IpInitialization loads as 0
-                    // instead of keeping the defaults true and -1.
+                    // TryParse writes false or 0 when parsing fails. CameraActive and
+                    // IpInitialization are therefore only assigned when parsing succeeds,
+                    // so that a missing attribute keeps the defaults true and -1.
                     Boolean.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_MASKSUPPORT), out maskSupport); 
-                    Boolean.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_CAMERAACTIVE), out cameraActive);
-                    Int32.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_IPINITIALIZATION), out ipInitialization);
+                    bool parsedCameraActive;
+                    if (Boolean.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_CAMERAACTIVE), out parsedCameraActive))
+                        cameraActive = parsedCameraActive;
+                    int parsedIpInitialization;
+                    if (Int32.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_IPINITIALIZATION), out parsedIpInitialization))
+                        ipInitialization = parsedIpInitialization;
 					try
 					{
 						String stringLastStateUtc = Ralvero.Core.Syst.xml.XML_ATTR_Get(cameraStateNode, CFG_ATTR_GLOBAL_LASTSTATEUTC);
