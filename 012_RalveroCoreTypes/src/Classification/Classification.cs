@@ -142,7 +142,7 @@ namespace Ralvero.Core.Types.Classification
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (int)_classif;
         }
         public Classification()
         {
