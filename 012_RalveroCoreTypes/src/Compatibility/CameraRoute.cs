@@ -181,12 +181,13 @@ namespace Ralvero.Core.Types.Compatibility
 		}
 
 		/// <summary>
-		/// groupId is accepted but not assigned, so GroupId stays -1.
+		/// Sets id, name, group, metric point, road, filter and direction; tags keep their defaults.
 		/// </summary>
 		public CameraRoute(int cameraId, string cameraName, int groupId, int cameraMP, string routeName, string FilterName, bool lookingPosMP)
 		{
 			this._cameraId = cameraId;
 			this.CameraName = cameraName;
+			this._groupId = groupId;
 			this._cameraMP = cameraMP;
 			this._routeName = routeName;
 			this._filterName = FilterName;
