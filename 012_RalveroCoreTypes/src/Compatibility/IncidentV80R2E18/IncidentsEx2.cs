@@ -1018,6 +1018,12 @@ private int _incPosM;
 
                 try { arrowYpc = 100f * incidentList[minIdx].IncY / incidentList[minIdx].ImgHeight; }
                 catch { }
+
+                try { rectWidthPc = 100f * incidentList[minIdx].IncWidth / incidentList[minIdx].ImgWidth; }
+                catch { }
+
+                try { rectHeightPc = 100f * incidentList[minIdx].IncHeight / incidentList[minIdx].ImgHeight; }
+                catch { }
                 return true;
             }
             catch
