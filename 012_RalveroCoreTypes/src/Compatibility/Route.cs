@@ -55,7 +55,7 @@ namespace Ralvero.Core.Types.Compatibility
 						// If the current camera has a higher MP, it is considered nearer
 						// OR: If the current camera has a lower MP, it is considered nearer
 						if (
-							(cameraRoute.LookingPosMP && (cameraRoute.MetricPoint < cameraMp))
+							(cameraRoute.LookingPosMP && (cameraRoute.MetricPoint <= cameraMp))
 							||
 							(!cameraRoute.LookingPosMP && (cameraRoute.MetricPoint > cameraMp))
 							)
