@@ -158,9 +158,12 @@ namespace Ralvero.Core.Types.Compatibility
 		/// <returns></returns>
 		public CameraRoute GetCameraByRouteAndMp(string routeName, int cameraMp)
 		{
-			// An unknown road name makes route null and the next line throws
-			// NullReferenceException.
+			// An unknown road name makes route null, and then no camera is returned.
 			Route route = this.GetRouteByRouteName(routeName);
+			if (route == null)
+			{
+				return null;
+			}
 			CameraRoute route_RC1 = route.GetCameraByMp(cameraMp);
 			return route_RC1;
 		}
