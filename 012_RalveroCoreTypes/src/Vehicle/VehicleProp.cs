@@ -1746,9 +1746,18 @@ namespace Ralvero.Core.Types.Vehicle
         }
         public override int GetHashCode()
         {
-            // This is the reference hash and does not follow the property comparison in MyEquals.
-            // Two vehicles that compare equal can hash differently.
-            return base.GetHashCode();
+            // Built only from value-compared properties that MyEquals also compares, so equal
+            // vehicles give equal hash codes.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _id.GetHashCode();
+                hash = hash * 31 + _cameraId.GetHashCode();
+                hash = hash * 31 + _laneId.GetHashCode();
+                hash = hash * 31 + _globalDateTimeUtc.GetHashCode();
+                hash = hash * 31 + (_plateValue != null ? _plateValue.GetHashCode() : 0);
+                return hash;
+            }
         }
         #endregion
         #region Merged info

@@ -858,7 +858,18 @@ namespace Ralvero.Core.Types.Compatibility.VehicleV80R2E6
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            // Built only from value-compared properties that MyEquals also compares, so equal
+            // vehicles give equal hash codes.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _id.GetHashCode();
+                hash = hash * 31 + _cameraId.GetHashCode();
+                hash = hash * 31 + _laneId.GetHashCode();
+                hash = hash * 31 + _globalDateTimeUtc.GetHashCode();
+                hash = hash * 31 + (_plateValue != null ? _plateValue.GetHashCode() : 0);
+                return hash;
+            }
         }
 
         /// <summary>
