@@ -68,7 +68,12 @@ namespace Ralvero.Core.Types
 							else if(prop.GetType() == typeof(StreamSettings))
 								line += WebUtility.HtmlDecode(((StreamSettings)prop).ToXmlString());
 							else
-								line += prop.ToString().Replace("\r\n", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty);
+							{
+								string text = prop.ToString().Replace("\r\n", string.Empty).Replace("\n", string.Empty).Replace("\r", string.Empty);
+								if((!string.IsNullOrEmpty(separator) && text.IndexOf(separator[0]) >= 0) || text.StartsWith("\""))
+									text = "\"" + text.Replace("\"", "\"\"") + "\"";
+								line += text;
+							}
 						}
 					}
 				}
@@ -153,7 +158,7 @@ namespace Ralvero.Core.Types
 						// Only the first character of the separator is used when reading, while
 						// the writer uses the whole string, so multi-character separators do not
 						// round-trip.
-						string[] val = file[j].Split(separator[0]);
+						string[] val = SplitCsvLine(file[j], separator[0]);
 						if(val.Length == 0)
 							continue;
 
@@ -221,6 +226,43 @@ namespace Ralvero.Core.Types
 			}
 			
 			return objects;
+		}
+
+		private static string[] SplitCsvLine(string line, char separator)
+		{
+			List<string> fields = new List<string>();
+			System.Text.StringBuilder field = new System.Text.StringBuilder();
+			bool quoted = false;
+			for (int i = 0; i < line.Length; i++)
+			{
+				char c = line[i];
+				if (quoted)
+				{
+					if (c == '"')
+					{
+						if (i + 1 < line.Length && line[i + 1] == '"')
+						{
+							field.Append('"');
+							i++;
+						}
+						else
+							quoted = false;
+					}
+					else
+						field.Append(c);
+				}
+				else if (c == '"' && field.Length == 0)
+					quoted = true;
+				else if (c == separator)
+				{
+					fields.Add(field.ToString());
+					field.Length = 0;
+				}
+				else
+					field.Append(c);
+			}
+			fields.Add(field.ToString());
+			return fields.ToArray();
 		}
 	}
 }
