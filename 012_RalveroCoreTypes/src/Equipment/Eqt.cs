@@ -136,12 +136,11 @@ namespace Ralvero.Core.Types.Equipment
         }
 
         /// <summary>
-        /// Uses the reference hash while Equals uses the name, so two equal Eqt objects can hash
-        /// differently and a dictionary or hash set will not treat them as the same key.
+        /// Hashes the name, as Equals compares the name, so equal Eqt objects share a hash code.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return name != null ? name.GetHashCode() : 0;
         }
 
         /// <summary>
@@ -395,11 +394,10 @@ namespace Ralvero.Core.Types.Equipment
                 foreach (Eqt eqt in eqtList)
                 {
                     // A null ip matches every device; otherwise the local or remote ip must match.
-                    // A device with null settings throws when onlyEnabledEqt is set, and the catch
-                    // returns false for the whole list.
+                    // A device with null settings counts as disabled when onlyEnabledEqt is set.
                     if (ip == null || ip == eqt.eqtAddress.ip || ip == eqt.RemoteIp)
                     {
-                        if (!onlyEnabledEqt || eqt.eqtSettings.enabled)
+                        if (!onlyEnabledEqt || eqt.Enabled)
                         {
                             if (eqt.eqtInfoState != null && eqt.eqtInfoState.eqtInfoGeneric != null)
                             {
