@@ -196,7 +196,7 @@ namespace Ralvero.Core.Types.Equipment
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (ip ?? "").GetHashCode();
         }
         
         /// <summary>
