@@ -180,6 +180,7 @@ namespace Ralvero.Core.Types.Equipment
             try
             {
                 _productCode = XML_ATTR_Get(computerNode, CFG_ATTR_PRODUCT_CODE);
+                _product = ProductTypeAndVersion.FromProductCode(_productCode);
             }
             catch { }
             try
