@@ -2332,11 +2332,11 @@ namespace Ralvero.Core.Types.Equipment
 			}
 			public static Tag RAID_ERROR(int raidError, Protocol protocol)
 			{
-				return new Tag(protocol, GenericTags.RaidError.ToString(), raidError, null, null, true);
+				return new Tag(protocol, GenericTags.RaidError.ToString(), raidError, null, null, 1);
 			}
 			public static Tag RAID_ERROR(int raidError, Protocol protocol, String infoRequest)
 			{
-				return new Tag(protocol, infoRequest, GenericTags.RaidError.ToString(), raidError, null, null, true);
+				return new Tag(protocol, infoRequest, GenericTags.RaidError.ToString(), raidError, null, null, 1);
 			}
 
 			public static Tag SERVICE_ERROR(bool serviceError, Protocol protocol)
@@ -2361,11 +2361,11 @@ namespace Ralvero.Core.Types.Equipment
 			}
 			public static Tag POWER_ERROR(int powerError, Protocol protocol)
 			{
-				return new Tag(protocol, GenericTags.PowerError.ToString(), powerError, null, null, true);
+				return new Tag(protocol, GenericTags.PowerError.ToString(), powerError, null, null, 1);
 			}
 			public static Tag POWER_ERROR(int powerError, Protocol protocol, string infoRequest)
 			{
-				return new Tag(protocol, infoRequest, GenericTags.PowerError.ToString(), powerError, null, null, true);
+				return new Tag(protocol, infoRequest, GenericTags.PowerError.ToString(), powerError, null, null, 1);
 			}
 
 			public static Tag LICENSE_ERROR(bool licenseError, Protocol protocol)
