@@ -337,12 +337,11 @@ namespace Ralvero.Core.Types.Equipment
             }
 
             /// <summary>
-            /// Reference hash despite value equality, so equal rows can hash differently in hashed
-            /// collections.
+            /// Hash of the XML serialisation, consistent with the value equality above.
             /// </summary>
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return ToXmlString().GetHashCode();
             }
 
             // To display fitting information
@@ -400,9 +399,8 @@ namespace Ralvero.Core.Types.Equipment
         // Write to file
         public bool ToXmlFile(string fileName)
         {
-            // A serialisation failure is swallowed and still returns true, possibly leaving a
-            // truncated or empty file; only an open failure returns false. The writer stays open
-            // if Close is not reached.
+            // A serialisation failure returns false, possibly leaving a truncated or empty file;
+            // an open failure also returns false. The writer stays open if Close is not reached.
             try
             {
                 TextWriter tw = new StreamWriter(fileName);
@@ -413,6 +411,8 @@ namespace Ralvero.Core.Types.Equipment
                 }
                 catch
                 {
+                    tw.Close();
+                    return false;
                 }
                 tw.Close();
                 return true;
