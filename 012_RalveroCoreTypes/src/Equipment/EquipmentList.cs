@@ -63,7 +63,7 @@ namespace Ralvero.Core.Types.Equipment
             {
                 if(_eqtTypeToExclude == null || ( _eqtTypeToExclude != null && !_eqtTypeToExclude.Contains(eqtType)))
                 {
-                    if (_eqtIpList == null || (_eqtIpList != null && _eqtIpList.Count == 0) || (_eqtIpList != null && _eqtIpList.Any(e => e.Contains(eqtAddress.ip))))
+                    if (_eqtIpList == null || (_eqtIpList != null && _eqtIpList.Count == 0) || (_eqtIpList != null && _eqtIpList.Any(e => e == eqtAddress.ip)))
                     {
                         return true;
                     }
