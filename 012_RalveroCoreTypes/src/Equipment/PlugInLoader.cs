@@ -50,7 +50,7 @@ namespace Ralvero.Core.Types.Equipment
                 {
                     // Only direct subclasses of IPlugIn are kept. A class deriving from another
                     // plug-in class is skipped.
-                    if (type.IsClass && type.BaseType==typeof(IPlugIn))
+                    if (type.IsClass && !type.IsAbstract && type.BaseType==typeof(IPlugIn))
                     {
                         PlugInAssembly plugInAssembly = new PlugInAssembly();
                         // Requires a public parameterless constructor. This instance only answers
