@@ -142,7 +142,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _mode.GetHashCode();
 		}
 
 		#endregion
