@@ -112,11 +112,11 @@ namespace Ralvero.Core.Types.Equipment.Settings
             // result is "<model> MId=2" rather than "<model> MId=2 P=8080".
             if (port > 0)
             {
-                return eqtModel.ToString() + " MId=" + monitorId + " P=" + port;
+                return eqtModel?.ToString() + " MId=" + monitorId + " P=" + port;
             }
             else
             {
-                return eqtModel.ToString() + " MId=" + monitorId;
+                return eqtModel?.ToString() + " MId=" + monitorId;
             }
         }
     }
