@@ -205,7 +205,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
                     streamSettings.liveSettings.mjpegLiveSettings.httpAuth = httpAuth;
                     streamSettings.liveSettings.mjpegLiveSettings.user = user;
                     streamSettings.liveSettings.mjpegLiveSettings.pwd = pwd;
-                    if (multiCast)
+                    if (multiCast && (streamSettings.liveSettings.rtspLiveSettings != null))
                     {
                         streamSettings.liveSettings.rtspLiveSettings.deliveryTransport = StreamSettings.StreamLiveSettings.StreamLiveRtspSettings.DELIVERY_TRANSPORT.MULTICAST;
                     }
