@@ -147,9 +147,9 @@ namespace Ralvero.Core.Types.Equipment.Settings
 
         public override string ToString()
         {
-            // Throws when no model was loaded, since eqtModel starts as null and a failed read
-            // leaves it so.
-            string str = this.eqtModel.ToString();
+            // The model part is empty when no model was loaded, since eqtModel starts as null and a
+            // failed read leaves it so.
+            string str = this.eqtModel?.ToString() ?? "";
             str += " C=";
             if (this.encoderInput != null)
             {

@@ -48,9 +48,9 @@ namespace Ralvero.Core.Types.Equipment.Settings
         }
         public override string ToString()
         {
-            // Throws when eqtModel was never set, as in the default constructor or after a failed
+            // Empty when eqtModel was never set, as in the default constructor or after a failed
             // read.
-            return eqtModel.ToString();
+            return eqtModel?.ToString() ?? "";
         }
 
     }//SettingsPtzAnalogCamera
