@@ -383,7 +383,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
         private const string CFG_NODE_ALARMS = "Alarms";
         private const string CFG_ATTR_INCTYPE = "IncType";
         private const string CFG_ATTR_IPPORT = "IpPort";
-        private const string CFG_ATTR_NBCHARACTERS = "#Characters";
+        private const string CFG_ATTR_NBCHARACTERS = "NbCharacters";
         private const string CFG_ATTR_LAST_SETTEXT_TIME = "LastSetTextTime";
 
         public EqtModel eqtModel = EqtModel.VMSIGNS_LCR();
