@@ -134,7 +134,7 @@ namespace Ralvero.Core.Types.Gui.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _category.GetHashCode();
         }
 
         public override bool Equals(object obj)
