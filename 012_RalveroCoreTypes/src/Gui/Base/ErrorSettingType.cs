@@ -115,7 +115,7 @@ namespace Ralvero.Core.Types.Gui.Base
         //********************************************************************
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _errorSettingType.GetHashCode();
         }
         //********************************************************************
         public override bool Equals(object obj)
