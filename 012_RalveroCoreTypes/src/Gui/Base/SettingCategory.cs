@@ -128,7 +128,7 @@ namespace Ralvero.Core.Types.Gui.Base
         //********************************************************************
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _category.GetHashCode();
         }
         //********************************************************************
         public SettingCategory() { }
