@@ -141,7 +141,7 @@ namespace Ralvero.Core.Types.Gui.Base
         //********************************************************************
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ((int)_type).GetHashCode();
         }
         //********************************************************************
         public SettingType() { }
