@@ -98,7 +98,7 @@ namespace Ralvero.Core.Types.Gui.Base
         //********************************************************************
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _severity.GetHashCode();
         }
         //********************************************************************
         public override bool Equals(object obj)
