@@ -184,7 +184,7 @@ namespace Ralvero.Core.Types.Gui.Camera
         public bool Active
         {
             get { return _active; }
-            set { if (_active != value) { _active = value;  NotifyPropertyChanged(PROP_ACTIVE);  NotifyPropertyChanged(PROP_IMGACTIVE); } }
+            set { if (_active != value) { _active = value;  NotifyPropertyChanged(PROP_ACTIVE);  NotifyPropertyChanged(PROP_IMGACTIVE); NotifyPropertyChanged(PROP_IMGSTATE); } }
         }
         public const string PROP_MOVING = "Moving";                           // -> CAMERASTATE.camMoving
         public const string FIELD_MOVING = PROP_MOVING;                       // -> CAMERASTATE.camMoving
@@ -192,7 +192,7 @@ namespace Ralvero.Core.Types.Gui.Camera
         public bool Moving
         {
             get { return _moving; }
-            set { if (_moving != value) { _moving = value;  NotifyPropertyChanged(PROP_MOVING);  NotifyPropertyChanged(PROP_IMGMOVING); } }
+            set { if (_moving != value) { _moving = value;  NotifyPropertyChanged(PROP_MOVING);  NotifyPropertyChanged(PROP_IMGMOVING); NotifyPropertyChanged(PROP_IMGSTATE); } }
         }
         public const string PROP_ERRVIDEO = "ErrVideo";
         public const string FIELD_ERRVIDEO = PROP_ERRVIDEO;
