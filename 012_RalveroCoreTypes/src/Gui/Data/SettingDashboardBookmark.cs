@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 namespace Ralvero.Core.Types.Gui.Data
 {
     [Serializable]
-    public class SettingDashboardBookmark
+    public class SettingDashboardBookmark : INotifyPropertyChanged
     {
         #region Properties
 
