@@ -216,7 +216,7 @@ namespace Ralvero.Core.Types.Gui.PanelCamera
 		{
 			get { return _active; }
 			// Also notifies ImgActive, whose icon is derived from this flag.
-			set { if(_active != value) { _active = value; NotifyPropertyChanged(PROP_ACTIVE); NotifyPropertyChanged(PROP_IMGACTIVE); } }
+			set { if(_active != value) { _active = value; NotifyPropertyChanged(PROP_ACTIVE); NotifyPropertyChanged(PROP_IMGACTIVE); NotifyPropertyChanged(PROP_IMGSTATE); } }
 		}
 
 		public const string PROP_MOVING = "Moving";				public const string FIELD_MOVING = "Moving";
@@ -227,7 +227,7 @@ namespace Ralvero.Core.Types.Gui.PanelCamera
 		public bool Moving 
 		{
 			get { return _moving; }
-			set { if(_moving != value) { _moving = value; NotifyPropertyChanged(PROP_MOVING); NotifyPropertyChanged(PROP_IMGMOVING); } }
+			set { if(_moving != value) { _moving = value; NotifyPropertyChanged(PROP_MOVING); NotifyPropertyChanged(PROP_IMGMOVING); NotifyPropertyChanged(PROP_IMGSTATE); } }
 		}
 
 		public const string PROP_ERRVIDEO = "ErrVideo";			public const string FIELD_ERRVIDEO = "ErrVideo";
