@@ -27,6 +27,7 @@ namespace Ralvero.Core.Types.Gui
 		/// </summary>
 		public SettingCtrl.Category	category;
 		public string				name = "";
+		[XmlIgnore]
 		public System.Type			type;
 		public object				value;
 		public string				help = "";
