@@ -158,7 +158,7 @@ namespace Ralvero.Core.Types.Gui
 
             public override int GetHashCode()
             {
-                return base.GetHashCode();
+                return value.GetHashCode();
             }
 
             public override string ToString()
