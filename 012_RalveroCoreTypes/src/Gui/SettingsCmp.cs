@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Xml;
 using System.Drawing;
+using System.Globalization;
 using Ralvero.Core.Syst;
 
 namespace Ralvero.Core.Types.Gui
@@ -420,6 +421,9 @@ namespace Ralvero.Core.Types.Gui
                             // Pairs with ValueToString, which writes Color.Name. A known name such
                             // as "Red" round-trips to the same known color.
                             retVal = Color.FromName(value);
+                            int argb;
+                            if (!((Color)retVal).IsKnownColor && int.TryParse(value, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+                                retVal = Color.FromArgb(argb);
                             break;
                         }
                     case DataType.FontFamily:
