@@ -203,9 +203,9 @@ namespace Ralvero.Core.Types.Gui
         /// </summary>
         public override int GetHashCode()
         {
-            // This keeps the reference-based hash, so two equal sounds can hash differently and
-            // hash-based collections will not match them.
-            return base.GetHashCode();
+            // The hash is based on the name, which also determines the system sound, so equal
+            // sounds hash alike.
+            return _soundName.GetHashCode();
         }
 
         /// <summary>
