@@ -907,10 +907,9 @@ namespace Ralvero.Core.Types.Imp.Measure
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The hash comes from the object reference, while Equals ignores case on the code. Two
-            // equal instances can therefore hash differently, so hashed collections keyed by this
-            // type do not find equal values.
-            return base.GetHashCode();
+            // The hash comes from the code ignoring case, in step with Equals. A null code hashes
+            // to 0.
+            return _strMeasureType == null ? 0 : _strMeasureType.ToLower().GetHashCode();
         }
         public string GetMeasureType()
         {
