@@ -327,9 +327,12 @@ namespace Ralvero.Core.Types.Imp.Measure
                     // ToCSVFile writes.
                     StreamReader fileReader = System.IO.File.OpenText(CSVFilename);
                     string szEntry = fileReader.ReadLine();
-                    // An empty file returns with sCountPeriodsT still null.
+                    // An empty file gives an empty table.
                     if (szEntry == null)
+                    {
+                        this.sCountPeriodsT	= new CT_SCountPeriodsT();
                         return;
+                    }
                     // One id is added per header column that contains a space, including the VL
                     // and PL column of each section. This keeps tronconId[i] in step with data
                     // column i, since the "Time" column holds no space.
