@@ -63,6 +63,15 @@ namespace Apvd.Tests
         }
 
         [Fact]
+        public void ALaneWhoseRightEndsShareOneColumnIsRectangular()
+        {
+            var editor = NewEditor(out _);
+            var lane = AddLane(editor);
+            lane.segments[1].line.p2.col = lane.segments[0].line.p2.col;
+            Assert.DoesNotContain(editor.Mask.Errors, e => e.ErrorCode == CT_Mask.Error.EError.Lane_NotRectangular);
+        }
+
+        [Fact]
         public void ValidateNewLaneIsRefusedWhenNoLaneWasStarted()
         {
             var editor = NewEditor(out bool[] undoRedo);

@@ -10,9 +10,11 @@ namespace Ralvero.Core.Types
         public Single a = Single.MaxValue;
         public Single b;
         public Double angleRd;
+        private Single x0;
 
         public Line(int x1, int y1, int x2, int y2)
         {
+            x0 = x1;
             if (Math.Abs(x1 - x2) > 0)
             {
                 // Slope is computed only when x differs, which avoids a zero division.
@@ -28,6 +30,7 @@ namespace Ralvero.Core.Types
         {
             try
             {
+                if (a == Single.MaxValue) return (x0 - x1) < 0;
                 // Float division does not throw, so a zero slope gives infinity and the catch is
                 // never reached; the result then depends on the sign of y1 - b.
                 return ((y1 - b) / a - x1) < 0;
