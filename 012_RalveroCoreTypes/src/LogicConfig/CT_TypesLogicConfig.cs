@@ -1813,9 +1813,9 @@ namespace Ralvero.Core.Types.LogicConfig
                 //-----------------------
                 try {
                     // Thresholds are always stored in metres, so in imperial mode the value is
-                    // turned into feet on load and truncated: 30 m gives (int)98.43 = 98 ft.
+                    // turned into feet on load and rounded: 30 m gives 98.43, rounded to 98 ft.
                     if (_unit == CT_Units.Unit.Foot && !metric)
-                        value = (int)(int.Parse(XML_ATTR_Get(nodeThreshold, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_VALUE)) * 3.28084f);
+                        value = (int)Math.Round(int.Parse(XML_ATTR_Get(nodeThreshold, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_VALUE)) * 3.28084f);
                     else
                         value = int.Parse(XML_ATTR_Get(nodeThreshold, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_VALUE));
                 } catch { }
@@ -1832,9 +1832,9 @@ namespace Ralvero.Core.Types.LogicConfig
                 {
                     XML_NODE_AppendAttribute(nodeThreshold, XML_ATTR_Create(xmlDoc, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_UNIT, (CT_Units.Unit.M)));
                     // This reverses the conversion on load, so the file always holds metres,
-                    // truncated: 98 ft gives (int)29.87 = 29 m. A load and save in imperial mode
-                    // can therefore lower a value by a metre.
-                    XML_NODE_AppendAttribute(nodeThreshold, XML_ATTR_Create(xmlDoc, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_VALUE, (int)(value * 0.30480f))); 
+                    // rounded: 98 ft gives 29.87, rounded to 30 m. A load and save in imperial
+                    // mode therefore keeps the value.
+                    XML_NODE_AppendAttribute(nodeThreshold, XML_ATTR_Create(xmlDoc, CFG_ATTR_TRAFIC_EVENT_THRESHOLD_VALUE, (int)Math.Round(value * 0.30480f))); 
                 }
                 else
                 { 
@@ -3080,7 +3080,7 @@ namespace Ralvero.Core.Types.LogicConfig
                     // A situation whose first link bar no longer exists is flagged with error.
                     // Otherwise its reference is swapped for the live list entry, so later edits
                     // to that entry are seen. Only linkBar1 is checked.
-                    CT_LinkBar_1_0 lnkBar = _linkBarList.FindLinkBar(_traficSituationList[iTS].linkBar1.type, _traficSituationList[iTS].linkBar1.id);
+                    CT_LinkBar_1_0 lnkBar = linkBarList.FindLinkBar(_traficSituationList[iTS].linkBar1.type, _traficSituationList[iTS].linkBar1.id);
                     _traficSituationList[iTS].error = (lnkBar == null) ? true : false;
 
                     if (lnkBar != null)
@@ -3233,7 +3233,7 @@ namespace Ralvero.Core.Types.LogicConfig
             {
                 for (int iTS = 0; iTS < _traficSituationList.Count; iTS++)
                 {
-                    CT_LinkBar_1_1 lnkBar = _linkBarList.FindLinkBar(_traficSituationList[iTS].linkBar1.type, _traficSituationList[iTS].linkBar1.id);
+                    CT_LinkBar_1_1 lnkBar = linkBarList.FindLinkBar(_traficSituationList[iTS].linkBar1.type, _traficSituationList[iTS].linkBar1.id);
                     _traficSituationList[iTS].error = (lnkBar == null) ? true : false;
 
                     if (lnkBar != null)
