@@ -130,25 +130,25 @@ namespace Ralvero.Core.Types.Mask
         }
 
         /// <summary>
-        /// Unlike LaneType.Equals, there is no try here. A null obj throws NullReferenceException,
-        /// and a type other than Direction throws InvalidCastException.
+        /// Unlike LaneType.Equals, there is no try here. A null obj or a type other than Direction
+        /// returns false.
         /// </summary>
         public override bool Equals(object obj)
         {
-            if (obj.GetType() == DBNull.Value.GetType())
+            Direction other = obj as Direction;
+            if ((object)other == null)
             {
                 return false;
             }
-            return (this._direction == ((Direction)obj)._direction);
+            return (this._direction == other._direction);
         }
 
         /// <summary>
-        /// The per-instance base hash disagrees with the value-based Equals, so lookups by value in
-        /// hashed collections fail.
+        /// The hash follows the direction value, matching the value-based Equals.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _direction.GetHashCode();
         }
         #endregion
 
