@@ -244,12 +244,11 @@ namespace Ralvero.Core.Types.Mask
         }
 
         /// <summary>
-        /// The base hash is per instance, so two equal LaneTypes usually hash differently.
-        /// Dictionary or HashSet lookups by value will therefore miss.
+        /// The hash is taken from the enum value only, so two equal LaneTypes hash the same.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _laneType.GetHashCode();
         }
         #endregion
 
