@@ -131,11 +131,27 @@ namespace Ralvero.Core.Types
                 // Only the first child of <message> is read; any further children are ignored. An
                 // empty <message/> makes nodeList[0] fail, which the catch above absorbs.
                 _nomNode = xml.XML_NODE_GetNodeName(nodeList[0]);
-                // Unknown element names match no case, so _strMessage stays null and _typeMessage
-                // stays at its default. AidStarted and AidStopped have builders below but no case
-                // here, so they also parse this way.
+                // Unknown element names fall to the default case, so _strMessage stays null and
+                // _typeMessage is set to count, which matches no is...Msg check.
                 switch (_nomNode)
                 {
+                    case "AidStarted":
+                        {
+                            _strMessage = "AidStarted";
+                            _typeMessage = TypeMessage.AidStarted;
+                            break;
+                        }
+                    case "AidStopped":
+                        {
+                            _strMessage = "AidStopped";
+                            _typeMessage = TypeMessage.AidStopped;
+                            break;
+                        }
+                    default:
+                        {
+                            _typeMessage = TypeMessage.count;
+                            break;
+                        }
                     case "Test":
                         {
                             _strMessage = "Test";
