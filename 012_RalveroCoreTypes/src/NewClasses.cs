@@ -48,7 +48,7 @@ namespace Ralvero.Core.Types
 
         public BoundingBox(BoundingBox bBox, int orgImgWidth, int orgImgHeight, int imgWidth, int imgHeight)
         {
-            if (imgWidth > 0)
+            if (imgWidth > 0 && orgImgWidth != 0)
             {
                 // Rescales edges from the original image size to the target size with integer
                 // division, rounding down. For example, Left 320 in a 640-wide original becomes
@@ -56,7 +56,7 @@ namespace Ralvero.Core.Types
                 Left = (imgWidth * bBox.Left) / orgImgWidth;
                 Right = (imgWidth * bBox.Right) / orgImgWidth;
             }
-            if (imgHeight > 0)
+            if (imgHeight > 0 && orgImgHeight != 0)
             {
                 Top = (imgHeight * bBox.Top) / orgImgHeight;
                 Bottom = (imgHeight * bBox.Bottom) / orgImgHeight;
