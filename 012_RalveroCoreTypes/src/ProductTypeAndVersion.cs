@@ -102,7 +102,7 @@ namespace Ralvero.Core.Types
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return string.Concat(productType, Separator, productVersion).GetHashCode();
         }
     }
 }
