@@ -432,7 +432,10 @@ namespace Ralvero.Core.Types
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((major * 397) ^ minor) * 397 ^ edition;
+            }
         }
 
         #endregion Methods
