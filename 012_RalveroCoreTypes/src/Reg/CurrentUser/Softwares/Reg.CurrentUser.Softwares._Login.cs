@@ -119,8 +119,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					// A missing value makes GetValue return null, and the ToString call then
 					// throws, which sends control to the default branch below.
 					string strValue = regKey.GetValue(KeyName_UseHttps).ToString();
+					bool result = bool.Parse(strValue);
 					regKey.Close();
-					return bool.Parse(strValue);
+					return result;
 				}
 				catch
 				{
@@ -164,8 +165,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 				try
 				{
 					string strValue = regKey.GetValue(KeyName_UseHttpsAuthentication).ToString();
+					bool result = bool.Parse(strValue);
 					regKey.Close();
-					return bool.Parse(strValue);
+					return result;
 				}
 				catch
 				{
@@ -205,8 +207,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 				try
 				{
 					string strValue = regKey.GetValue(KeyName_LockServer).ToString();
+					bool result = bool.Parse(strValue);
 					regKey.Close();
-					return bool.Parse(strValue);
+					return result;
 				}
 				catch
 				{
@@ -246,8 +249,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 				try
 				{
 					string strValue = regKey.GetValue(KeyName_LockUser).ToString();
+					bool result = bool.Parse(strValue);
 					regKey.Close();
-					return bool.Parse(strValue);
+					return result;
 				}
 				catch
 				{
@@ -291,8 +295,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 				try
 				{
 					string strValue = regKey.GetValue(KeyName_Left).ToString();
+					int result = int.Parse(strValue);
 					regKey.Close();
-					return int.Parse(strValue);
+					return result;
 				}
 				catch
 				{
@@ -332,8 +337,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 				try
 				{
 					string strValue = regKey.GetValue(KeyName_Top).ToString();
+					int result = int.Parse(strValue);
 					regKey.Close();
-					return int.Parse(strValue);
+					return result;
 				}
 				catch
 				{
