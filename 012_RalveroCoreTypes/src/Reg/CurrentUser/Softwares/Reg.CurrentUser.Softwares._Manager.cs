@@ -39,7 +39,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 		#region Private Static Methods
 
 		/// <summary>
-		/// Opens or creates the key, then applies a new ACL that grants FullControl to the web host
+		/// Opens or creates the key, then applies a new ACL that grants read access to the web host
 		/// group or account chosen by OS major version. Any exception returns null, and callers
 		/// then use defaults without writing.
 		/// </summary>
@@ -61,7 +61,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					{
 						regSecurity.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(
 							username, 
-							System.Security.AccessControl.RegistryRights.FullControl, 
+							System.Security.AccessControl.RegistryRights.ReadKey, 
 							System.Security.AccessControl.AccessControlType.Allow));
 					}
 					catch {}
@@ -73,7 +73,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					{
 						regSecurity.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(
 							username, 
-							System.Security.AccessControl.RegistryRights.FullControl, 
+							System.Security.AccessControl.RegistryRights.ReadKey, 
 							System.Security.AccessControl.AccessControlType.Allow));
 					}
 					catch {}
