@@ -776,9 +776,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                 }
                 catch (Exception)
                 {
-                    // The fallback writes 1 to the registry but returns the default 0, so the next
-                    // read returns 1.
-                    key.SetValue(KeyName_RecordingDebugLevel, 1, RegistryValueKind.String);
+                    key.SetValue(KeyName_RecordingDebugLevel, Default_RecordingDebugLevel, RegistryValueKind.String);
                     key.Close();
                     return Default_RecordingDebugLevel;
                 }
@@ -829,8 +827,8 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                 }
                 catch (Exception)
                 {
-                    // Same split: 1 is stored while 50 is returned, so the next read gives 1.
-                    key.SetValue(KeyName_RecordingQuality, 1, RegistryValueKind.String);
+                    // The default 50 is both stored and returned, so the next read gives 50.
+                    key.SetValue(KeyName_RecordingQuality, Default_RecordingQuality, RegistryValueKind.String);
                     key.Close();
                     return Default_RecordingQuality;
                 }
