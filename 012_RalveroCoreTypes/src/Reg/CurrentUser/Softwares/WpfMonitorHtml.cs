@@ -75,7 +75,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                     {
                         // A failure to add the rule is swallowed, so SetAccessControl below may
                         // apply a security descriptor with no rule in it.
-                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.FullControl, AccessControlType.Allow));
+                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
                     }
                     catch (Exception)
                     {
@@ -87,7 +87,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                     src = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.FullControl, AccessControlType.Allow));
+                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
                     }
                     catch (Exception)
                     {
@@ -130,7 +130,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                     src = "IIS_IUSRS";
                     try
                     {
-                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.FullControl, AccessControlType.Allow));
+                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
                     }
                     catch (Exception)
                     {
@@ -142,7 +142,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
                     src = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.FullControl, AccessControlType.Allow));
+                        rs.AddAccessRule(new RegistryAccessRule(src, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
                     }
                     catch (Exception)
                     {
