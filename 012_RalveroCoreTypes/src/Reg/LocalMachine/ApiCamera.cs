@@ -95,6 +95,10 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
         public static void SetCameraId(Int32[] cameraId)
         {
             Microsoft.Win32.RegistryKey Key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\RALVERO\\API\\CONFIGURATION", true);
+            if (Key == null)
+            {
+                Key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\RALVERO\\API\\CONFIGURATION");
+            }
 
             for (Int32 i = 0; i < cameraId.Length; i++)
             {
