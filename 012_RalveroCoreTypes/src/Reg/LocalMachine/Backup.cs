@@ -35,7 +35,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
 					try
 					{
-						sec.AddAccessRule(new RegistryAccessRule(usr, RegistryRights.FullControl, AccessControlType.Allow));
+						sec.AddAccessRule(new RegistryAccessRule(usr, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
 					}
 					catch
 					{}
@@ -46,7 +46,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
 					try
 					{
-						sec.AddAccessRule(new RegistryAccessRule(usr, RegistryRights.FullControl, AccessControlType.Allow));
+						sec.AddAccessRule(new RegistryAccessRule(usr, RegistryRights.ReadKey | RegistryRights.WriteKey, AccessControlType.Allow));
 					}
 					catch
 					{ }
