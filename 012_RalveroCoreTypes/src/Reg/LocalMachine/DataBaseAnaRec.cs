@@ -29,7 +29,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string iis_iusr = "IIS_IUSRS";
                     try
                     {
-                        rs.AddAccessRule(new RegistryAccessRule(iis_iusr, RegistryRights.FullControl, AccessControlType.Allow));
+                        rs.AddAccessRule(new RegistryAccessRule(iis_iusr, RegistryRights.ReadKey, AccessControlType.Allow));
                     }
                     catch
                     {
