@@ -71,12 +71,29 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     {
                     }
                 }
-                Key.SetAccessControl(Rs);
+                try
+                {
+                    Key.SetAccessControl(Rs);
+                }
+                catch
+                {
+                }
                 return Key;
             }
             catch
             {
                 return null;
+            }
+        }
+
+        private static void TrySetDefault(Microsoft.Win32.RegistryKey Key, String Name, String Value)
+        {
+            try
+            {
+                Key.SetValue(Name, Value, Microsoft.Win32.RegistryValueKind.String);
+            }
+            catch
+            {
             }
         }
 
@@ -103,7 +120,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 catch
                 {
-                    Key.SetValue(SuperUserKeyName, "", Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, SuperUserKeyName, "");
                     Key.Close();
                     return false;
                 }
@@ -128,7 +145,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 catch
                 {
-                    Key.SetValue(DisplayWindowsKeyName, "no", Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, DisplayWindowsKeyName, "no");
                     Key.Close();
                     return false;
                 }
@@ -154,7 +171,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                     Boolean ITEMP = false;
-                    Key.SetValue(LogTexProKeyName, ITEMP.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, LogTexProKeyName, ITEMP.ToString());
                     Key.Close();
                     return false;
                 }
@@ -180,7 +197,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                     Boolean ITEMP = false;
-                    Key.SetValue(LogOpcKeyName, ITEMP.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, LogOpcKeyName, ITEMP.ToString());
                     Key.Close();
                     return false;
                 }
@@ -206,7 +223,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                     Boolean ITEMP = false;
-                    Key.SetValue(LogSqlQueryName, ITEMP.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, LogSqlQueryName, ITEMP.ToString());
                     Key.Close();
                     return false;
                 }
@@ -231,7 +248,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                     Boolean ITEMP = false;
-                    Key.SetValue(LogSqlQueryCountName, ITEMP.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, LogSqlQueryCountName, ITEMP.ToString());
                     Key.Close();
                     return false;
                 }
@@ -257,7 +274,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                     Boolean ITEMP = false;
-                    Key.SetValue(LogSqlQueryStackName, ITEMP.ToString(), Microsoft.Win32.RegistryValueKind.String);
+                    TrySetDefault(Key, LogSqlQueryStackName, ITEMP.ToString());
                     Key.Close();
                     return false;
                 }
