@@ -41,10 +41,10 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
             {
                 RegistryKey eqtSupervisionAdvancedKey = GetEqtSupervisionAdvancedKey();
 
-                // With no key at all this switch reads as true, although a missing or unreadable
-                // value below yields false. The two fallbacks differ for this setting only.
+                // With no key at all this switch reads as false, matching the default a missing
+                // or unreadable value yields below.
                 if (eqtSupervisionAdvancedKey == null)
-                    return true;
+                    return false;
 
                 try
                 {
