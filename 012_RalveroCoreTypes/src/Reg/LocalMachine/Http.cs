@@ -47,7 +47,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 					keyResult = Registry.LocalMachine.CreateSubKey(MainKeyName);
 				}
 
-				RegistrySecurity sec = new RegistrySecurity();
+				RegistrySecurity sec = keyResult.GetAccessControl();
 				
 				if (Environment.OSVersion.Version.Major >= 6) // VISTA
 				{
