@@ -13,7 +13,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 RegistryKey key = Registry.LocalMachine.OpenSubKey(keyName,true);
                 if(key==null)
                     key = Registry.LocalMachine.CreateSubKey(keyName);
-                System.Security.AccessControl.RegistrySecurity rs = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity rs = key.GetAccessControl();
                 if (Environment.OSVersion.Version.Major >= 6)
                 {
                     String userName = "IIS_IUSRS";
