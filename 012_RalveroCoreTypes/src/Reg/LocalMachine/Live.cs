@@ -29,7 +29,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 if (key == null)
                     key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(RalveroRegistryLocation.Live);
 
-                System.Security.AccessControl.RegistrySecurity registrySecurity = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity registrySecurity = key.GetAccessControl();
                 if (System.Environment.OSVersion.Version.Major >= 6)
                 {
                     string usr_1 = @"IIS_IUSRS";
