@@ -94,7 +94,13 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 catch
                 {
-                    Key.SetValue(PurgeMeasureRTKeyName, "yes", Microsoft.Win32.RegistryValueKind.String);
+                    try
+                    {
+                        Key.SetValue(PurgeMeasureRTKeyName, "yes", Microsoft.Win32.RegistryValueKind.String);
+                    }
+                    catch
+                    {
+                    }
                     Key.Close();
                     return false;
                 }
@@ -141,7 +147,13 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 catch
                 {
-                    Key.SetValue(IncludeSystemMeasureKeyName, "no", Microsoft.Win32.RegistryValueKind.String);
+                    try
+                    {
+                        Key.SetValue(IncludeSystemMeasureKeyName, "no", Microsoft.Win32.RegistryValueKind.String);
+                    }
+                    catch
+                    {
+                    }
                     Key.Close();
                     return false;
                 }
@@ -189,7 +201,13 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 catch
                 {
-                    Key.SetValue(EnableMeasureCompressionKeyName, "yes", Microsoft.Win32.RegistryValueKind.String);
+                    try
+                    {
+                        Key.SetValue(EnableMeasureCompressionKeyName, "yes", Microsoft.Win32.RegistryValueKind.String);
+                    }
+                    catch
+                    {
+                    }
                     Key.Close();
                     return false;
                 }
