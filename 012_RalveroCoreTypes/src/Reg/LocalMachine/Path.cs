@@ -89,7 +89,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -119,7 +119,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -152,7 +152,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -185,7 +185,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -218,7 +218,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -251,7 +251,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
 
@@ -284,7 +284,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null) Key.Close();
             }
         }
     }
