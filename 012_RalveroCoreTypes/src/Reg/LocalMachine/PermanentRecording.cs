@@ -77,7 +77,8 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 catch
                 {
                 }
-                Key.Close();
+                if (Key != null)
+                    Key.Close();
             }
         }
     }
