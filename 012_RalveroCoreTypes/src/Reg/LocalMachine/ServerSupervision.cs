@@ -292,10 +292,9 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string ret = serverSupervisionKey.GetValue(KeyName_TotalMemoryGB).ToString();
 
                     serverSupervisionKey.Close();
-                    // -1 marks "unknown". The parse uses the current culture, so text written
-                    // under a comma-decimal culture (for example "15,87") only reads back under a
-                    // matching culture.
-                    return float.Parse(ret);
+                    // -1 marks "unknown". The stored text has no grouping, so a comma (for example
+                    // "15,87") is read as the decimal separator whatever the current culture.
+                    return float.Parse(ret.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -337,7 +336,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string ret = serverSupervisionKey.GetValue(KeyName_AllocatedMemoryGB).ToString();
 
                     serverSupervisionKey.Close();
-                    return float.Parse(ret);
+                    return float.Parse(ret.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -463,7 +462,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     serverSupervisionKey.Close();
                     // -1 when the key, the value or the parse fails, so callers cannot tell these
                     // cases apart.
-                    return float.Parse(ret);
+                    return float.Parse(ret.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
@@ -504,7 +503,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string ret = serverSupervisionKey.GetValue(KeyName_TotalUsedDiskSpaceGb).ToString();
 
                     serverSupervisionKey.Close();
-                    return float.Parse(ret);
+                    return float.Parse(ret.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch
                 {
