@@ -45,7 +45,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     {
                         rs.AddAccessRule(new RegistryAccessRule(
                             account,
-                            RegistryRights.FullControl,
+                            RegistryRights.ReadKey | RegistryRights.WriteKey,
                             AccessControlType.Allow));
                     }
                     catch
@@ -60,7 +60,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     {
                         rs.AddAccessRule(new RegistryAccessRule(
                             account,
-                            RegistryRights.FullControl,
+                            RegistryRights.ReadKey | RegistryRights.WriteKey,
                             AccessControlType.Allow));
                     }
                     catch
