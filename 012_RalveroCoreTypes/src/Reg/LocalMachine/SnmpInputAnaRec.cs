@@ -12,16 +12,18 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 	{
 		/// <summary>
 		/// Opens the per-input key for writing and creates it when absent, so every setter works on
-		/// a fresh input number. Returns null on any failure; a non-null key must be closed by the
-		/// caller.
+		/// a fresh input number. When write access is denied, the existing key is opened read-only;
+		/// null is returned when neither succeeds. A non-null key must be closed by the caller.
 		/// </summary>
 		private static RegistryKey GetInputKey(int input)
 		{
+			RegistryKey keyResult = null;
+
 			try
 			{
 				// The input number becomes the last path segment, e.g. input 3 gives the subkey
 				// "...\AnaRec\3".
-				RegistryKey keyResult = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\RALVERO\SYSTEM\SNMP\AnaRec\" + input.ToString(), true);
+				keyResult = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\RALVERO\SYSTEM\SNMP\AnaRec\" + input.ToString(), true);
 
 				if (keyResult == null)
 				{
@@ -67,9 +69,22 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 			}
 			catch
 			{
-				// Any failure, including a denied create or ACL change, gives null. The public
-				// accessors treat null as "no value".
-				return null;
+				// Any failure, including a denied create or ACL change, falls back to a read-only
+				// open, which gives null when the key is absent. The public accessors treat null
+				// as "no value".
+				if (keyResult != null)
+				{
+					keyResult.Close();
+				}
+
+				try
+				{
+					return Registry.LocalMachine.OpenSubKey(@"SOFTWARE\RALVERO\SYSTEM\SNMP\AnaRec\" + input.ToString(), false);
+				}
+				catch
+				{
+					return null;
+				}
 			}
 		}
 
