@@ -959,7 +959,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     {
                         key.SetValue(KeyStartLiveTimeOutInCycles, 20, RegistryValueKind.DWord);
                         key.Close();
-                        return 0;
+                        return 20;
                     }
 
                     key.Close();
