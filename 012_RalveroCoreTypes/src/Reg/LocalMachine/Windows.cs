@@ -18,7 +18,14 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
             }
             catch
             {
-                return null;
+                try
+                {
+                    return Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Control\\Session Manager\\Environment", false);
+                }
+                catch
+                {
+                    return null;
+                }
             }
         }
 
@@ -54,21 +61,21 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     if (key == null)
                         return;
 
-                    String lstPath = key.GetValue(KeyPath).ToString();
+                    String lstPath = key.GetValue(KeyPath, null, RegistryValueOptions.DoNotExpandEnvironmentNames).ToString();
                     if (lstPath == null)
                     {
                         key.Close();
                         return;
                     }
 
-                    if (lstPath.ToLower().Contains(value.ToLower()))
+                    if (Array.Exists(lstPath.Split(';'), p => String.Equals(p.Trim(), value.Trim(), StringComparison.OrdinalIgnoreCase)))
                     {
                         key.Close();
                         return;
                     }
 
                     lstPath = lstPath + ";" + value.ToLower();
-                    key.SetValue(KeyPath, lstPath);
+                    key.SetValue(KeyPath, lstPath, key.GetValueKind(KeyPath));
                     key.Close();
                 }
                 catch
@@ -87,7 +94,14 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
             }
             catch
             {
-                return null;
+                try
+                {
+                    return Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\" + servicename, false);
+                }
+                catch
+                {
+                    return null;
+                }
             }
         }
 
@@ -118,7 +132,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 
                 int i = 0;
-                while (i < (listOfFolder.Length - 1) && (false == String.IsNullOrEmpty(listOfFolder[i]) && ( false == listOfFolder[i].Contains("\""))) )
+                while (i < (listOfFolder.Length - 1) && (false == String.IsNullOrEmpty(listOfFolder[i]) && ( false == listOfFolder[i].Contains("\"")) && (false == listOfFolder[i].ToLower().Contains(".exe "))) )
                 {
                     i++;
                 }
@@ -134,7 +148,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 pathWithoutArguments += fileNameAndArguments[0].Trim('\"');
 
-                if (false == fileNameAndArguments[0].Contains(".exe"))
+                if (false == System.IO.Path.HasExtension(fileNameAndArguments[0].Trim('\"')))
                     return pathWithoutArguments + ".exe";
                 else
                     return pathWithoutArguments;
