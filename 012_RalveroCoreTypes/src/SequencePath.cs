@@ -54,7 +54,11 @@ namespace Ralvero.Core.Types
 		/// <returns></returns>
 		public static bool operator ==(SequencePath a, SequencePath b)
 		{
-			// A null operand throws here, including comparing against null with == or !=.
+			// Two nulls are equal; a single null operand is not equal to anything.
+			if (ReferenceEquals(a, b))
+				return true;
+			if (ReferenceEquals(a, null) || ReferenceEquals(b, null))
+				return false;
 			return a._sequencePath == b._sequencePath;
 		}
 		
@@ -66,7 +70,7 @@ namespace Ralvero.Core.Types
 		/// <returns></returns>
 		public static bool operator !=(SequencePath a, SequencePath b)
 		{
-			return a._sequencePath != b._sequencePath;
+			return !(a == b);
 		}
 
 		/// <summary>
@@ -90,9 +94,8 @@ namespace Ralvero.Core.Types
 
 		public override int GetHashCode()
 		{
-			// The hash is per instance while equality compares the path string, so equal objects
-			// can hash differently in sets and dictionaries.
-			return base.GetHashCode();
+			// The hash follows the path string, as equality does.
+			return _sequencePath == null ? 0 : _sequencePath.GetHashCode();
 		}
 	}
 }
