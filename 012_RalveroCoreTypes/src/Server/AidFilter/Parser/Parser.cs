@@ -78,8 +78,8 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
             {
                 foreach (object item in tabExpr)
                 {
-                    // lValue stays null when only one operand is on the stack, which is how the
-                    // one-operand NOT reaches Eval.
+                    // lValue stays null for NOT and when only one operand is on the stack, which is
+                    // how the one-operand NOT reaches Eval.
                     Variable rValue, lValue = null;
 
                     if (item is IVariable)
@@ -91,21 +91,21 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
                         // The top of the stack is the right-hand operand. It is popped first and
                         // becomes the second Eval argument, so "a b -" computes a - b. With a = 7
                         // and b = 2 this gives 5, not -5.
-                        if (stack.Count > 1)
+                        if (stack.Count > 1 && item.ToString() != "NOT")
                         {
                             lValue = (Variable)stack.Pop();
-                            if (htValues != null)
+                            if (htValues != null && htValues.ContainsKey(lValue.Name))
                             {
                                 // When a value table is given, each operand's parsed value is
                                 // replaced by the table entry under its name. A name missing from
-                                // the table gives null, and the later cast throws, so the whole
-                                // condition counts as false.
+                                // the table keeps its current value, as literals and intermediate
+                                // results do.
                                 lValue.Value = htValues[lValue.Name];
                             }
                         }
 
                         rValue = (Variable)stack.Pop();
-                        if (htValues != null)
+                        if (htValues != null && htValues.ContainsKey(rValue.Name))
                         {
                             rValue.Value = htValues[rValue.Name];
                         }
@@ -131,7 +131,8 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
 
         /// <summary>
         /// Converts infix text to postfix order with an operator stack. Precedence is an operator's
-        /// position in FonctionCalcul.AllCalc, and a later position binds tighter. For "a + b * c",
+        /// position in FonctionCalcul.AllCalc, and a later position binds tighter (+ and - share a
+        /// level, as do *, / and %). For "a + b * c",
         /// "*" (index 16) is above "+" (index 14), so the output is a b c * +.
         /// </summary>
         public ArrayList GetTabExpression(string expr, Type varType, bool formula, bool incNOT = true)
@@ -150,19 +151,18 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
 
                 if (szValue.Length != 0)
                 {
-                    // Right after a NOT, if incNOT is set, the next operand is negated at once.
+                    // Right after a NOT, if incNOT is set and formula is not, the next operand is
+                    // negated at once.
                     // The NOT is popped back off the stack and never reaches the output. Only the
                     // word NOT sets this flag, so the same handling does not apply to any other
                     // token.
-                    if (bNotFound && Array.IndexOf(FonctionCalcul.AllCalc, szValue) < 0 & incNOT)
+                    if (bNotFound && Array.IndexOf(FonctionCalcul.AllCalc, szValue) < 0 & incNOT & !formula)
                     {
                         string szNextOp = (string)stack.Pop();
 
                         ArrayList Ar = new ArrayList();
 
                         Variable var = CreateVariable(szValue, varType, null);
-                        // With formula set, the literal gets a placeholder value, since the real
-                        // values come later from the value table.
                         var.ExtractAndSetValue(szValue, formula);
 
                         ICalcul Calcul = FonctionCalcul.CreateCalculateur(szNextOp);
@@ -192,6 +192,7 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
                         switch (szValue)
                         {
                             case "(":
+                                bNotFound = false;
                                 stack.Push(szValue);
                                 break;
 
@@ -229,10 +230,9 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
                                     break;
                                 }
 
-                                // IsLowPriority is true whenever the two positions differ, and
-                                // IsSamePriority is true when they are equal. Together the
-                                // condition holds for any two known operators, so this loop pops
-                                // until it reaches "(" or the stack is empty.
+                                // IsLowPriority is true when the new operator binds less tightly,
+                                // and IsSamePriority is true when both bind equally. This loop pops
+                                // until it reaches "(", a looser operator, or the stack is empty.
                                 while (stack.Count > 0 &&
                                        (FonctionCalcul.IsLowPriority(szValue, (string)stack.Peek()) ||     // la priorité du operand en haut est sup
                                         FonctionCalcul.IsSamePriority(szValue, (string)stack.Peek())))     // ou la priorité du operand en haut est égale
@@ -1012,7 +1012,8 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
 
     /// <summary>
     /// Operator tables and precedence rules shared by the parser. Position in AllCalc is the
-    /// precedence, and a higher index binds tighter.
+    /// precedence, and a higher index binds tighter, except that + and - share one level and
+    /// *, / and % another.
     /// </summary>
     public class FonctionCalcul
     {
@@ -1107,13 +1108,23 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
                 throw new Exception("Unknown : current=" + current + " previous=" + prev_index);
             }
 
-            if (current_index == prev_index)
+            if (current_index == prev_index || IsSameArithmeticLevel(current, previous))
             {
                 return true;
             }
 
             return false;
 
+        }
+
+        /// <summary>
+        /// True when both are additive or both are multiplicative operators
+        /// </summary>
+        private static bool IsSameArithmeticLevel(string current, string previous)
+        {
+            int c = Array.IndexOf(_numericCalc, current);
+            int p = Array.IndexOf(_numericCalc, previous);
+            return c >= 0 && p >= 0 && (c < 2) == (p < 2);
         }
 
         /// <summary>
@@ -1194,7 +1205,7 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
 
             // Equal positions return false, so a repeated operator is not pushed straight onto the
             // stack.
-            if (current_index > prev_index)
+            if (current_index > prev_index && !IsSameArithmeticLevel(current, previous))
             {
                 return true;
             }
@@ -1239,7 +1250,7 @@ namespace Ralvero.Core.Types.Server.AidFilter.Parser
 
             if (current_index > prev_index)
             {
-                return true;
+                return false;
             }
             else if (current_index < prev_index)
             {
