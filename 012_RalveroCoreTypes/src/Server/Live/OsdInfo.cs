@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Globalization;
 using Ralvero.Core.Syst;
 using System.Drawing;
 
@@ -22,8 +23,8 @@ namespace Ralvero.Core.Types.Server.Live
 		}
 
 		/// <summary>
-		/// Only the first two OsdText children are used. If fewer are present, Text1 or Text2 stays
-		/// null and ToXmlNode will throw.
+		/// Only the first two OsdText children are used. If fewer are present, the missing ones
+		/// get default values.
 		/// </summary>
 		public OsdInfo(XmlNode node)
 		{
@@ -39,6 +40,10 @@ namespace Ralvero.Core.Types.Server.Live
 						Text2 = new OsdText(curNode);
 				}
 			}
+			if (Text1 == null)
+				Text1 = new OsdText();
+			if (Text2 == null)
+				Text2 = new OsdText();
 		}
  
 		public XmlNode ToXmlNode(XmlDocument xmlDoc)
@@ -95,12 +100,12 @@ namespace Ralvero.Core.Types.Server.Live
 				{
 					// An unknown colour name yields a colour with all components zero instead of
 					// an exception.
-					ForColor = Color.FromName(xml.XML_ATTR_Get(node, CFG_ATTR_FORCOLOR));
+					ForColor = ColorFromStoredName(xml.XML_ATTR_Get(node, CFG_ATTR_FORCOLOR));
 				}
 				catch { }
 				try
 				{
-					BackgroundColor = Color.FromName(xml.XML_ATTR_Get(node, CFG_ATTR_BACKCOLOR));
+					BackgroundColor = ColorFromStoredName(xml.XML_ATTR_Get(node, CFG_ATTR_BACKCOLOR));
 				}
 				catch { }
 				try
@@ -110,9 +115,18 @@ namespace Ralvero.Core.Types.Server.Live
 				catch { }
 			}
 
+			private static Color ColorFromStoredName(string name)
+			{
+				Color color = Color.FromName(name);
+				int argb;
+				if (!color.IsKnownColor && Int32.TryParse(name, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out argb))
+					color = Color.FromArgb(argb);
+				return color;
+			}
+
 			/// <summary>
-			/// Colours are stored by Name, so a colour not created from a known name is written in
-			/// a form FromName may not read back.
+			/// Colours are stored by Name, so a colour not created from a known name is written as
+			/// ARGB hex, which the XML constructor reads back.
 			/// </summary>
 			public XmlNode ToXmlNode(XmlDocument xmlDoc)
 			{
