@@ -251,6 +251,9 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             {
                 BaseFilter baseFilter = queue.Dequeue();
 
+                if (baseFilter == null)
+                    continue;
+
                 if (baseFilter.IsCombination)
                 {
                     CombinationFilter tmp;
@@ -267,7 +270,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                         queue.Enqueue(GetFilterByFilterId(filterId));
                 }
                 else if (baseFilter.IsRedundancy)
-                    if (isThereAnotherRedundancyFilterInConflict(baseFilter as RedundancyFilter, combinationFilterToEvaluate, queue))
+                    if (isThereAnotherRedundancyFilterInConflict(baseFilter as RedundancyFilter, combinationFilterToEvaluate, new Queue<BaseFilter>(queue)))
                         return true;
             }
 
@@ -282,6 +285,9 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             while (queue.Count > 0)
             {
                 BaseFilter baseFilter = queue.Dequeue();
+
+                if (baseFilter == null)
+                    continue;
 
                 if (baseFilter.IsCombination)
                 {
@@ -342,7 +348,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                 {
                     BaseFilter baseFilter = GetFilterByFilterId(combinationFilterIdToEvaluate);
 
-                    if (baseFilter.IsCombination && findFilterInCombinaison(filterId, baseFilter as CombinationFilter))
+                    if (baseFilter != null && baseFilter.IsCombination && findFilterInCombinaison(filterId, baseFilter as CombinationFilter))
                         return true;
                 }
             }
@@ -2595,6 +2601,9 @@ namespace Ralvero.Core.Types.Settings.AidFilter
                         return false;
 
                     if (this.triggerOccurence != filterToCheck.triggerOccurence)
+                        return false;
+
+                    if (filterToCheck.triggerAlarms.Count < this.triggerAlarms.Count)
                         return false;
 
                     // Looks up each of filterToCheck's first this.triggerAlarms.Count alarms in
