@@ -117,7 +117,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _type.GetHashCode();
         }
 
         /// <summary>
