@@ -1513,10 +1513,16 @@ namespace Ralvero.Core.Types.Settings
 			public CT_ServerSettingsLogs(XmlNode nodeBackup)
 			{
 				// PurgeLogFileDays 
-				int.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeBackup, CFG_ATTR_GLOBAL_PURGE_LOGFILE_DAYS), out this.PurgeLogFileDays);
+				if (!int.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeBackup, CFG_ATTR_GLOBAL_PURGE_LOGFILE_DAYS), out this.PurgeLogFileDays))
+				{
+					this.PurgeLogFileDays = 180;
+				}
 
 				// PurgeLogFileDaysAnaRec 
-				int.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeBackup, CFG_ATTR_GLOBAL_PURGE_LOGFILE_DAYS_ANAREC), out this.PurgeLogFileDaysAnaRec);
+				if (!int.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeBackup, CFG_ATTR_GLOBAL_PURGE_LOGFILE_DAYS_ANAREC), out this.PurgeLogFileDaysAnaRec))
+				{
+					this.PurgeLogFileDaysAnaRec = 180;
+				}
 
 				// EnableLogsServer 
 				if (!Boolean.TryParse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeBackup, CFG_ATTR_GLOBAL_ENABLE_LOGS_SERVER), out this.EnableLogsServer))
