@@ -184,10 +184,9 @@ namespace Ralvero.Core.Types.Settings
 		{
 			// Récupération du noeud racine
 			XmlNode xmlNode = xml.XML_NODE_FindFromRoot(xmlDoc, CT_XCamToApiSettings.CFG_NODE_ROOT_NAME);
-			if (xmlNode == null)
-				return;
-
-			XmlNodeList cameraSettingsNodeList = xml.XML_NODE_GetChilds(xmlNode);
+			XmlNodeList cameraSettingsNodeList = null;
+			if (xmlNode != null)
+				cameraSettingsNodeList = xml.XML_NODE_GetChilds(xmlNode);
 			if (cameraSettingsNodeList != null)
 			{
 				int i = 0;
