@@ -118,7 +118,7 @@ namespace Ralvero.Core.Types.Settings.Interface.DataExport
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Name == null ? 0 : Name.GetHashCode();
         }
     }
 }
