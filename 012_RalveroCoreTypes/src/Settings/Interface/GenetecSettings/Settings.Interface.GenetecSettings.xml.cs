@@ -11,7 +11,7 @@ namespace Ralvero.Core.Types.Settings.Interface.GenetecSettings
      /// initializers are the values kept when stored XML lacks an element.
      /// </summary>
      [Serializable]
-    public class GenetecCameraSettings
+    public class GenetecCameraSettings : INotifyPropertyChanged
     {
          public const string PROP_CameraId = "CameraId";
          private int _cameraId = -1;
