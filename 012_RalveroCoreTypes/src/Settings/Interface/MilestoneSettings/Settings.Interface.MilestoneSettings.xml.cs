@@ -29,7 +29,7 @@ namespace Ralvero.Core.Types.Settings.Interface.MilestoneSettings
         /// Each setter raises PropertyChanged with its PROP_ constant, so a bound view refreshes.
         /// Each constant must stay equal to its property name.
         /// </summary>
-        public class CCamera
+        public class CCamera : INotifyPropertyChanged
         {
             public const string PROP_CameraIdName = "CameraIdName";
             /// <summary>
