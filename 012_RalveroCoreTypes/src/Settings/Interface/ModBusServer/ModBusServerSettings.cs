@@ -423,10 +423,12 @@ namespace Ralvero.Core.Types.Settings.Interface.ModBusServer
         }
         public override bool Equals(object obj)
         {
-            // The cast throws InvalidCastException when obj is not a ModBusServerSettings, and a
-            // null obj throws when ToXmlString is called on it, unlike the == operator, which
-            // handles null.
-            return ToXmlString() == ((ModBusServerSettings)obj).ToXmlString();
+            // A null obj, or one that is not a ModBusServerSettings, compares unequal, as with
+            // the == operator, which handles null.
+            ModBusServerSettings other = obj as ModBusServerSettings;
+            if ((object)other == null)
+                return false;
+            return ToXmlString() == other.ToXmlString();
         }
         public override int GetHashCode()
         {
