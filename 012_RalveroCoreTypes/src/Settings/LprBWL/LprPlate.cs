@@ -302,8 +302,8 @@ namespace Ralvero.Core.Types.Settings.LprBWL
         }
 
         /// <summary>
-        /// Lines are split on CR after each CRLF is turned into CR, so a file that uses bare LF
-        /// line ends arrives as a single line. FileShare.ReadWrite allows reading while another
+        /// Lines are split on LF after each CRLF and each bare CR is turned into LF, so CRLF, CR
+        /// and LF line ends are all accepted. FileShare.ReadWrite allows reading while another
         /// process holds the file open for writing.
         /// </summary>
         private static string[] ReadFileLines(string csvFileName)
@@ -313,7 +313,7 @@ namespace Ralvero.Core.Types.Settings.LprBWL
             {
                 using (var sr = new StreamReader(fileS))
                 {
-                    lines = sr.ReadToEnd().Replace("\r\n", "\r").Split('\r');
+                    lines = sr.ReadToEnd().Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
                     sr.Dispose();
                 }
                 fileS.Dispose();
