@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.Data;
@@ -317,13 +318,17 @@ namespace Ralvero.Core.Types.Settings.Purge
                     // that list currently holds every property.
                     if (pInfo.CanRead && pInfo.CanWrite && propertiesExcluded.Contains(pInfo.Name))
                     {
-                        // Values use Equals. ListIncPurgeRule therefore matches only when both
-                        // objects hold the same list instance, not equal contents.
+                        // Values use Equals. ListIncPurgeRule is compared rule by rule, in order.
                         Object objValue = aType.GetProperty(pInfo.Name).GetValue(obj, null);
                         Object value = aType.GetProperty(pInfo.Name).GetValue(this, null);
                         // Checking both directions makes a null on exactly one side count as
                         // different.
-                        if (objValue != null && !objValue.Equals(value))
+                        if (objValue is List<GenericIncidentPurgeRule> && value is List<GenericIncidentPurgeRule>)
+                        {
+                            if (!((List<GenericIncidentPurgeRule>)objValue).SequenceEqual((List<GenericIncidentPurgeRule>)value))
+                                return false;
+                        }
+                        else if (objValue != null && !objValue.Equals(value))
                             return false;
                         else if (value != null && !value.Equals(objValue))
                             return false;
