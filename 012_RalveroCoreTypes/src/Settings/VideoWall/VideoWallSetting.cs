@@ -218,8 +218,8 @@ namespace Ralvero.Core.Types.Settings.VideoWall
                     int heightDiv = (int)(block.HeightDivision * blockArea.Height);
                     int colDiv = (int)(block.ColDivision * blockArea.Width);
                     int widthDiv = (int)(block.WidthDivision * blockArea.Width);
-                    // Block origin is not offset by the start point, unlike blockArea.
-                    Rectangle blockDivision = new Rectangle(colDiv, ligDiv, widthDiv, heightDiv);
+                    // Block origin is offset by the start point, like blockArea.
+                    Rectangle blockDivision = new Rectangle(blockArea.X + colDiv, blockArea.Y + ligDiv, widthDiv, heightDiv);
 
                     // Counter resets per block, so only overlaps within one block count.
                     int countCrossBlock = 0;
