@@ -45,7 +45,7 @@ namespace Ralvero.Core.Types.Specifique.A86
                 {
                     if (retLines[i].Length > 0 && retLines[i][0] != ';')
                     {
-                        string[] part = retLines[i].Split(new char[] { ' ', '\t' });
+                        string[] part = retLines[i].Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                         // With three or more fields, only an exact "T" in the third field means
                         // redundancy. "E", any other text, or a missing third field all mean none.
                         if (part.Length >= 3)
@@ -54,8 +54,6 @@ namespace Ralvero.Core.Types.Specifique.A86
                             {
                                 int cameraId = int.Parse(part[0]);
                                 string cameraIdStr = part[1];
-                                // Split on ' ' or '\t' can leave an empty third field when
-                                // separators repeat. That empty field reads as no redundancy.
                                 bool cameraRed = (part[2].Trim() == "T");
                                 _listCameraId.Add(new IdNameRed(cameraId, cameraIdStr, cameraRed));
                             }
@@ -88,7 +86,8 @@ namespace Ralvero.Core.Types.Specifique.A86
                 };
                 // This runs only when reading the file throws. It writes a sample showing the T, E
                 // and two-field forms, then returns false.
-                System.IO.File.WriteAllLines(fileName, fileString);
+                try { System.IO.File.WriteAllLines(fileName, fileString); }
+                catch { }
                 return false;
             }
         }
