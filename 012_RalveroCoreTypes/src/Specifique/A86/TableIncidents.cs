@@ -44,7 +44,7 @@ namespace Ralvero.Core.Types.Specifique.A86
                 {
                     if (retLines[i].Length > 0 && retLines[i][0] != ';')
                     {
-                        string[] part = retLines[i].Split(new char[] { '\t' });
+                        string[] part = retLines[i].Split(new char[] { '\t' }, StringSplitOptions.RemoveEmptyEntries);
                         if (part.Length >= 2)
                         {
                             try
@@ -73,7 +73,8 @@ namespace Ralvero.Core.Types.Specifique.A86
                 };
                 // The sample lines are built from Aid.IncType.ToString(), so they match the form
                 // the constructor reads back.
-                System.IO.File.WriteAllLines(fileName, fileString);
+                try { System.IO.File.WriteAllLines(fileName, fileString); }
+                catch { }
                 return false;
             }
         }

@@ -44,8 +44,8 @@ namespace Ralvero.Core.Types.Specifique.A86
                     if (retLines[i].Length > 0 && retLines[i][0] != ';')
                     {
                         // Space and tab both separate fields, so a lane name cannot contain
-                        // either. Two separators in a row produce an empty field.
-                        string[] part = retLines[i].Split(new char[] { ' ', '\t' });
+                        // either. Separators in a row count as one.
+                        string[] part = retLines[i].Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                         if (part.Length >= 2)
                         {
                             try
@@ -75,7 +75,8 @@ namespace Ralvero.Core.Types.Specifique.A86
                 // This runs when the read itself throws, for example when the file is absent. It
                 // overwrites the path with a sample and returns false, so the caller still gets an
                 // empty table.
-                System.IO.File.WriteAllLines(fileName, fileString);
+                try { System.IO.File.WriteAllLines(fileName, fileString); }
+                catch { }
                 return false;
             }
         }
