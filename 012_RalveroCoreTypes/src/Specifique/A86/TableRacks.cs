@@ -52,7 +52,7 @@ namespace Ralvero.Core.Types.Specifique.A86
                 {
                     if (retLines[i].Length > 0 && retLines[i][0] != ';')
                     {
-                        string[] part = retLines[i].Split(new char[] { ' ', '\t' });
+                        string[] part = retLines[i].Split(new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
                         if (part.Length >= 4)
                         {
                             try
@@ -98,7 +98,8 @@ namespace Ralvero.Core.Types.Specifique.A86
                 };
                 // This runs only when reading the file throws. It writes a sample with two
                 // dual-rack and two single-rack cameras, then returns false.
-                System.IO.File.WriteAllLines(fileName, fileString);
+                try { System.IO.File.WriteAllLines(fileName, fileString); }
+                catch { }
                 return false;
             }
         }
