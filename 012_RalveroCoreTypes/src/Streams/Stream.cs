@@ -136,6 +136,8 @@ namespace Ralvero.Core.Types.Streams
                 }
 
                 // flux en défaut; essayer quand même de retourner un flux pour éventuellement une ouverture via player OCX
+                if (cameraState.main == null)
+                    return null;
                 return BuildLiveRtspStreamFromAnalyzerIp(cameraState.main.ipAddress, cameraId);
             }
 
@@ -470,9 +472,10 @@ namespace Ralvero.Core.Types.Streams
                 xml.XML_NODE_AppendAttribute(nodeStream, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_EQTADDRESS, eqtAddress.ToString()));
 
             xml.XML_NODE_AppendChildNode(nodeStream, name.ToXmlNode(xmlDoc));
-            // Throws when settings is null, which the XML constructor can produce when the
+            // Skipped when settings is null, which the XML constructor can produce when the
             // StreamSettings node is absent.
-            xml.XML_NODE_AppendChildNode(nodeStream, settings.ToXmlNode(xmlDoc));
+            if (settings != null)
+                xml.XML_NODE_AppendChildNode(nodeStream, settings.ToXmlNode(xmlDoc));
 
             return nodeStream;
         }
