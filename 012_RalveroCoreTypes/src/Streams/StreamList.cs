@@ -23,14 +23,18 @@ namespace Ralvero.Core.Types.Streams
             try
             {
                 TextWriter writer = new StreamWriter(fileName);
-                // Serialization errors are swallowed and true is still returned, so the file may
-                // be empty or partial. Only a failure to open the writer returns false.
+                // A serialization error or a failure to open the writer returns false; the file
+                // may then be empty or partial.
                 try
                 {
                     XmlSerializer serAddresses = new XmlSerializer(GetType());
                     serAddresses.Serialize(writer, this);
                 }
-                catch { }
+                catch
+                {
+                    writer.Close();
+                    return false;
+                }
                 // Skipped if Close itself is never reached, e.g. an exception outside the inner
                 // try, leaving the file handle open.
                 writer.Close();
