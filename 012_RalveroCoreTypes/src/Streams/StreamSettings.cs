@@ -1171,13 +1171,17 @@ namespace Ralvero.Core.Types.Streams
                                     }
                                     else
                                     {
-                                        // VWUDP and NONE both clear the four slots above, and no
-                                        // branch touches _vwUdpLiveSettings, so VWUDP gets no new
-                                        // defaults and an earlier VWUDP object stays in place.
+                                        // VWUDP and NONE both clear the four slots above; VWUDP
+                                        // also gets new defaults, while NONE leaves
+                                        // _vwUdpLiveSettings as it was.
                                         _ralveroLiveSettings = null;
                                         _rtspLiveSettings = null;
                                         _mjpegLiveSettings = null;
                                         _boschLiveSettings = null;
+                                        if (_protocol == StreamProtocol.VWUDP())
+                                        {
+                                            _vwUdpLiveSettings = new StreamLiveVwUdpSettings();
+                                        }
                                     }
                                 }
                             }
@@ -1187,8 +1191,9 @@ namespace Ralvero.Core.Types.Streams
             }
 
             /// <summary>
-            /// Assigning any typed settings forces the matching protocol but does not clear the
-            /// other slots; they stay as they were and are still written by ToXmlNode.
+            /// Assigning any typed settings forces the matching protocol. Only ralveroLiveSettings,
+            /// which loads first, leaves the other slots as they were, still written by ToXmlNode;
+            /// the others go through protocol, which clears the slots loaded before theirs.
             /// </summary>
             public StreamLiveRalveroSettings ralveroLiveSettings
             {
@@ -1211,7 +1216,7 @@ namespace Ralvero.Core.Types.Streams
                 }
                 set
                 {
-                    _protocol = StreamProtocol.RTSP();
+                    protocol = StreamProtocol.RTSP();
                     _rtspLiveSettings = value;
                 }
             }
@@ -1224,7 +1229,7 @@ namespace Ralvero.Core.Types.Streams
                 }
                 set
                 {
-                    _protocol = StreamProtocol.HTTP();
+                    protocol = StreamProtocol.HTTP();
                     _mjpegLiveSettings = value;
                 }
             }
@@ -1237,7 +1242,7 @@ namespace Ralvero.Core.Types.Streams
                 }
                 set
                 {
-                    _protocol = StreamProtocol.BOSCH();
+                    protocol = StreamProtocol.BOSCH();
                     _boschLiveSettings = value;
                 }
             }
@@ -1250,7 +1255,7 @@ namespace Ralvero.Core.Types.Streams
                 }
                 set
                 {
-                    _protocol = StreamProtocol.VWUDP();
+                    protocol = StreamProtocol.VWUDP();
                     _vwUdpLiveSettings = value;
                 }
             }
