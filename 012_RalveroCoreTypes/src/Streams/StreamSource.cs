@@ -103,12 +103,18 @@ namespace Ralvero.Core.Types.Streams
         }
 
         /// <summary>
-        /// Reference-based hash while equality is value-based, so equal sources may hash
-        /// differently.
+        /// Value-based hash over Codec, Protocol and UrlExt, matching equality.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + ((object)Codec == null ? 0 : Codec.GetHashCode());
+                hash = hash * 31 + ((object)Protocol == null ? 0 : Protocol.GetHashCode());
+                hash = hash * 31 + (UrlExt == null ? 0 : UrlExt.GetHashCode());
+                return hash;
+            }
         }
 
         public override string ToString()
