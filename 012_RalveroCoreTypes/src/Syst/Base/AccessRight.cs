@@ -143,7 +143,7 @@ namespace Ralvero.Core.Types.Syst.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _right.GetHashCode();
         }
 
         public XmlSchema GetSchema() { return (null); }
