@@ -148,7 +148,10 @@ namespace Ralvero.Core.Types.Syst.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((_name == null ? 0 : _name.GetHashCode()) * 397) ^ (_path == null ? 0 : _path.GetHashCode());
+            }
         }
 
         private bool MyEquals(object obj)
