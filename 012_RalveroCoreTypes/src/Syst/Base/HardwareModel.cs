@@ -156,7 +156,7 @@ namespace Ralvero.Core.Types.Syst.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Model.GetHashCode();
         }
 
         public override string ToString()
