@@ -140,7 +140,7 @@ namespace Ralvero.Core.Types.Syst.Base
             }
             public override int GetHashCode()
             {
-                return (base.GetHashCode());
+                return (_infoCat.GetHashCode());
             }
             #endregion
 
@@ -422,7 +422,7 @@ namespace Ralvero.Core.Types.Syst.Base
             }
             public override int GetHashCode()
             {
-                return (base.GetHashCode());
+                return (_infoSubCat.GetHashCode());
             }
             #endregion
 
@@ -641,7 +641,7 @@ namespace Ralvero.Core.Types.Syst.Base
             }
             public override int GetHashCode()
             {
-                return (base.GetHashCode());
+                return (_infoType.GetHashCode());
             }
             #endregion
 
