@@ -56,10 +56,7 @@ namespace Apvd.Tests
             {
                 try
                 {
-                    for (int i = 0; i < 600 && !desktop.HasExited && Directory.GetFiles(folder, "*_All.xml_*.error").Length == 0; i++)
-                    {
-                        Thread.Sleep(100);
-                    }
+                    PumpUntil(() => desktop.HasExited || Directory.GetFiles(folder, "*_All.xml_*.error").Length > 0, 60);
                     Assert.Single(Directory.GetFiles(folder, "*_All.xml_*.error"));
                     Thread.Sleep(2000);
                     Assert.False(desktop.HasExited);
