@@ -98,7 +98,7 @@ namespace Ralvero.Core.Types.Syst.Base
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _modelType.GetHashCode();
         }
 
         /// <summary>
