@@ -96,9 +96,8 @@ namespace Ralvero.Core.Types.Syst.Base
         /// </summary>
         public override bool Equals(object obj)
         {
-            // Only null and DBNull return false here. There is no catch, so an argument of another
-            // type makes the cast throw.
-            if (obj == null || obj.GetType() == System.Type.GetType("System.DBNull"))
+            // Null, DBNull and any argument that is not an RConnector return false here.
+            if (obj == null || obj.GetType() == System.Type.GetType("System.DBNull") || !(obj is RConnector))
                 return false;
 
             return Connector == ((RConnector)obj).Connector;
@@ -109,7 +108,7 @@ namespace Ralvero.Core.Types.Syst.Base
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Connector.GetHashCode();
         }
 
         /// <summary>
