@@ -151,7 +151,7 @@ namespace Ralvero.Core.Types.Syst.Base
         /// to remove warning : The 'Object.Equals(object o)' method was overridden but 'Object.GetHashCode()' was not. 
         /// These methods should be overridden in pairs.
         /// </summary>
-        public override int GetHashCode() { return base.GetHashCode(); }
+        public override int GetHashCode() { unchecked { return ((_name == null ? 0 : _name.GetHashCode()) * 31 + (_state == null ? 0 : _state.GetHashCode())) * 31 + (_manufacturer == null ? 0 : _manufacturer.GetHashCode()); } }
         /// <summary>
         /// Equality comparison against objects only if PropertyInfo CanReadWrite is true.
         /// </summary>
@@ -299,7 +299,7 @@ namespace Ralvero.Core.Types.Syst.Base
         /// to remove warning : The 'Object.Equals(object o)' method was overridden but 'Object.GetHashCode()' was not. 
         /// These methods should be overridden in pairs.
         /// </summary>
-        public override int GetHashCode() { return base.GetHashCode();}
+        public override int GetHashCode() { return _servicestate.GetHashCode();}
         
         /// <summary>
         /// return string description
