@@ -224,7 +224,16 @@ namespace Ralvero.Core.Types.Syst.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = 17;
+            foreach (PropertyInfo pi in typeof(TelvonexApplication).GetProperties())
+            {
+                if (pi.CanRead && pi.CanWrite)
+                {
+                    object val = pi.GetValue(this, null);
+                    hash = unchecked(hash * 31 + (val == null ? 0 : val.GetHashCode()));
+                }
+            }
+            return hash;
         }
 
         public string ToXmlString()
