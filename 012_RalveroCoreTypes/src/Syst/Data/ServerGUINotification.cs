@@ -108,8 +108,8 @@ namespace Ralvero.Core.Types.Syst.Data
         }
 
         /// <summary>
-        /// Compares, through reflection, only public properties that are both readable and
-        /// writable, so public fields such as TagList take no part. A null or DBNull argument gives
+        /// Compares the type and the XML form, which includes TagList, then, through reflection,
+        /// public properties that are both readable and writable. A null or DBNull argument gives
         /// false. Any exception, such as a property missing on obj's type, also gives false.
         /// </summary>
         private Boolean MyEquals(object obj)
@@ -117,6 +117,10 @@ namespace Ralvero.Core.Types.Syst.Data
             try
             {
                 if (obj == null || obj.GetType() == System.Type.GetType("System.DBNull"))
+                    return false;
+
+                ServerGUINotification other = obj as ServerGUINotification;
+                if ((object)other == null || this.ToXmlString() != other.ToXmlString())
                     return false;
 
                 Type t = typeof(ServerGUINotification);
