@@ -68,5 +68,12 @@ namespace Apvd.Tests
                 }
             });
         }
+
+        [Fact]
+        public void AParameterWithoutLevelOrValKeepsItsModuleAndItsDefault()
+        {
+            Tuning config = Tuning.FromConfigXmlString("<Config><Pars Module=\"image\" FileName=\"image\"><Par Var=\"IncImageNb\" ROnly=\"no\" Default=\"3\" Type=\"Int\" /></Pars></Config>");
+            Assert.Equal("3", config.GetModule("image").parameters.Single().Value.ToString());
+        }
     }
 }

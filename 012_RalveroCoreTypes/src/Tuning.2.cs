@@ -1553,7 +1553,7 @@ namespace Ralvero.Core.Types {
 
 					// The level is forced into the range 1..2. For example, 0 becomes 1 and 5
 					// becomes 2.
-					int.TryParse(xml.XML_ATTR_Get(nodeParameter, CFG_ATTR_USERLEVEL).ToString(), out _userLevels);
+					int.TryParse(xml.XML_ATTR_Get(nodeParameter, CFG_ATTR_USERLEVEL), out _userLevels);
 
 					if(_userLevels < 1) {
 						_userLevels = 1;
@@ -1592,11 +1592,15 @@ namespace Ralvero.Core.Types {
 						if(_dataType == (int.MinValue).GetType()) {
 
 							int iMin = int.MinValue;
-							int.TryParse(sMin, out iMin);
+							if(!int.TryParse(sMin, out iMin)) {
+								iMin = int.MinValue;
+							}
 							_minValue = iMin;
 
 							int iMax = int.MaxValue;
-							int.TryParse(sMax, out iMax);
+							if(!int.TryParse(sMax, out iMax)) {
+								iMax = int.MaxValue;
+							}
 							_maxValue = iMax;
 
 							int iDefault = 0;
@@ -1609,17 +1613,23 @@ namespace Ralvero.Core.Types {
 							}
 
 							int iValue = iDefault;
-							int.TryParse(sValue, out iValue);
+							if(!int.TryParse(sValue, out iValue)) {
+								iValue = iDefault;
+							}
 							_value = iValue;
 						}
 						else if(_dataType == (double.MinValue).GetType()) {
 
 							double iMin = double.MinValue;
-							double.TryParse(sMin, out iMin);
+							if(!double.TryParse(sMin, out iMin)) {
+								iMin = double.MinValue;
+							}
 							_minValue = iMin;
 
 							double iMax = double.MaxValue;
-							double.TryParse(sMax, out iMax);
+							if(!double.TryParse(sMax, out iMax)) {
+								iMax = double.MaxValue;
+							}
 							_maxValue = iMax;
 
 							double iDefault = 0;
@@ -1631,7 +1641,9 @@ namespace Ralvero.Core.Types {
 								_currentValue = iCurrent;
 							}
 							double iValue = iDefault;
-							double.TryParse(sValue, out iValue);
+							if(!double.TryParse(sValue, out iValue)) {
+								iValue = iDefault;
+							}
 							_value = iValue;
 						}
 						else if(_dataType == (true).GetType()) {
@@ -1670,7 +1682,9 @@ namespace Ralvero.Core.Types {
 								iValue = false;
 							}
 							else {
-								bool.TryParse(sValue, out iValue);
+								if(!bool.TryParse(sValue, out iValue)) {
+									iValue = bDefault;
+								}
 							}
 							_value = iValue;
 						}
