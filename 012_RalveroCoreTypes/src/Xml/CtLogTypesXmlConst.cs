@@ -819,9 +819,12 @@ namespace Ralvero.Core.Types.Xml
         /// <param name="src"></param>
         public Images(Images src)
         {
-            // Copies only the id, size, dimensions and bits. Because Init is not called, Reduction
-            // is 0, ImgType is NotDefined, the date is MinValue and InfoString is "".
+            // Copies the id, type, date, size, dimensions, reduction, bits and info string.
             this._idCamera = src.IdCamera;
+            this._imgType = src.ImgType;
+            this._imgDateTimeUtc = src.ImgDateTimeUtc;
+            this._reduction = src.Reduction;
+            this._infoString = src.InfoString;
             this._width = src.Width;
             this._height = src.Height;
             this._size = src.Size;
