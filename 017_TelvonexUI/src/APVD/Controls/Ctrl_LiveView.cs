@@ -63,7 +63,7 @@ namespace Telvonex.UI.APVD.Controls
             }
             else
             {
-                if (fps > 0)
+                if (fps > 0 && _cLive != null)
                 {
                     int imgWidth = -1;
                     int imgHeight = -1;
@@ -99,6 +99,7 @@ namespace Telvonex.UI.APVD.Controls
         {
             if (_cLive != null)
             {
+                _cLive.OnFpsMeasure -= CLive_OnFpsMeasure;
                 _cLive.Dispose();
                 _cLive = null;
             }
