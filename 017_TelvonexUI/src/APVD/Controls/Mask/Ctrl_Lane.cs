@@ -238,9 +238,6 @@ namespace Telvonex.UI.APVD.Controls.Mask
             {
                 return deleted;
             }
-            // The timer handler is detached while the confirmation dialog is open and lanes are
-            // deleted, so no error refresh runs in between.
-            _timerErrorUpdate.Elapsed -= timerErrorUpdate_Tick;
             // A delete from the keyboard goes ahead only while the mouse is over the picture or
             // the card grid. Elsewhere it returns false without asking.
             if (fromKey)
@@ -254,6 +251,13 @@ namespace Telvonex.UI.APVD.Controls.Mask
                         return deleted;
                     }
                 }
+            }
+            // The timer handler is detached while the confirmation dialog is open and lanes are
+            // deleted, so no error refresh runs in between.
+            System.Timers.Timer detachedTimer = _timerErrorUpdate;
+            if (detachedTimer != null)
+            {
+                detachedTimer.Elapsed -= timerErrorUpdate_Tick;
             }
             // The prompt shows only the first selected lane's id, although every selected lane is
             // deleted on Yes.
@@ -274,7 +278,10 @@ namespace Telvonex.UI.APVD.Controls.Mask
                 }
             }
             // Reattached after the dialog closes, whether or not the deletion was confirmed.
-            _timerErrorUpdate.Elapsed += timerErrorUpdate_Tick;
+            if (detachedTimer != null)
+            {
+                detachedTimer.Elapsed += timerErrorUpdate_Tick;
+            }
             return deleted;
         }  
 
@@ -374,9 +381,9 @@ namespace Telvonex.UI.APVD.Controls.Mask
             {
                 return;
             }
-            // Centres the picture while the image is smaller than the panel. For example, a panel
+            // Centres the picture while it is smaller than the panel. For example, a panel
             // 425 high and a picture 288 high give Top = 137 / 2 = 68, with integer division.
-            if (_image.Height < panelPreview.Height)
+            if (pictureImage.Height < panelPreview.Height)
             {
                 int deltaHeight = panelPreview.Height - pictureImage.Height;
                 pictureImage.Top = deltaHeight / 2;
@@ -386,7 +393,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
                 pictureImage.Top = 0;
             }
 
-            if (_image.Width < panelPreview.Width)
+            if (pictureImage.Width < panelPreview.Width)
             {
                 int deltaWidth = panelPreview.Width - pictureImage.Width;
                 pictureImage.Left = deltaWidth / 2;
@@ -562,7 +569,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
         private void ClearErrorPanel()
         {
             _errorList.Clear();
-            _errorDetailList.Clear();
+            _errorDetailList?.Clear();
             if (_notificationPanel != null)
             {
                 _notificationPanel.Controls.Clear();

@@ -230,10 +230,9 @@ namespace Telvonex.UI.APVD.Controls.Mask
             if (_image == null)
                 return;
 
-            // The branch is chosen by the image size, but the offset uses the picture box size,
-            // which is the mask's imgWidth/imgHeight. A 400 px wide box in a 519 px panel gets
-            // Left = 59.
-            if (_image.Height < panelPreview.Height)
+            // Centres the picture box (the mask's imgWidth/imgHeight) while it is smaller than the
+            // panel. A 400 px wide box in a 519 px panel gets Left = 59.
+            if (pictureImage.Height < panelPreview.Height)
             {
                 int top = panelPreview.Height - pictureImage.Height;
                 pictureImage.Top = top / 2;
@@ -241,7 +240,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
             else
                 pictureImage.Top = 0;
 
-            if (_image.Width < panelPreview.Width)
+            if (pictureImage.Width < panelPreview.Width)
             {
                 int left = panelPreview.Width - pictureImage.Width;
                 pictureImage.Left = left / 2;
