@@ -291,8 +291,11 @@ namespace Telvonex.UI.APVD.Controls.Mask
             {
                 return;
             }
-            _errorList.Clear();
-            _errorList.AddRange(MaskLane.GetLaneErrorCodes(_drawingMask.Mask, true));
+            lock (_errorList)
+            {
+                _errorList.Clear();
+                _errorList.AddRange(MaskLane.GetLaneErrorCodes(_drawingMask.Mask, true));
+            }
 
             if (_notificationPanel == null)
             {
@@ -366,7 +369,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
             }
             finally
             {
-                _notificationPanel.ResumeLayout();
+                _notificationPanel?.ResumeLayout();
             }
         }
         #endregion
@@ -568,7 +571,8 @@ namespace Telvonex.UI.APVD.Controls.Mask
         /// </summary>
         private void ClearErrorPanel()
         {
-            _errorList.Clear();
+            lock (_errorList)
+                _errorList.Clear();
             _errorDetailList?.Clear();
             if (_notificationPanel != null)
             {
@@ -728,11 +732,16 @@ namespace Telvonex.UI.APVD.Controls.Mask
             // Symmetric difference between the current and the last seen errors. Old {A, B} and
             // new {B, C} give {C} and {A}, and UpdateErrorPanel toggles each of them: C is added
             // and A is removed.
-            IEnumerable<Ralvero.Core.Types.CT_Mask.Error> containedInNewList = updatedList.Where(x => !_errorList.Contains(x));
-            IEnumerable<Ralvero.Core.Types.CT_Mask.Error> containedInOldList = _errorList.Where(x => !updatedList.Contains(x));
-            // ToList runs both lazy queries here, before UpdateErrorPanel changes _errorList, so
-            // the difference is taken against the list as it was at this tick.
-            UpdateErrorPanel(containedInNewList.Union(containedInOldList).ToList());
+            List<Ralvero.Core.Types.CT_Mask.Error> diffList;
+            lock (_errorList)
+            {
+                IEnumerable<Ralvero.Core.Types.CT_Mask.Error> containedInNewList = updatedList.Where(x => !_errorList.Contains(x));
+                IEnumerable<Ralvero.Core.Types.CT_Mask.Error> containedInOldList = _errorList.Where(x => !updatedList.Contains(x));
+                // ToList runs both lazy queries here, under the lock and before UpdateErrorPanel
+                // changes _errorList, so the difference is taken against the list at this tick.
+                diffList = containedInNewList.Union(containedInOldList).ToList();
+            }
+            UpdateErrorPanel(diffList);
         }
 
         private void GridControl_PaintEx(object sender, PaintExEventArgs e)

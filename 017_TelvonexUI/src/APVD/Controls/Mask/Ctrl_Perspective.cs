@@ -144,8 +144,11 @@ namespace Telvonex.UI.APVD.Controls.Mask
             if (_drawingMask.Mask == null)
                 return;
 
-            _errorList.Clear();
-            _errorList.AddRange(_drawingMask.Mask.geometry.GetGeometryErrors(_drawingMask.Mask.global.imgWidth, _drawingMask.Mask.global.imgHeight));
+            lock (_errorList)
+            {
+                _errorList.Clear();
+                _errorList.AddRange(_drawingMask.Mask.geometry.GetGeometryErrors(_drawingMask.Mask.global.imgWidth, _drawingMask.Mask.global.imgHeight));
+            }
 
             // The overlay is created once and reused. It is anchored top-right and placed at panel
             // width minus its own width.
@@ -220,7 +223,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
             }
             finally
             {
-                _notificationPanel.ResumeLayout();
+                _notificationPanel?.ResumeLayout();
             }
         }
 
@@ -389,8 +392,9 @@ namespace Telvonex.UI.APVD.Controls.Mask
 
         private void ClearErrorPanel()
         {
-            _errorList.Clear();                  
-            _errorDetailList.Clear();                           
+            lock (_errorList)
+                _errorList.Clear();
+            _errorDetailList?.Clear();
             if (_notificationPanel != null)
                 _notificationPanel.Controls.Clear();
         }
@@ -545,14 +549,19 @@ namespace Telvonex.UI.APVD.Controls.Mask
             // off the UI thread and UpdateErrorPanel has to marshal back with Invoke.
             List<Ralvero.Core.Types.CT_Mask.Error> updatedList = new List<Ralvero.Core.Types.CT_Mask.Error>(_drawingMask.Mask.geometry.GetGeometryErrors(_drawingMask.Mask.global.imgWidth, _drawingMask.Mask.global.imgHeight));
 
-            // get new errors
-            var onlyInFirstSet = updatedList.Where(x => !_errorList.Contains(x));
+            List<Ralvero.Core.Types.CT_Mask.Error> diffList;
+            lock (_errorList)
+            {
+                // get new errors
+                var onlyInFirstSet = updatedList.Where(x => !_errorList.Contains(x));
 
-            // get removed errorss
-            var onlyInSecondsSet = _errorList.Where(x => !updatedList.Contains(x));
+                // get removed errorss
+                var onlyInSecondsSet = _errorList.Where(x => !updatedList.Contains(x));
 
-            // Append both lists
-            UpdateErrorPanel(onlyInFirstSet.Union(onlyInSecondsSet).ToList());
+                // Append both lists
+                diffList = onlyInFirstSet.Union(onlyInSecondsSet).ToList();
+            }
+            UpdateErrorPanel(diffList);
         }
 
         protected override void OnHandleDestroyed(EventArgs e)
