@@ -86,6 +86,26 @@ namespace Apvd.Tests
         }
 
         [Fact]
+        public void KeysPressedBeforeTheImageArrivesDoNothing()
+        {
+            OnUi(() =>
+            {
+                using (new DialogAnswerer(DialogResult.No))
+                using (var form = new FormMaskConfig(Simulator("Sim"), new APVDConfigSettings { HideTutorial = true }, new TranslateMain(), -1, null))
+                {
+                    form.Show();
+                    // The image reply is taken by Invoke, so Init waits until the UI thread pumps.
+                    Assert.Null(Field<Ctrl_Lane>(form, "_ctrlLane"));
+                    MethodInfo processCmdKey = typeof(FormMaskConfig).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                    foreach (Keys key in new[] { Keys.Control | Keys.Z, Keys.Control | Keys.Y, Keys.Delete })
+                        processCmdKey.Invoke(form, new object[] { new System.Windows.Forms.Message(), key });
+                    PumpUntil(() => Field<Ctrl_Lane>(form, "_ctrlLane") != null);
+                    form.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void AMaskWithABlockingErrorIsRefusedAndNotSent()
         {
             OnUi(() =>

@@ -163,19 +163,19 @@ namespace Telvonex.UI.APVD.Controls.Mask
             if (keyData == (Keys.Control | Keys.Z))
             {
                 // Ctrl + Z
-                if (tabMain.SelectedTabPage == tabPerspective) _ctrlPerspective.UndoRedo(true);
-                else _ctrlLane.UndoRedo(true);
+                if (tabMain.SelectedTabPage == tabPerspective) _ctrlPerspective?.UndoRedo(true);
+                else _ctrlLane?.UndoRedo(true);
             }
             else if (keyData == (Keys.Control | Keys.Y))
             {
                 // Ctrl + Y 
-                if (tabMain.SelectedTabPage == tabPerspective) _ctrlPerspective.UndoRedo(false);
-                else _ctrlLane.UndoRedo(false);
+                if (tabMain.SelectedTabPage == tabPerspective) _ctrlPerspective?.UndoRedo(false);
+                else _ctrlLane?.UndoRedo(false);
             }
             else if (keyData == Keys.Delete || keyData == Keys.Back)
             {
                 // Supp or backspace
-                if (tabMain.SelectedTabPage == tabLane && !_ctrlLane.IsLayoutViewEditing)
+                if (tabMain.SelectedTabPage == tabLane && _ctrlLane != null && !_ctrlLane.IsLayoutViewEditing)
                     _ctrlLane.DeleteSelectedLane(true);
             }
             else if (keyData == Keys.F5)
