@@ -206,6 +206,15 @@ namespace Telvonex.UI.Controls.FineParking
         public void UpdateSupport(APVDConfigSettings appSettings)
         {
             _appSettings = appSettings;
+            foreach (var cam in _cameraDevices)
+            {
+                cam.PropertyChanged -= CameraDevice_PropertyChanged;
+                try
+                {
+                    cam.Stop();
+                }
+                catch { }
+            }
             _cameraDevices.Clear();
 
             foreach (var device in _appSettings.Devices)
