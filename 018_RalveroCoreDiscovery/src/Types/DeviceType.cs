@@ -158,7 +158,7 @@ namespace Ralvero.Core.Discovery.Types
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (int)_deviceType;
         }
 
         #region private method
