@@ -237,7 +237,10 @@ namespace Ralvero.Core.TypesBase.Syst.Base
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return ((Major * 397 ^ Minor) * 397 ^ Edition) * 397 ^ PatchOrRC;
+            }
         }
 
         public string ToXmlString()
@@ -309,8 +312,8 @@ namespace Ralvero.Core.TypesBase.Syst.Base
 
         private void SetVersionProperties(string input)
         {
-            // Only an upper-case V or R2 is removed, although the format check ignores case.
-            var inputNormalized = input.Replace("V", string.Empty).Replace("R2", string.Empty);
+            // A V or R2 is removed in any case, as the format check ignores case.
+            var inputNormalized = Regex.Replace(input, "V|R2", string.Empty, RegexOptions.IgnoreCase);
             // Splits on runs of non-digits, e.g. "1.0-1-101" gives 1, 0, 1, 101 and "3.4R2E5.RC2"
             // gives 3, 4, 5, 2.
             var splittedString = Regex.Split(inputNormalized, @"[\D]+");
@@ -321,7 +324,7 @@ namespace Ralvero.Core.TypesBase.Syst.Base
             if (splittedString.Length > 3)
                 this.PatchOrRC = int.Parse(splittedString[3]);
             // An RC number is offset by 100, so RC2 is stored as 102.
-            if (inputNormalized.Contains("RC"))
+            if (inputNormalized.IndexOf("RC", StringComparison.OrdinalIgnoreCase) >= 0)
                 PatchOrRC += 100;
         }
 
