@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -36,8 +37,7 @@ namespace Ralvero.Core.TypesBase.Syst.Data
                 return false;
             if ((object)a == null && (object)b == null)
                 return true;
-            // Both non-null: compared through MyEquals, which skips Points because it has no
-            // setter, so any two LogData instances compare equal.
+            // Both non-null: compared through MyEquals, which compares Points item by item.
             return a.MyEquals(b);
         }
 
@@ -115,6 +115,7 @@ namespace Ralvero.Core.TypesBase.Syst.Data
             try
             {
                 if (obj == null || obj.GetType() == System.Type.GetType("System.DBNull")) { return false; }
+                if (!(obj is LogData)) { return false; }
                 System.Type myType = typeof(LogData);
                 System.Reflection.PropertyInfo[] props = myType.GetProperties();
                 foreach (System.Reflection.PropertyInfo prop in props)
@@ -127,6 +128,7 @@ namespace Ralvero.Core.TypesBase.Syst.Data
                         if ((value2 != null) && !value2.Equals(value1)) { return false; }
                     }
                 }
+                if (!Points.SequenceEqual(((LogData)obj).Points)) { return false; }
                 return true;
             }
             catch
