@@ -58,7 +58,7 @@ namespace Ralvero.Core.Net.Discovery
 					if (adapter.OperationalStatus == OperationalStatus.Up)
 					{
 						IPInterfaceProperties adapterProperties = adapter.GetIPProperties();
-						IPv4InterfaceProperties p = adapterProperties.GetIPv4Properties();
+						IPv4InterfaceProperties p = adapter.Supports(NetworkInterfaceComponent.IPv4) ? adapterProperties.GetIPv4Properties() : null;
 
 						// a computer can have more than one IP address, so forach of them check if it is an IP valid address (ignore IPv6)
 						foreach (UnicastIPAddressInformation adapterInformation in adapterProperties.UnicastAddresses)
