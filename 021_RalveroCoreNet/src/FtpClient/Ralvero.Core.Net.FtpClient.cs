@@ -11,8 +11,8 @@ namespace Ralvero.Core.Net.FtpClient
 
     /// <summary>
     /// Static FTP helpers in which the account is picked from the drive letter or purpose of the
-    /// remote path. Upload, listing, delete and mkdir report success only when the server status
-    /// text contains "226".
+    /// remote path. Upload and listing report success only when the server status text contains
+    /// "226"; delete and mkdir check the file-action-okay and pathname-created status codes.
     /// </summary>
     public class FtpClient
     {
@@ -85,11 +85,11 @@ namespace Ralvero.Core.Net.FtpClient
         {
             string destF = destFile;
             string xCamUser = "RalveroInstall";
-            // A leading backslash drops the first two characters, so "\\dir\f.bin" becomes
+            // Leading backslashes are replaced by a single "/", so "\\dir\f.bin" becomes
             // "/dir/f.bin". Backslashes are only converted on this branch.
             if (destFile.StartsWith("\\"))
             {
-                destF = destFile.Substring(2, destFile.Length - 2); // remove \\ at the beginning
+                destF = "/" + destFile.TrimStart('\\'); // replace \\ at the beginning by /
                 destF = destF.Replace("\\", "/");
             }
             else
@@ -109,7 +109,7 @@ namespace Ralvero.Core.Net.FtpClient
             string xCamUser = "RalveroInstall";
             if (destFile.StartsWith("\\"))
             {
-                destF = destFile.Substring(2, destFile.Length - 2); // remove \\ at the beginning
+                destF = "/" + destFile.TrimStart('\\'); // replace \\ at the beginning by /
                 destF = destF.Replace("\\", "/");
             }
             else
@@ -127,7 +127,7 @@ namespace Ralvero.Core.Net.FtpClient
             string xCamUser = "RalveroLic";
             if (destFile.StartsWith("\\"))
             {
-                destF = destFile.Substring(2, destFile.Length - 2); // remove \\ at the beginning
+                destF = "/" + destFile.TrimStart('\\'); // replace \\ at the beginning by /
                 destF = destF.Replace("\\", "/");
             }
             else
@@ -145,7 +145,7 @@ namespace Ralvero.Core.Net.FtpClient
             string xCamUser = "RalveroLic";
             if (destFile.StartsWith("\\"))
             {
-                destF = destFile.Substring(2, destFile.Length - 2); // remove \\ at the beginning
+                destF = "/" + destFile.TrimStart('\\'); // replace \\ at the beginning by /
                 destF = destF.Replace("\\", "/");
             }
             else
@@ -605,8 +605,8 @@ namespace Ralvero.Core.Net.FtpClient
                 request.KeepAlive = false;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 
-                // Delete is judged by "226", the same check used for transfers.
-                ret = response.StatusDescription.Contains("226");
+                // Delete is judged by the file-action-okay status.
+                ret = response.StatusCode == FtpStatusCode.FileActionOK;
                 response.Close();
                 return ret;
             }
@@ -733,8 +733,8 @@ namespace Ralvero.Core.Net.FtpClient
 
                 response = (FtpWebResponse)request.GetResponse();
                
-                // MakeDirectory is also judged by "226".
-                bool ret = response.StatusDescription.Contains("226");
+                // MakeDirectory is judged by the pathname-created status.
+                bool ret = response.StatusCode == FtpStatusCode.PathnameCreated;
                 response.Close();
                 response = null;
                 return ret;
@@ -836,14 +836,22 @@ namespace Ralvero.Core.Net.FtpClient
                     if (nameParts.Length == 0)
                         throw new System.Exception("bad filename format");
 
-                    int year = int.Parse(nameParts[0]);
                     int month = MonthToInt(lineParts[5].ToLower());
                     int day = int.Parse(lineParts[6]);
                     string[] times = lineParts[7].Split(':');
-                    if (times.Length != 2)
+                    int year;
+                    int hour = 0;
+                    int minute = 0;
+                    if (times.Length == 1)
+                        year = int.Parse(lineParts[7]);
+                    else if (times.Length != 2)
                         throw new System.Exception("bad time format");
-                    int hour = int.Parse(times[0]);
-                    int minute = int.Parse(times[1]);
+                    else
+                    {
+                        year = int.Parse(nameParts[0]);
+                        hour = int.Parse(times[0]);
+                        minute = int.Parse(times[1]);
+                    }
 
                     lastWriteTime = new DateTime(year, month, day, hour, minute, 0);
                 }
@@ -929,6 +937,7 @@ namespace Ralvero.Core.Net.FtpClient
                 bool allDone = true;
                 foreach (string ip in _ftpIps)
                 {
+                    if (_threadEnd) break;
                     string ftpFileUrl = "ftp://" +
                         ip +
                         ":" +
