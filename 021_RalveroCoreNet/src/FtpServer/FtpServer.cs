@@ -160,6 +160,8 @@ namespace Ralvero.Core.Net.FtpServer {
 		/// </summary>
 		public void Start() {
 
+            _threadEndRequest = false;
+
             // IncomingSocket
             if (_threadIncomingSocket == null)
             {
