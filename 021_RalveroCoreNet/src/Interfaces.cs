@@ -53,8 +53,8 @@ namespace Ralvero.Core.Net
 
 			/// <summary>
 			/// EnableStatic replaces the whole static address list, so every kept address is sent,
-			/// not just the one being added. The adapter is also switched to static addressing. The
-			/// result object is not checked.
+			/// not just the one being added. The adapter is also switched to static addressing. A
+			/// return code other than success or success-with-reboot raises an exception.
 			/// </summary>
 			private void ApplyIpConfig()
 			{
@@ -65,6 +65,9 @@ namespace Ralvero.Core.Net
 				setIPAddress["IPAddress"] = Address.Select( x => x.Ip ).ToArray();
 				setIPAddress["SubnetMask"] = Address.Select( x => x.Subnet ).ToArray();
 				ManagementBaseObject resultIp = _objMO.InvokeMethod( "EnableStatic", setIPAddress, null );
+				uint returnValue = Convert.ToUInt32( resultIp["ReturnValue"] );
+				if( returnValue != 0 && returnValue != 1 )
+					throw new InvalidOperationException( "EnableStatic failed with code " + returnValue );
 			}
 
 			public void AddIpWithSubNetOf( string ipToAdd, string ipSubnetModel )
