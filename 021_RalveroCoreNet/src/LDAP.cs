@@ -496,7 +496,7 @@ namespace Ralvero.Core.Net
 			string[] start = ldapServerUrl.Split( new char[] { '/', ',' } );
 			foreach( string d in start )
 			{
-				if( d.StartsWith( "dc=" ) )
+				if( d.StartsWith( "dc=", StringComparison.OrdinalIgnoreCase ) )
 				{
 					if( res != "" )
 						res += ",";
