@@ -218,7 +218,7 @@ namespace Ralvero.Core.Net
 			for (int i = 0; i < 4; i++)
 			{
 				if (aip[i].Trim() == alocalip[i].Trim())
-					nbIdenticalDigits = i;
+					nbIdenticalDigits = i + 1;
 				else
 					return nbIdenticalDigits;
 			}															
