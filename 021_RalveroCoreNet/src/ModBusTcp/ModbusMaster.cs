@@ -65,8 +65,13 @@ namespace Ralvero.Core.Net.ModbusTcp
 
             try
             {
-                // The socket is created once and kept; after Dispose it is null and a new one is
-                // made here.
+                // The socket is kept while connected; after Dispose, a failed attempt or a dropped
+                // connection a new one is made here.
+                if (_tcpSynCl != null && !_tcpSynCl.Connected)
+                {
+                    _tcpSynCl.Close();
+                    _tcpSynCl = null;
+                }
                 if (_tcpSynCl == null)
                     _tcpSynCl = new Socket(IPAddress.Parse(_ipAddress).AddressFamily, SocketType.Stream, ProtocolType.Tcp);
 
@@ -78,7 +83,10 @@ namespace Ralvero.Core.Net.ModbusTcp
                     {
                         _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendTimeout, _timeoutMSec);
                         _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, _timeoutMSec);
-                        _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Debug, 1);
+                        try
+                        { _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.Debug, 1); }
+                        catch (SocketException)
+                        { }
                         // Buffers are 1024 bytes, matching the receive buffer each exchange uses.
                         _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.SendBuffer, 1024);
                         _tcpSynCl.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveBuffer, 1024);
@@ -180,9 +188,8 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                // A single Receive is assumed to hold the whole reply; a reply split over packets
-                // is not reassembled.
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                // A reply split over packets is reassembled using the length in its header.
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -274,7 +281,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -346,7 +353,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -414,7 +421,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                var size = ReceiveReply(buff);
                 if (size > 0)
                 {
                     var rxBuff = new byte[size];
@@ -502,8 +509,8 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                // Replies longer than 1024 bytes are truncated by this single receive.
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                // Replies longer than 1024 bytes are truncated by this receive.
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -574,7 +581,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -644,7 +651,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 byte[] buff = new byte[1024];
-                int size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                int size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -715,7 +722,7 @@ namespace Ralvero.Core.Net.ModbusTcp
                     OnSend(msgBytes);
 
                 var buff = new byte[1024];
-                var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+                var size = ReceiveReply(buff);
 
                 if (size > 0)
                 {
@@ -798,6 +805,22 @@ namespace Ralvero.Core.Net.ModbusTcp
                     _tcpSynCl.ReceiveTimeout = _timeoutMSec;
                 }
             }
+        }
+
+        /// <summary>
+        /// Receives until the whole reply given by the MBAP length field is in the buffer.
+        /// </summary>
+        private int ReceiveReply(byte[] buff)
+        {
+            var size = _tcpSynCl.Receive(buff, 0, buff.Length, SocketFlags.None);
+            while (size > 0 && size < buff.Length && (size < 6 || size < 6 + ((buff[4] << 8) | buff[5])))
+            {
+                var n = _tcpSynCl.Receive(buff, size, buff.Length - size, SocketFlags.None);
+                if (n == 0)
+                    break;
+                size += n;
+            }
+            return size;
         }
     }
 
