@@ -200,6 +200,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
             SlaveId         = requestWriteCoil.SlaveId;
             Function        = requestWriteCoil.Function;
             Address         = requestWriteCoil.Address;
+            Coil            = requestWriteCoil.Coil;
         }
 
         public bool FromBytes(byte[] responseBytes)
@@ -342,11 +343,12 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
             SlaveId         = requestWriteCoils.SlaveId;
             Function        = requestWriteCoils.Function;
             Address         = requestWriteCoils.Address;
+            Coils           = requestWriteCoils.Coils;
         }
 
         public bool FromBytes(byte[] responseBytes)
         {
-            if (responseBytes.Length < 13) return false;
+            if (responseBytes.Length < 12) return false;
             TransactionId   = IPAddress.NetworkToHostOrder((Int16)System.BitConverter.ToUInt16(responseBytes, 0));
             MsgSize         = IPAddress.NetworkToHostOrder((Int16)System.BitConverter.ToUInt16(responseBytes, 4));                // Message lenght
             SlaveId         = responseBytes[6];
@@ -355,8 +357,9 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
 
             Address = IPAddress.NetworkToHostOrder((Int16)System.BitConverter.ToUInt16(responseBytes, 8));
             int nbCoils = IPAddress.NetworkToHostOrder((Int16)System.BitConverter.ToUInt16(responseBytes, 10));
-            if (nbCoils < 0 || responseBytes.Length < 13 + (nbCoils + 7) / 8) return false;
+            if (nbCoils < 0) return false;
             Coils = new bool[nbCoils];
+            if (responseBytes.Length < 13 + (nbCoils + 7) / 8) return true;
 
             int nbByte = responseBytes[12];
             for (int i = 0; i < nbCoils; i++)
