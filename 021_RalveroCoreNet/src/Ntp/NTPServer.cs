@@ -26,7 +26,16 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			if(OnMessage != null) OnMessage("Time Server Started", null);
 
-			UdpClient listener = new UdpClient(NtpPort);
+			UdpClient listener;
+			try
+			{
+				listener = new UdpClient(NtpPort);
+			}
+			catch (SocketException ex)
+			{
+				if(OnMessage != null) OnMessage("Time Server Start Failed", ex);
+				return;
+			}
 
 			while (_thread.IsAlive && !_threadEnd)
 			{
@@ -52,7 +61,8 @@ namespace Ralvero.Core.Net.Ntp
 							rpl.Stratum = _Stratum.PrimaryReference;
 							rpl.ReferenceID = "LOCL";
 							rpl.UtcReceiveTimestamp = DateTime.UtcNow;
-							rpl.UtcOriginateTimestamp = msg.UtcOriginateTimestamp;
+							// Origin = the client's transmit timestamp, bit for bit (RFC 5905; RFC 4330 sec. 5)
+							Array.Copy(msg.Data, 40, rpl.Data, 24, 8);
 							rpl.UtcTransmitTimestamp = DateTime.UtcNow;
 							rpl.PollInterval = 0;
 							rpl.RootDispersion = _rnd.Next(1000000);
