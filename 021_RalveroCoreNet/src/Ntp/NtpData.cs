@@ -224,7 +224,7 @@ namespace Ralvero.Core.Net.Ntp
 		{ 
 			get 
 			{
-				return (1000)*(Math.Pow(2, (double)_ntpData[3]));
+				return (1000)*(Math.Pow(2, (double)(sbyte)_ntpData[3]));
 			}
 		}
 
