@@ -50,7 +50,7 @@ namespace Ralvero.Core.Net.SocketTcpString
             while (indexStart >= 0 && _endOfText.Length > 0)
             {
                 int indexEnd = indexStart + _endOfText.Length - 1;
-                String message = residu.Substring(0, indexEnd);
+                String message = residu.Substring(0, indexStart);
                 residu = residu.Substring(indexEnd + 1, residu.Length - indexEnd-1);
 
                 if (OnReceive != null) OnReceive(message, endPoint);
