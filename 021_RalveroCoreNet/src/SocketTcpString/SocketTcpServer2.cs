@@ -1,5 +1,6 @@
 using Ralvero.Core.Net.SocketTcp;
 using System;
+using System.Collections.Generic;
 using System.Net;
 
 namespace Ralvero.Core.Net.SocketTcpString
@@ -31,6 +32,13 @@ namespace Ralvero.Core.Net.SocketTcpString
 
 		private void _tcpServer_OnConnection(bool connected, EndPoint endPoint, string reason)
 		{
+			if (!connected && endPoint != null)
+			{
+				lock (_residus)
+				{
+					_residus.Remove(endPoint);
+				}
+			}
 			if (OnConnection != null) OnConnection(connected, endPoint, reason);
 		}
 
@@ -39,31 +47,40 @@ namespace Ralvero.Core.Net.SocketTcpString
 			return _tcpServer.SendMessage(endPoint, message);
 		}
 
-		string residu = "";
+		private readonly Dictionary<EndPoint, string> _residus = new Dictionary<EndPoint, string>();
 
 		private void _tcpServer_OnReceive(int msgSize, string msg, EndPoint endPoint)
 		{
-			residu += msg;
-
-			int cmdIndexInResidu = residu.IndexOf(_endOfText);
-			int cmdEndIndexInResidu = cmdIndexInResidu < 0 ? -1 : cmdIndexInResidu + _endOfText.Length - 1;
-
-			while (cmdEndIndexInResidu >= 0)
+			lock (_residus)
 			{
-				string command = residu.Substring(0, cmdEndIndexInResidu + 1);
+				string residu;
+				if (!_residus.TryGetValue(endPoint, out residu) || residu == null) residu = "";
+				residu += msg;
 
-				try
+				int cmdIndexInResidu = residu.IndexOf(_endOfText);
+				int cmdEndIndexInResidu = cmdIndexInResidu < 0 ? -1 : cmdIndexInResidu + _endOfText.Length - 1;
+
+				while (cmdEndIndexInResidu >= 0)
 				{
-					residu = residu.Substring(cmdEndIndexInResidu + 1, residu.Length - cmdEndIndexInResidu - 1);
-				}
-				catch
-				{
+					string command = residu.Substring(0, cmdEndIndexInResidu + 1);
+
+					try
+					{
+						residu = residu.Substring(cmdEndIndexInResidu + 1, residu.Length - cmdEndIndexInResidu - 1);
+					}
+					catch
+					{
+					}
+
+					_residus[endPoint] = residu;
+
+					if (OnReceive != null) OnReceive(command, endPoint);
+
+					cmdIndexInResidu = residu.IndexOf(_endOfText);
+					cmdEndIndexInResidu = cmdIndexInResidu < 0 ? -1 : cmdIndexInResidu + _endOfText.Length - 1;
 				}
 
-				if (OnReceive != null) OnReceive(command, endPoint);
-
-				cmdIndexInResidu = residu.IndexOf(_endOfText);
-				cmdEndIndexInResidu = cmdIndexInResidu < 0 ? -1 : cmdIndexInResidu + _endOfText.Length - 1;
+				_residus[endPoint] = residu;
 			}
 		}
 
