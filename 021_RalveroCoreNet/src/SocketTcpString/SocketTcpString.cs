@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using Ralvero.Core.Net.SocketTcp;
 
@@ -27,6 +28,10 @@ namespace Ralvero.Core.Net.SocketTcpString
 
         void _tcpServer_OnConnection(bool connected, EndPoint endPoint, string reason)
         {
+            if (!connected && endPoint != null)
+            {
+                lock (_residus) { _residus.Remove(endPoint); }
+            }
             if (OnConnection != null) OnConnection(connected, endPoint, reason);
         }
 
@@ -36,9 +41,12 @@ namespace Ralvero.Core.Net.SocketTcpString
         }
 
         string residu = "";
+        private readonly Dictionary<EndPoint, string> _residus = new Dictionary<EndPoint, string>();
         void _tcpServer_OnReceive(int msgSize, string msg, EndPoint endPoint)
         {
-
+            lock (_residus)
+            {
+            if (!_residus.TryGetValue(endPoint, out residu)) residu = "";
             residu += msg;
 
             string sep = "\r\n";
@@ -60,6 +68,8 @@ namespace Ralvero.Core.Net.SocketTcpString
                 indexEnd = residu.IndexOf(sep);
             }
 
+            _residus[endPoint] = residu;
+            }
         }
 
         public void Dispose()
