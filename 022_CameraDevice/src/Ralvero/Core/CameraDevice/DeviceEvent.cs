@@ -150,10 +150,11 @@ namespace Ralvero.Core.CameraDevice
             public const string PROP_Snapshot = "Snapshot";
             /// <summary>
             /// A 100x100 blank bitmap is made per instance; Image is not XML-serializable, so
-            /// ToXmlString may fail on this type.
+            /// Snapshot is left out of ToXmlString.
             /// </summary>
             protected Image _snapshot = new Bitmap(100, 100);
 
+            [XmlIgnore]
             public Image Snapshot
             {
                 get { return _snapshot; }
