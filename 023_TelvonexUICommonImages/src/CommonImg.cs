@@ -258,7 +258,7 @@ namespace Telvonex.UI.Common.Images
                     if (element.ToString() == "DevExpress.Utils.Svg.SvgPath")
                     {
                         if (hash["Fill"] == null)
-                            hash["Fill"] = "#" + color.Name.Substring(2);
+                            hash["Fill"] = "#" + color.R.ToString("x2") + color.G.ToString("x2") + color.B.ToString("x2");
                     }
                 })).Render(null, scale, DefaultBoolean.Default, DefaultBoolean.Default);
             }
@@ -266,8 +266,7 @@ namespace Telvonex.UI.Common.Images
 
         /// <summary>
         /// Unlike GetSvgMenuCheck, every path's Fill is overwritten, so all paths take the one
-        /// colour; rectangles are untouched. The colour must follow the same Name rule as
-        /// GetSvgMenuCheck.
+        /// colour; rectangles are untouched. The fill is written as #rrggbb; alpha is ignored.
         /// </summary>
         public static Bitmap GetSvgDefault(double scale, Color color)
         {
@@ -277,7 +276,7 @@ namespace Telvonex.UI.Common.Images
                 return (Bitmap)new SvgBitmap(svgBitmap.SvgImage.Clone((element, hash) =>
                 {
                     if (element.ToString() == "DevExpress.Utils.Svg.SvgPath")
-                        hash["Fill"] = "#" + color.Name.Substring(2);
+                        hash["Fill"] = "#" + color.R.ToString("x2") + color.G.ToString("x2") + color.B.ToString("x2");
                 })).Render(null, scale, DefaultBoolean.Default, DefaultBoolean.Default);
             }
         }
@@ -296,7 +295,7 @@ namespace Telvonex.UI.Common.Images
                 return (Bitmap)SvgBitmapExtension.Render(new SvgBitmap(svgBitmap.SvgImage.Clone((element, hash) =>
                 {
                     if (element.ToString() == "DevExpress.Utils.Svg.SvgPath")
-                        hash["Fill"] = "#" + color.Name.Substring(2);
+                        hash["Fill"] = "#" + color.R.ToString("x2") + color.G.ToString("x2") + color.B.ToString("x2");
                 })), null);
             }
         }
@@ -314,7 +313,7 @@ namespace Telvonex.UI.Common.Images
                 return new SvgBitmap(svgBitmap.SvgImage.Clone((element, hash) =>
                 {
                     if (element.ToString() == "DevExpress.Utils.Svg.SvgPath")
-                        hash["Fill"] = "#" + color.Name.Substring(2);
+                        hash["Fill"] = "#" + color.R.ToString("x2") + color.G.ToString("x2") + color.B.ToString("x2");
                 })).SvgImage;
             }
         }
@@ -331,7 +330,7 @@ namespace Telvonex.UI.Common.Images
                 return new SvgBitmap(svgBitmap.SvgImage.Clone((element, hash) =>
                 {
                     if (element.ToString() == "DevExpress.Utils.Svg.SvgPath")
-                        hash["Fill"] = "#" + color.Name.Substring(2);
+                        hash["Fill"] = "#" + color.R.ToString("x2") + color.G.ToString("x2") + color.B.ToString("x2");
                 })).SvgImage;
             }
         }
