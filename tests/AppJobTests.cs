@@ -21,7 +21,7 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // Desktop menu jobs of Ctrl_Main (D16-D22): language, units, about, factory reset, exit, search
+    // Desktop menu jobs of Ctrl_Main: language, units, about, factory reset, exit, search
     // and layout memory. They set the process-wide settings folders and UI culture, so they run
     // alone, in the collection of the program start test.
     [Collection(nameof(ProgramStartTests))]

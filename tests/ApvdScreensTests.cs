@@ -12,7 +12,7 @@ using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
-    // Screens of part 017: the mask tutorial (D10) and the plain configuration tab (D15).
+    // Screens of Telvonex.UI.APVD: the mask tutorial and the plain configuration tab.
     public class ApvdScreensTests
     {
         [Fact]

@@ -23,7 +23,7 @@ namespace Apvd.Tests
         }
     }
 
-    // The device layer (022) as the desktop jobs use it: a Telvonex camera over HTTP (the stand-in)
+    // The device layer (Ralvero.Core.CameraDevice) as the desktop jobs use it: a Telvonex camera over HTTP (the stand-in)
     // and the simulator, without network. Runs apart from the discovery tests (their default
     // collection), which its stand-in's mDNS answers would disturb.
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
@@ -56,7 +56,7 @@ namespace Apvd.Tests
             return mask;
         }
 
-        // D2: a saved camera is verified in the background and its row gets model, serial, app
+        // A saved camera is verified in the background and its row gets model, serial, app
         // version and snapshot; without a lane it asks for configuration.
         [Fact]
         public void MonitoredCameraShowsItsIdentityAndSnapshot()
@@ -88,7 +88,7 @@ namespace Apvd.Tests
             }
         }
 
-        // D9: the mask saved in the mask form is taken by the camera, read back, kept in the
+        // The mask saved in the mask form is taken by the camera, read back, kept in the
         // settings as text (support tool), and a lane makes the camera ready.
         [Fact]
         public void SavedMaskIsReadBackAndMakesTheCameraReady()
@@ -110,7 +110,7 @@ namespace Apvd.Tests
             }
         }
 
-        // D7, D8: a simulated parking violation shows in the camera's event list, ongoing.
+        // A simulated parking violation shows in the camera's event list, ongoing.
         [Fact]
         public void SimulatedViolationShowsInTheEventList()
         {
@@ -124,7 +124,7 @@ namespace Apvd.Tests
             Assert.True(Math.Abs((DateTime.UtcNow - violation.StartTimeUtc).TotalSeconds) < 30);
         }
 
-        // D11: settings edited in maintenance are used at once; a wrong password shows as such,
+        // Settings edited in maintenance are used at once; a wrong password shows as such,
         // and the ID follows the edited HTTP port.
         [Fact]
         public void EditedSettingsAreVerifiedAgain()
@@ -147,7 +147,7 @@ namespace Apvd.Tests
             }
         }
 
-        // D23: the hidden simulator runs without network: pictures, events, mask, and the status
+        // The hidden simulator runs without network: pictures, events, mask, and the status
         // auto-switch walks through the states.
         [Fact]
         public void SimulatorPlaysADeviceWithoutNetwork()

@@ -23,7 +23,7 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // The device list jobs (D2 list, D3 add, D4 remove, D6 web page, D23 simulator): Ctrl_DeviceList
+    // The device list jobs (list, add, remove, web page, simulator): Ctrl_DeviceList
     // and FormAddDevice as Ctrl_Main builds them. The add test plays one camera with the stand-in
     // on 127.0.0.125 (camera port 12580; the add grid keeps the default app port 8080), so it runs
     // apart from the discovery tests its mDNS answer would disturb.

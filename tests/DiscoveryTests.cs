@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Apvd.Tests
 {
-    // Adding a device (D3) lists the cameras that mDNS discovery finds on loopback.
+    // Adding a device lists the cameras that mDNS discovery finds on loopback.
     public class DiscoveryTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // A device's event list and simulated violations (D7, D8): Ctrl_EventList as Ctrl_Main.AddEventsTab
+    // A device's event list and simulated violations: Ctrl_EventList as Ctrl_Main.AddEventsTab
     // builds it, on a simulator device and on a camera of the device stand-in.
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class EventListJobTests

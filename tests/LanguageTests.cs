@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Apvd.Tests
 {
-    // D16: every screen reads its texts through TranslateMain and the three string resource sets.
+    // Every screen reads its texts through TranslateMain and the three string resource sets.
     public class LanguageTests
     {
         [Fact]

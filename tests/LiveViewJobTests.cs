@@ -20,7 +20,7 @@ namespace Apvd.Tests
         }
     }
 
-    // D5: the live view as Ctrl_DeviceList.StartLive opens it (FormLiveView hosting Ctrl_LiveView, whose CLive
+    // The live view as Ctrl_DeviceList.StartLive opens it (FormLiveView hosting Ctrl_LiveView, whose CLive
     // reads the device's MJPEG stream), against the device stand-in.
     [Collection("Test collection for Apvd.Tests.DiscoveryTests")]
     public class LiveViewJobTests : IClassFixture<LiveViewStandInFixture>

@@ -30,7 +30,7 @@ namespace Apvd.Tests
     [CollectionDefinition(nameof(MaintenanceJobTests), DisableParallelization = true)]
     public class MaintenanceJobCollection { }
 
-    // The maintenance dialog (D11-D15) as Ctrl_DeviceList.Maintenance builds it, against the device
+    // The maintenance dialog as Ctrl_DeviceList.Maintenance builds it, against the device
     // stand-in. Its message boxes (FormGenericDialog) are answered by a timer (DialogAnswerer).
     [Collection(nameof(MaintenanceJobTests))]
     public class MaintenanceJobTests : IClassFixture<MaintenanceStandInFixture>

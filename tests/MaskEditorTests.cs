@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Apvd.Tests
 {
-    // Mask editor (D9): DrawingMask, as FormMaskConfig builds it and Ctrl_Lane drives it.
+    // Mask editor: DrawingMask, as FormMaskConfig builds it and Ctrl_Lane drives it.
     public class MaskEditorTests
     {
         private static DrawingMask NewEditor(out bool[] undoRedo)

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Apvd.Tests
 {
-    // Mask perspective (D9): the geometry is saved to and read from the mask XML, and checked
+    // Mask perspective: the geometry is saved to and read from the mask XML, and checked
     // by the mask editor through CT_Mask.Errors.
     public class MaskGeometryTests
     {

@@ -20,7 +20,7 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // The mask editor job (D9): FormMaskConfig opened as Ctrl_DeviceList.SetMask opens it, on a
+    // The mask editor job: FormMaskConfig opened as Ctrl_DeviceList.SetMask opens it, on a
     // simulator device. Its message boxes and file dialogs are answered by a timer (DialogAnswerer).
     [Collection(nameof(ProgramStartTests))]
     public class MaskJobTests

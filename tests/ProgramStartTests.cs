@@ -12,7 +12,7 @@ using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
-    // Desktop start (D1), 006 Program.LoadSettings: an unreadable settings file is reported with
+    // Desktop start, Program.LoadSettings of Telvonex.Software.APVD.Desktop: an unreadable settings file is reported with
     // FormGenericDialog, kept as "_<date>.error" and replaced by defaults. Runs alone, as it sets
     // the process-wide settings folders.
     [CollectionDefinition(nameof(ProgramStartTests), DisableParallelization = true)]

@@ -8,7 +8,7 @@ using static Ralvero.Core.CameraDevice.Types;
 
 namespace Apvd.Tests
 {
-    // Settings and credentials files (D1): the settings are saved as plain XML without logins,
+    // Settings and credentials files: the settings are saved as plain XML without logins,
     // the logins go to the DPAPI-protected ".locked" file, and loading joins them again, as
     // Program.Main, LoadSettings and LoadCredentials do.
     public class SettingsSerializerTests : IDisposable

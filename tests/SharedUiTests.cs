@@ -10,7 +10,7 @@ using static Apvd.Tests.TestSetup;
 
 namespace Apvd.Tests
 {
-    // Shared UI parts: the dialog every screen asks its questions with, and the bug report zip (D18).
+    // Shared UI parts: the dialog every screen asks its questions with, and the bug report zip.
     public class SharedUiTests
     {
         [Fact]

@@ -24,7 +24,7 @@ using Version = Ralvero.Core.TypesBase.Syst.Base.Version;
 
 namespace Apvd.Tests
 {
-    // Support tool (S1, S3): a customer's settings file, written by the desktop, opened through
+    // Support tool: a customer's settings file, written by the desktop, opened through
     // FormApvdSupportMain's open handler (what the open-file buttons call with the chosen file).
     // Sets the process-wide support mode and UI culture, so it runs in the program start collection.
     [Collection(nameof(ProgramStartTests))]
@@ -104,7 +104,7 @@ namespace Apvd.Tests
             });
         }
 
-        // S3: a device's mask is shown from what the file stored, read-only.
+        // A device's mask is shown from what the file stored, read-only.
         [Fact]
         public void MaskOfAnOpenedFileIsShownFromTheFileAndCannotBeSavedLoadedOrRefreshed()
         {

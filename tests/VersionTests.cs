@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Apvd.Tests
 {
-    // Device app versions decide which port the maintenance dialog shows (D11).
+    // Device app versions decide which port the maintenance dialog shows.
     public class VersionTests
     {
         [Fact]
