@@ -1,8 +1,8 @@
 // Stand-in for a network camera running the detection app, written for this project: the state
 // one device keeps (camera parameters, application, PTZ presets, mask per preset, config,
 // incidents, a record of what it did) and the replies built from it, with the element and
-// attribute names the project's parsers read (010 VideoServer/HttpVapix/HttpXCamV21, 012 CT_Mask,
-// Tuning, Tag, TelvonexApplication).
+// attribute names the project's parsers read (Ralvero.Core.Http VideoServer/HttpVapix/HttpXCamV21,
+// Ralvero.Core.Types CT_Mask, Tuning, Tag, TelvonexApplication).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -16,7 +16,7 @@ namespace DeviceStandIn
     public class Device
     {
         /// <summary>
-        /// What 012 CT_Mask.ToXmlString() writes for a new mask (default geometry, no lanes) whose
+        /// What CT_Mask.ToXmlString() writes for a new mask (default geometry, no lanes) whose
         /// possible functions list the lane type and incident this camera detects (lane, parking violation).
         /// </summary>
         public const string DefaultMask =
@@ -31,7 +31,7 @@ namespace DeviceStandIn
             + "<Lanes><Settings /></Lanes></Mask>";
 
         /// <summary>
-        /// A 012 Tuning written by ToConfigXmlString, with the app modules and parameter names of
+        /// A Tuning written by ToConfigXmlString, with the app modules and parameter names of
         /// Tuning.AcapConfigParameters; the values are this stand-in's.
         /// </summary>
         public const string DefaultConfig =
@@ -46,7 +46,7 @@ namespace DeviceStandIn
             + "</Pars></Config>";
 
         /// <summary>
-        /// The detection app's package name (as 001 APVDConfigSettings.ApvdAppName) and version.
+        /// The detection app's package name (as APVDConfigSettings.ApvdAppName of Telvonex.Core.Types) and version.
         /// </summary>
         public const string AppPackage = "TelvonexParkingViolationDetection";
         public static string AppVersion = "2.1.0";

@@ -1,5 +1,5 @@
 // Stand-in for the Zeroconf package, written for this project: the option, result and host types
-// part 018 (Ralvero.Core.Discovery) reads.
+// Ralvero.Core.Discovery reads.
 using System;
 using System.Collections.Generic;
 
