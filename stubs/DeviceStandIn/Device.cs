@@ -394,7 +394,7 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// LicenseValid is a boolean and the two statuses numbers, as 012 Tag.Get*Status read them.
+        /// LicenseValid is a boolean and the two statuses numbers, as Tag.Get*Status (Ralvero.Core.Types) reads them.
         /// </summary>
         public string Status()
         {
