@@ -1,5 +1,5 @@
 using System.Reflection;
 
 // The About box (Application.ProductVersion) and the log lines show this version; the same as the
-// library parts (007, 022).
+// libraries Ralvero.Core.Controls.Bitmaps and Ralvero.Core.CameraDevice.
 [assembly: AssemblyVersion("2.2.0.0")]

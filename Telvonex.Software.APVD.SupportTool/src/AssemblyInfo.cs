@@ -1,5 +1,5 @@
 using System.Reflection;
 
 // The About box (Application.ProductVersion) and the log lines show this version; the same as the
-// desktop (006).
+// desktop program Telvonex.Software.APVD.Desktop.
 [assembly: AssemblyVersion("2.2.0.0")]

@@ -11,7 +11,7 @@ using RESTypes = Telvonex.UI.Common.Languages.Types.Resources.Resource;   // To 
 namespace Telvonex.UI.Common.Languages
 {
     /* 20180306:
-     * 2520: The resource files (resx) must be created/exist in the assembly that will contain it, '.Resources' namespace in this case. */
+     * The resource files (resx) must be created/exist in the assembly that will contain it, '.Resources' namespace in this case. */
 
     public class TranslateMain
     {
