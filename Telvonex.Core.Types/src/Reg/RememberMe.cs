@@ -43,7 +43,7 @@ namespace Telvonex.Core.Types.Reg
                     if (key == null) key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Telvonex\RememberMe", true);
 
                     // Only the encrypted form of the password is written to the registry.
-                    key.SetValue("Password", (object)Cryptography.EncryptString(value));
+                    key.SetValue("Password", Cryptography.EncryptString(value));
                     key.Close();
                 }
                 catch { }
@@ -78,7 +78,7 @@ namespace Telvonex.Core.Types.Reg
                     RegistryKey key = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Telvonex\RememberMe", true);
                     if (key == null) key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Telvonex\RememberMe", true);
 
-                    key.SetValue("UserName", (object)value);
+                    key.SetValue("UserName", value);
                     key.Close();
                 }
                 catch { }
