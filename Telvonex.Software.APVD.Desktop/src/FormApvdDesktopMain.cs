@@ -139,8 +139,8 @@ namespace Telvonex.Software.APVD.Desktop
                 && _appSettings.UserPreference.MainWindowState != (int) FormWindowState.Minimized)
             {
                 this.WindowState = (FormWindowState)_appSettings.UserPreference.MainWindowState;
-                this.Width = (int)_appSettings.UserPreference.MainWindowWidth;
-                this.Height = (int)_appSettings.UserPreference.MainWindowHeight;
+                this.Width = _appSettings.UserPreference.MainWindowWidth;
+                this.Height = _appSettings.UserPreference.MainWindowHeight;
             }
 
             if (_ctrlMain == null)
