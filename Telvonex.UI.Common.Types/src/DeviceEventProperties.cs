@@ -17,8 +17,7 @@ namespace Telvonex.UI.Common.Types
             // A new translator is built on every call, since this overload takes none from the
             // caller.
             var TranslateMain = new TranslateMain();
-            var str = property;
-            switch (str)
+            switch (property)
             {
          
             case "CounterSec":

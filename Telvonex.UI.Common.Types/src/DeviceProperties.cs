@@ -18,8 +18,7 @@ namespace Telvonex.UI.Common.Types
             if (translate == null)
                 translate = new TranslateMain();
 
-            var str = property;
-            switch (str) {
+            switch (property) {
                 case "Model": return translate.TranslateType.CameraDevice.Model();
                 case "SerialNumber": return translate.TranslateType.CameraDevice.SerialNumber();
                 case "DeviceState": return translate.TranslateType.CameraDevice.DeviceState();
