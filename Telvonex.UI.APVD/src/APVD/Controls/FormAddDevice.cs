@@ -439,7 +439,7 @@ namespace Telvonex.UI.APVD.Controls
 
             // GetParams runs on a pool thread so the dialog keeps responding. Its continuation is
             // also off the UI thread, hence the marshalling in UpdateSerialModel.
-            CameraDeviceProperties propDevice = await Task.Run(() => VideoServer.GetParams(cam.IpAddress, cam.HttpPort, cam.User, cam.Pwd, out error))
+            return await Task.Run(() => VideoServer.GetParams(cam.IpAddress, cam.HttpPort, cam.User, cam.Pwd, out error))
                  .ContinueWith<CameraDeviceProperties>(
                  (Task<string[]> parameters) =>
                      {
@@ -447,8 +447,6 @@ namespace Telvonex.UI.APVD.Controls
 
 						return cam;
                      });
-
-            return propDevice;
         }
 
 		/// <summary>

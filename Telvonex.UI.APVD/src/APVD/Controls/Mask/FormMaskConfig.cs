@@ -632,8 +632,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
             }
             else
             {
-                bool success = response.HasSucceeded;
-                ShowMaskResponse(success);
+                ShowMaskResponse(response.HasSucceeded);
             }
         }
 
