@@ -258,7 +258,7 @@ namespace Telvonex.UI.APVD.Controls
                 timerRefreshAutoAfterSimulStart.Interval = 2000;
                 timerRefreshAutoAfterSimulStop.Interval = 62000;
                 CameraDeviceCommand_SimulateEventRequest cameraDeviceCommand = new CameraDeviceCommand_SimulateEventRequest(_cameraDeviceBase, OnSimulEventResponse,
-                IncType.PARKING_VIOLATION(), laneId, 60);
+                IncType.PARKING_VIOLATION(), laneId, APVDConfigSettings.SimulEventDurationSec);
                 _cameraDeviceBase.CommandRequest(cameraDeviceCommand);
                 btnSimulateEvent.Enabled = false;
                 // The simulate button is re-enabled only when this timer ticks after 61000 ms. The

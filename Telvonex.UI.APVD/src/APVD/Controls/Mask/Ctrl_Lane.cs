@@ -454,8 +454,8 @@ namespace Telvonex.UI.APVD.Controls.Mask
         private void InitLayoutView()
         {
             _spinEditId.IsFloatValue = false;
-            _spinEditId.MinValue = 0;
-            _spinEditId.MaxValue = 99;
+            _spinEditId.MinValue = CT_Mask.CT_Lanes.CT_Lane.ApvdMinLaneId;
+            _spinEditId.MaxValue = CT_Mask.CT_Lanes.CT_Lane.ApvdMaxLaneId;
             _spinEditId.EditMask = "d";
 
             _spinEditThreshold.IsFloatValue = false;
@@ -798,7 +798,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
         /// </summary>
         private bool CheckApvdLaneIdRange(int value)
         {
-            if (value < 0 || value > 99)
+            if (value < CT_Mask.CT_Lanes.CT_Lane.ApvdMinLaneId || value > CT_Mask.CT_Lanes.CT_Lane.ApvdMaxLaneId)
             {
                 return false;
             }

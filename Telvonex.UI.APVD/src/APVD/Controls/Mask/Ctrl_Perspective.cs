@@ -336,7 +336,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
                     spinEditXh2.Properties.MinValue = 2;
                     spinEditXh2.Properties.MaxValue = 20;
                     spinEditXv.Properties.MinValue = 5;
-                    spinEditXv.Properties.MaxValue = 100;
+                    spinEditXv.Properties.MaxValue = CT_Geometry.MaxXvSizeM;
                     break;
                 case Telvonex.Core.Types.Units.EUnits.Imperial:
                     strMeasure = _translate.TranslateType.MaskLane.Unit_Foot();
@@ -352,7 +352,7 @@ namespace Telvonex.UI.APVD.Controls.Mask
                     spinEditXh2.Properties.MinValue = (decimal)Math.Round(CT_Units.MetersToFeet(2), 0);
                     spinEditXh2.Properties.MaxValue = (decimal)Math.Round(CT_Units.MetersToFeet(20), 0);
                     spinEditXv.Properties.MinValue = (decimal)Math.Round(CT_Units.MetersToFeet(5), 0);
-                    spinEditXv.Properties.MaxValue = (decimal)Math.Round(CT_Units.MetersToFeet(100), 0);
+                    spinEditXv.Properties.MaxValue = (decimal)Math.Round(CT_Units.MetersToFeet(CT_Geometry.MaxXvSizeM), 0);
                     spinEditXh1.Properties.MaxValue = (decimal)Math.Round(CT_Units.MetersToFeet(20), 0);
                     break;
             }
