@@ -201,12 +201,12 @@ namespace Telvonex.UI.Common.Controls.Helper
             }
             if (sender is SpinEdit)
             {
-                var editor2 = sender as SpinEdit;
+                var spinEditor = sender as SpinEdit;
                 // Range checking applies only when Min or Max is above zero. With both at zero, or
                 // both negative, any value is treated as valid.
-                if (editor2.Properties.MinValue > 0 || editor2.Properties.MaxValue > 0)
+                if (spinEditor.Properties.MinValue > 0 || spinEditor.Properties.MaxValue > 0)
                 {
-                    if (editor2.Value < editor2.Properties.MinValue || editor2.Value > editor2.Properties.MaxValue)
+                    if (spinEditor.Value < spinEditor.Properties.MinValue || spinEditor.Value > spinEditor.Properties.MaxValue)
                     {
                         isValid = false;
                     }

@@ -90,13 +90,13 @@ namespace Telvonex.UI.Common.Controls.Helper
 
             if (sender is SpinEdit)
             {
-                var editor2 = sender as SpinEdit;
+                var spinEditor = sender as SpinEdit;
                 end.X -= 12;
                 // Range checking applies only when Min or Max is above zero, so a zero/zero range
                 // accepts every value.
-                if (editor2.Properties.MinValue > 0 || editor2.Properties.MaxValue > 0)
+                if (spinEditor.Properties.MinValue > 0 || spinEditor.Properties.MaxValue > 0)
                 {
-                    if (editor2.Value < editor2.Properties.MinValue || editor2.Value > editor2.Properties.MaxValue)
+                    if (spinEditor.Value < spinEditor.Properties.MinValue || spinEditor.Value > spinEditor.Properties.MaxValue)
                     {
                         isValid = false;
                     }
