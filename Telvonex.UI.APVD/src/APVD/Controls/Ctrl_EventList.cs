@@ -151,17 +151,17 @@ namespace Telvonex.UI.APVD.Controls
             colSnapshot.Visible = true;
 
             //Change Repository Image
-            RepositoryItemPictureEdit riMemo = new RepositoryItemPictureEdit();
-            riMemo.PictureAlignment = (System.Drawing.ContentAlignment.MiddleCenter);
-            riMemo.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
-            riMemo.NullText = " ";
-            riMemo.Padding = new System.Windows.Forms.Padding(5);
-            riMemo.AllowFocused = false;
+            RepositoryItemPictureEdit snapshotEdit = new RepositoryItemPictureEdit();
+            snapshotEdit.PictureAlignment = (System.Drawing.ContentAlignment.MiddleCenter);
+            snapshotEdit.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
+            snapshotEdit.NullText = " ";
+            snapshotEdit.Padding = new System.Windows.Forms.Padding(5);
+            snapshotEdit.AllowFocused = false;
             // This works with RowAutoHeight, set in the designer, to give rows room for the
             // thumbnail.
-            riMemo.CustomHeight = 70;
+            snapshotEdit.CustomHeight = 70;
 
-            colSnapshot.ColumnEdit = riMemo;
+            colSnapshot.ColumnEdit = snapshotEdit;
             colSnapshot.Width = 130;
             colSnapshot.MinWidth = 80;
             colSnapshot.OptionsColumn.AllowEdit = false;
@@ -175,11 +175,11 @@ namespace Telvonex.UI.APVD.Controls
             // rebuild it.
             colStartTimeLocal.DisplayFormat.FormatString = (CultureInfo.CurrentUICulture.DateTimeFormat.ShortDatePattern + " " + CultureInfo.CurrentUICulture.DateTimeFormat.LongTimePattern);
             colStartTimeLocal.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
-            GridColumn colLandId = gridView.Columns.AddField("LaneId");
-            colLandId.Width = 120;
-            colLandId.MinWidth = minWidth;
-            colLandId.Visible = true;
-            colLandId.OptionsColumn.AllowEdit = false;
+            GridColumn colLaneId = gridView.Columns.AddField("LaneId");
+            colLaneId.Width = 120;
+            colLaneId.MinWidth = minWidth;
+            colLaneId.Visible = true;
+            colLaneId.OptionsColumn.AllowEdit = false;
 
             GridColumn colPresetName = gridView.Columns.AddField("PresetName");
             colPresetName.Width = 120;
@@ -291,8 +291,8 @@ namespace Telvonex.UI.APVD.Controls
                 // typed String, so their displayed text is searchable.
                 if (gridColumn.ColumnType != typeof(Image) && gridColumn.ColumnType != typeof(object))
                 {
-                    string columnDataType = "[" + gridColumn.FieldName + "]" + " Like '%" + searchValue + "%'";
-                    sb.Append(columnDataType).Append(" OR ");
+                    string columnCondition = "[" + gridColumn.FieldName + "]" + " Like '%" + searchValue + "%'";
+                    sb.Append(columnCondition).Append(" OR ");
                 }
             }
             string str = sb.ToString();

@@ -416,8 +416,8 @@ namespace Telvonex.UI.APVD.Controls
                 }
                 catch
                 {
-                    var form2 = new FormGenericDialog(_translate.TranslateForm.FormMaintenance.Error_NullBugReport(), _translate.TranslateForm.Common.Button_Yes(), DialogResult.OK, this);
-                    form2.ShowDialog();
+                    var form = new FormGenericDialog(_translate.TranslateForm.FormMaintenance.Error_NullBugReport(), _translate.TranslateForm.Common.Button_Yes(), DialogResult.OK, this);
+                    form.ShowDialog();
                     return;
                 }
             }

@@ -300,15 +300,15 @@ namespace Telvonex.UI.Controls.FineParking
             _colSnapshot.UnboundType = DevExpress.Data.UnboundColumnType.Object;
             _colSnapshot.Visible = true;
 
-            RepositoryItemPictureEdit colType = new RepositoryItemPictureEdit();
-            colType.PictureAlignment = ContentAlignment.MiddleCenter;
-            colType.SizeMode = PictureSizeMode.Squeeze;
-            colType.NullText = " ";
-            colType.Padding = new Padding(5);
-            colType.AllowFocused = false;
+            RepositoryItemPictureEdit snapshotEdit = new RepositoryItemPictureEdit();
+            snapshotEdit.PictureAlignment = ContentAlignment.MiddleCenter;
+            snapshotEdit.SizeMode = PictureSizeMode.Squeeze;
+            snapshotEdit.NullText = " ";
+            snapshotEdit.Padding = new Padding(5);
+            snapshotEdit.AllowFocused = false;
             // With RowAutoHeight on, this makes rows 70 px high so snapshots are visible.
-            colType.CustomHeight = 70;
-            _colSnapshot.ColumnEdit = colType;
+            snapshotEdit.CustomHeight = 70;
+            _colSnapshot.ColumnEdit = snapshotEdit;
             _colSnapshot.MinWidth = 50;
             _colSnapshot.OptionsColumn.AllowEdit = false;
             _colSnapshot.Width = 90;
@@ -584,12 +584,12 @@ namespace Telvonex.UI.Controls.FineParking
                 }
             }
 
-            string test = sb.ToString();
+            string clauses = sb.ToString();
             char[] separatorOr = new char[] { 'O', 'R', ' ' };
             // TrimEnd strips any trailing 'O', 'R' or space characters, not the literal " OR ".
             // That works only because every clause ends with a closing quote. For the text ab the
             // result is "[Name] Like '%ab%' OR … OR [unboundAppVersion] Like '%ab%'".
-            string filter = test.TrimEnd(separatorOr);
+            string filter = clauses.TrimEnd(separatorOr);
 
             gridView.ActiveFilterString = filter;
         }
@@ -1267,8 +1267,8 @@ namespace Telvonex.UI.Controls.FineParking
         private void gridView_DoubleClick(object sender, EventArgs e)
         {
             DXMouseEventArgs ea = e as DXMouseEventArgs;
-            GridView viw = sender as GridView;
-            GridHitInfo hi = viw.CalcHitInfo(ea.Location);
+            GridView view = sender as GridView;
+            GridHitInfo hi = view.CalcHitInfo(ea.Location);
             if (hi.InRow || hi.InRowCell)
             {
                 CameraDeviceBase cameraDevice = gridView.GetRow(hi.RowHandle) as CameraDeviceBase;

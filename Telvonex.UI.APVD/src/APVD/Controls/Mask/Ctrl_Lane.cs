@@ -314,9 +314,9 @@ namespace Telvonex.UI.APVD.Controls.Mask
             _notificationPanel.Controls.Clear();
 
             _errorDetailList = new List<Ctrl_NotificationDetail>();
-            foreach (Ralvero.Core.Types.CT_Mask.Error id in _errorList)
+            foreach (Ralvero.Core.Types.CT_Mask.Error error in _errorList)
             {
-                Ctrl_NotificationDetail detail = new Ctrl_NotificationDetail(id, id.Id, _translate);
+                Ctrl_NotificationDetail detail = new Ctrl_NotificationDetail(error, error.Id, _translate);
                 detail.Parent = _notificationPanel;
                 detail.OnCloseClick += Panel_OnCloseClick;
                 detail.Anchor = AnchorStyles.Left | AnchorStyles.Right;
