@@ -59,7 +59,7 @@ namespace Telvonex.UI.Common.Controls.Helper
                 {
                     // The cast through TextEdit works because every type listed above derives from
                     // it.
-                    Control editor = (Control)((selectedLayoutView.ActiveEditor) as TextEdit);
+                    Control editor = (selectedLayoutView.ActiveEditor) as TextEdit;
                     editor.Paint -= new PaintEventHandler(ActiveEditor_Paint);
                     editor.TextChanged -= new System.EventHandler(Text_TextChanged);
                     editor.Paint += new PaintEventHandler(ActiveEditor_Paint);
