@@ -108,7 +108,7 @@ namespace Ralvero.Core.Types
 					// cannot be written back, so they leave the incidents untouched.
 					set
 					{
-						CT_Inhibit value2 = (CT_Inhibit)value;
+						CT_Inhibit value2 = value;
 
 						/* Pas en mode valeur d'inhibition immuable */
 						if ((value2 == CT_Inhibit.NA) || (value2 == CT_Inhibit.Sometimes))

@@ -109,7 +109,7 @@ namespace Ralvero.Core.Types
 					_section = section;
 					_variable = variable;
 					_value = value.ToString();
-					userLevels = (int)CT_Tuning.CT_CFG_PARAM_LEVEL_USER;
+					userLevels = CT_Tuning.CT_CFG_PARAM_LEVEL_USER;
 					dateTime = DateTime.Now;
 				}
 
@@ -135,8 +135,8 @@ namespace Ralvero.Core.Types
 					try{userLevels = int.Parse(Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeParameter, CFG_ATTR_USERLEVELS).ToString());}catch{}
 					// An absent or unparsable level leaves userLevels at 0, which this clamp
 					// raises to the user level; e.g. "5" becomes 2.
-					if(userLevels < (int)CT_Tuning.CT_CFG_PARAM_LEVEL_USER) userLevels = (int)CT_Tuning.CT_CFG_PARAM_LEVEL_USER;
-					else if(userLevels > (int)CT_Tuning.CT_CFG_PARAM_LEVEL_RALVERO) userLevels = (int)CT_Tuning.CT_CFG_PARAM_LEVEL_RALVERO;
+					if(userLevels < CT_Tuning.CT_CFG_PARAM_LEVEL_USER) userLevels = CT_Tuning.CT_CFG_PARAM_LEVEL_USER;
+					else if(userLevels > CT_Tuning.CT_CFG_PARAM_LEVEL_RALVERO) userLevels = CT_Tuning.CT_CFG_PARAM_LEVEL_RALVERO;
 					try{string dtStr = Ralvero.Core.Syst.xml.XML_ATTR_Get(nodeParameter, CFG_ATTR_DATETIME).ToString();
 						dateTime = DateTimeConv.StringToDateTime(dtStr);}	
 					catch

@@ -1111,7 +1111,7 @@ namespace Ralvero.Core.Types {
 				if((object) a != null && (object) b == null) { return false; }
 				if((object) a == null && (object) b != null) { return false; }
 				if((object) a == null && (object) b == null) { return true; }
-				return a.Equals((object) b);
+				return a.Equals(b);
 			}
 
 			public static bool operator !=(Module a, Module b) {

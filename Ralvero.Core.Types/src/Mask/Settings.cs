@@ -268,7 +268,7 @@ namespace Ralvero.Core.Types.Mask
         public void GetObjSettingLanguageString(int setting, out object value, out CT_Units.Unit unit, out string settingName, out bool defaultVisible)
         {
             unit = CT_Units.Unit.None;
-            value = (int)-1;
+            value = -1;
             settingName = "?";
             defaultVisible = true;
 

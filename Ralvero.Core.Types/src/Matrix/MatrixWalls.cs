@@ -553,7 +553,7 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_osdTransparency = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDTRANSPARENCY));
+						_osdTransparency = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDTRANSPARENCY));
 					}
 					catch
 					{
@@ -567,7 +567,7 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_osdMaskThickness = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDMASKTHICKNESS));
+						_osdMaskThickness = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDMASKTHICKNESS));
 					}
 					catch
 					{
@@ -583,7 +583,7 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_osdArrowThickness = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDARROWTHICKNESS));
+						_osdArrowThickness = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_MONITOR_OSDARROWTHICKNESS));
 					}
 					catch
 					{
@@ -620,7 +620,7 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_linkToMasterMonitor = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_LINKTOMASTERMONITOR));
+						_linkToMasterMonitor = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_LINKTOMASTERMONITOR));
 					}
 					catch
 					{
@@ -659,14 +659,14 @@ namespace Ralvero.Core.Types.Matrix
 					}
 					try
 					{
-						_incidentSwitchStreamOffset = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET));
+						_incidentSwitchStreamOffset = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTSWITCHSTREAMOFFSET));
 					}
 					catch
 					{
 					}
 					try
 					{
-						_incidentRank = (int)Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTRANK));
+						_incidentRank = Int32.Parse(xml.XML_ATTR_Get(node, CFG_ATTR_INCIDENTRANK));
 					}
 					catch
 					{

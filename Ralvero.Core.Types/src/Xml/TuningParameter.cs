@@ -188,20 +188,20 @@ namespace Ralvero.Core.Types.Xml
                     try
                     {
                         if (reader.MoveToAttribute(CFG_ATTR_SECTION) == true)
-                            this._section = (string)reader.Value;
+                            this._section = reader.Value;
                     }
                     catch { }
 
                     try
                     {
                         if (reader.MoveToAttribute(CFG_ATTR_VARIABLE) == true)
-                            this._variable = (string)reader.Value;
+                            this._variable = reader.Value;
                     }
                     catch { }
                     try
                     {
                         if (reader.MoveToAttribute(CFG_ATTR_VALUE) == true)
-                            this._value = (string)reader.Value;
+                            this._value = reader.Value;
                     }
                     catch { }
                     try

@@ -67,7 +67,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(StreamServerIpKeyName).ToString();
+                    String ITEMP = Key.GetValue(StreamServerIpKeyName).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -90,7 +90,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 }
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(StreamServerIpRedKeyName).ToString();
+                    String ITEMP = Key.GetValue(StreamServerIpRedKeyName).ToString();
                     Key.Close();
                     return ITEMP;
                 }

@@ -139,7 +139,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(DisplayWindowsKeyName).ToString();
+                    String ITEMP = Key.GetValue(DisplayWindowsKeyName).ToString();
                     Key.Close();
                     return ITEMP == "yes";
                 }
@@ -164,7 +164,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    Boolean ITEMP = Boolean.Parse((String)Key.GetValue(LogTexProKeyName).ToString());
+                    Boolean ITEMP = Boolean.Parse(Key.GetValue(LogTexProKeyName).ToString());
                     Key.Close();
                     return ITEMP;
                 }
@@ -190,7 +190,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    Boolean ITEMP = Boolean.Parse((String)Key.GetValue(LogOpcKeyName).ToString());
+                    Boolean ITEMP = Boolean.Parse(Key.GetValue(LogOpcKeyName).ToString());
                     Key.Close();
                     return ITEMP;
                 }
@@ -216,7 +216,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    Boolean ITEMP = Boolean.Parse((String)Key.GetValue(LogSqlQueryName).ToString());
+                    Boolean ITEMP = Boolean.Parse(Key.GetValue(LogSqlQueryName).ToString());
                     Key.Close();
                     return ITEMP;
                 }
@@ -241,7 +241,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    Boolean ITEMP = Boolean.Parse((String)Key.GetValue(LogSqlQueryCountName).ToString());
+                    Boolean ITEMP = Boolean.Parse(Key.GetValue(LogSqlQueryCountName).ToString());
                     Key.Close();
                     return ITEMP;
                 }
@@ -267,7 +267,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    Boolean ITEMP = Boolean.Parse((String)Key.GetValue(LogSqlQueryStackName).ToString());
+                    Boolean ITEMP = Boolean.Parse(Key.GetValue(LogSqlQueryStackName).ToString());
                     Key.Close();
                     return ITEMP;
                 }

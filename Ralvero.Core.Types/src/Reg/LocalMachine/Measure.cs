@@ -88,7 +88,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(PurgeMeasureRTKeyName).ToString();
+                    String ITEMP = Key.GetValue(PurgeMeasureRTKeyName).ToString();
                     Key.Close();
                     return ITEMP == "yes";
                 }
@@ -141,7 +141,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(IncludeSystemMeasureKeyName).ToString();
+                    String ITEMP = Key.GetValue(IncludeSystemMeasureKeyName).ToString();
                     Key.Close();
                     return ITEMP == "yes";
                 }
@@ -195,7 +195,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(EnableMeasureCompressionKeyName).ToString();
+                    String ITEMP = Key.GetValue(EnableMeasureCompressionKeyName).ToString();
                     Key.Close();
                     return ITEMP == "yes";
                 }

@@ -70,7 +70,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(sequencePath).ToString();
+                    String ITEMP = Key.GetValue(sequencePath).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -100,7 +100,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaSequencePath).ToString();
+                    String ITEMP = Key.GetValue(anaSequencePath).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -133,7 +133,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaSequence24HPath).ToString();
+                    String ITEMP = Key.GetValue(anaSequence24HPath).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -166,7 +166,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaImpersonationDomain).ToString();
+                    String ITEMP = Key.GetValue(anaImpersonationDomain).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -199,7 +199,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaImpersonationPassword).ToString();
+                    String ITEMP = Key.GetValue(anaImpersonationPassword).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -232,7 +232,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaImpersonationUser).ToString();
+                    String ITEMP = Key.GetValue(anaImpersonationUser).ToString();
                     Key.Close();
                     return ITEMP;
                 }
@@ -265,7 +265,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(anaSequencePurge).ToString();
+                    String ITEMP = Key.GetValue(anaSequencePurge).ToString();
                     Key.Close();
                     return Boolean.Parse(ITEMP);
                 }

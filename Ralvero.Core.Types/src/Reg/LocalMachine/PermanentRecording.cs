@@ -58,7 +58,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    String ITEMP = (String)Key.GetValue(KeyNbDaysStorage).ToString();
+                    String ITEMP = Key.GetValue(KeyNbDaysStorage).ToString();
                     Key.Close();
                     return Int32.Parse(ITEMP)-1;
                 }

@@ -379,7 +379,7 @@ namespace Ralvero.Core.Types.Settings.Purge
                 return new IncidentPurgeSetting();
             XmlSerializer serializer = new XmlSerializer(typeof(IncidentPurgeSetting));
             StringReader r = new StringReader(xmlStr);
-            return (IncidentPurgeSetting)serializer.Deserialize((TextReader)r);
+            return (IncidentPurgeSetting)serializer.Deserialize(r);
         }
 
         #endregion Operator
