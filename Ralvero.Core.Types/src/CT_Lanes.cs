@@ -451,7 +451,7 @@ namespace Ralvero.Core.Types
                     try
                     {
                         // Vérif ID, value 0..99
-                        if ((laneId < 0) || (laneId > ApvdMaxLaneId))
+                        if ((laneId < ApvdMinLaneId) || (laneId > ApvdMaxLaneId))
                         {
                             // The last argument is true only for this error; the other lane errors
                             // use the constructor without it.
@@ -459,7 +459,7 @@ namespace Ralvero.Core.Types
                         }
 
                         //Vérif Longueur se calcul de tête en metre en fonction de la geomatrie déjà saisie
-                        if (laneLengthM < 5)
+                        if (laneLengthM < MinLaneLengthM)
                         {
                             LstErrors.Add(new Error(Error.EError.Lane_LengthTooShort, Error.ECategory.Lane, laneId));
                         }
@@ -481,7 +481,7 @@ namespace Ralvero.Core.Types
                             // segment must be between 0.5 m and 5 m wide. Both checks can fail for
                             // the same segment only if the geometry gives an impossible value,
                             // since they test opposite ends.
-                            if (widthM < 0.5)
+                            if (widthM < MinLaneWidthM)
                             {
                                 // ERROR: Lane width too small
                                 Error errorYY = new Error(Error.EError.Lane_WidthTooSmall, Error.ECategory.Lane, laneId);
@@ -494,7 +494,7 @@ namespace Ralvero.Core.Types
                                     LstErrors.Add(errorYY);
                                 }
                             }
-                            if (widthM > 5)
+                            if (widthM > MaxLaneWidthM)
                             {
                                 // ERROR: Lane width too large
                                 Error errorWYY = new Error(Error.EError.Lane_WidthTooLarge, Error.ECategory.Lane, laneId);
@@ -520,7 +520,7 @@ namespace Ralvero.Core.Types
                             // Length here is in pixels (the rounded-down Euclidean length), so a
                             // segment can pass the metre width check and still fail this one on a
                             // small image.
-                            if (segments[sI].Length < 20)
+                            if (segments[sI].Length < MinLaneWidthPixel)
                             {
                                 // ERROR: Lane width too small
                                 Error errorXX = new Error(Error.EError.Lane_WidthPixelTooShort, Error.ECategory.Lane, laneId);
@@ -566,7 +566,7 @@ namespace Ralvero.Core.Types
                                 // and are flagged; 1.5 m then 3.0 m give exactly 2 and pass. A
                                 // zero width yields infinity here and is flagged, with no
                                 // exception.
-                                if (widthM / width2M > 2 || width2M / widthM > 2)
+                                if (widthM / width2M > MaxLaneWidthRatio || width2M / widthM > MaxLaneWidthRatio)
                                 {
                                     // ERROR: width ratio > 2
                                     Error error2X = new Error(Error.EError.Lane_WidthRatio, Error.ECategory.Lane, laneId);
@@ -578,7 +578,7 @@ namespace Ralvero.Core.Types
                                 // Distance is between segment midpoints in pixels, so two segments
                                 // closer than 20 pixels along the lane are flagged even if their
                                 // widths are fine.
-                                if (CT_Segment.Distance(segments[sI], segments[sI - 1]) < 20)
+                                if (CT_Segment.Distance(segments[sI], segments[sI - 1]) < MinLaneHeightPixel)
                                 {
                                     // ERROR: Lane distance too small
                                     Error error3X = new Error(Error.EError.Lane_HeightPixelTooShort, Error.ECategory.Lane, laneId);

@@ -1067,7 +1067,7 @@ namespace Ralvero.Core.Types
                     if (possibleFunctions.ContainsPossibleLaneType(LaneType.SYSTEM()))
                     {
                         CT_Lane lane_100 = new CT_Lane();
-                        lane_100.laneId = 100;
+                        lane_100.laneId = LaneType.SystemLaneId;
                         lane_100.SetLaneType(LaneType.SYSTEM(), possibleFunctions);
                         this._lanes.Add(lane_100);
                     }
@@ -1180,7 +1180,7 @@ namespace Ralvero.Core.Types
               {
                 // The SYSTEM lane is found by id 100 here, while other members find it by
                 // laneType. The two agree only when lane 100 has the SYSTEM type.
-                if (this._lanes[i].laneId == 100)
+                if (this._lanes[i].laneId == LaneType.SystemLaneId)
                 {
                   return this._lanes[i];
                 }
@@ -1196,7 +1196,7 @@ namespace Ralvero.Core.Types
             {
                 for (Int32 i = 0; i < this._lanes.Count; i++)
                 {
-                    if (this._lanes[i].laneId != 100) 
+                    if (this._lanes[i].laneId != LaneType.SystemLaneId) 
                         return true;
                 }
                 return false;

@@ -32,7 +32,7 @@ namespace Ralvero.Core.Types
                 List<int> ids = new List<int>();
                 int nbLaneCount = 0;
                 if (lanes != null)
-                    foreach (CT_Lanes.CT_Lane l in lanes.Lanes.Where(l => l.laneId != 100))
+                    foreach (CT_Lanes.CT_Lane l in lanes.Lanes.Where(l => l.laneId != Ralvero.Core.Types.Mask.LaneType.SystemLaneId))
                     {
                         nbLaneCount++;
                         errors.AddRange(l.GetLaneErrors(global.imgWidth, global.imgHeight, geometry));
@@ -45,7 +45,7 @@ namespace Ralvero.Core.Types
                     }
                 // The count covers only lanes other than id 100, so five such lanes raise the
                 // error while four plus an id-100 lane do not.
-                if (nbLaneCount > 4)
+                if (nbLaneCount > CT_Lanes.MaxLaneCount)
                     errors.Add(new CT_Mask.Error(Error.EError.Lane_ExceedMaxLaneCount, CT_Mask.Error.ECategory.Lanes));
                 // An empty or null lane set is itself an error, so a mask with no lanes never
                 // comes back with an empty list.
@@ -66,14 +66,14 @@ namespace Ralvero.Core.Types
                 List<int> ids = new List<int>();
                 int nbLaneCount = 0;
                 if (lanes != null)
-                    foreach (CT_Lanes.CT_Lane l in lanes.Lanes.Where(l => l.laneId != 100))
+                    foreach (CT_Lanes.CT_Lane l in lanes.Lanes.Where(l => l.laneId != Ralvero.Core.Types.Mask.LaneType.SystemLaneId))
                     {
                         nbLaneCount++;
                         if (ids.Contains(l.laneId))
                             errors.Add(new CT_Mask.Error(Error.EError.Lane_DuplicatedId, CT_Mask.Error.ECategory.Lanes, l.laneId, true));
                         ids.Add(l.laneId);
                     }
-                if (nbLaneCount > 4)
+                if (nbLaneCount > CT_Lanes.MaxLaneCount)
                     errors.Add(new CT_Mask.Error(Error.EError.Lane_ExceedMaxLaneCount, CT_Mask.Error.ECategory.Lanes));
                 if (nbLaneCount == 0)
                     errors.Add(new CT_Mask.Error(Error.EError.Lane_NoLaneDefined, CT_Mask.Error.ECategory.Lanes));

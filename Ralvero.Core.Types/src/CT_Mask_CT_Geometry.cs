@@ -94,7 +94,7 @@ namespace Ralvero.Core.Types
                 }
 
                 // Check if the distance to the telvonex V is not too short
-                if (this._Xv.distance < 5)
+                if (this._Xv.distance < MinXvSizeM)
                     erreurs.Add(new Error(Error.EError.Geo_XvMeterDistanceTooShort, Error.ECategory.Geometry));
                 // Check if the distance to the telvonex V is not too long
                 if (this._Xv.distance > MaxXvSizeM)
@@ -172,10 +172,10 @@ namespace Ralvero.Core.Types
                 }
 
                 // Check if the distance to the telvonex H1 is not too short
-                if (this._Xh1.distance < 2)
+                if (this._Xh1.distance < MinXhSizeM)
                     erreurs.Add(new Error(Error.EError.Geo_Xh1MeterDistanceTooShort, Error.ECategory.Geometry));
                 // Check if the distance to the telvonex H1 is not too long
-                if (this._Xh1.distance > 20)
+                if (this._Xh1.distance > MaxXhSizeM)
                     erreurs.Add(new Error(Error.EError.Geo_Xh1MeterDistanceTooLong, Error.ECategory.Geometry));
 
                 // Check if the pixel distance of the telvonex H1 is not too short
@@ -229,10 +229,10 @@ namespace Ralvero.Core.Types
                 }
 
                 // Check if the distance to the telvonex H2 is not too short
-                if (this._Xh2.distance < 2)
+                if (this._Xh2.distance < MinXhSizeM)
                     erreurs.Add(new Error(Error.EError.Geo_Xh2MeterDistanceTooShort, Error.ECategory.Geometry));
                 // Check if the distance to the telvonex H2 is not too long
-                if (this._Xh2.distance > 20)
+                if (this._Xh2.distance > MaxXhSizeM)
                     erreurs.Add(new Error(Error.EError.Geo_Xh2MeterDistanceTooLong, Error.ECategory.Geometry));
 
                 // Check if the pixel distance of the telvonex h2 is not too short
