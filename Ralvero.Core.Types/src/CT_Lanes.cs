@@ -484,23 +484,23 @@ namespace Ralvero.Core.Types
                             if (widthM < MinLaneWidthM)
                             {
                                 // ERROR: Lane width too small
-                                Error errorYY = new Error(Error.EError.Lane_WidthTooSmall, Error.ECategory.Lane, laneId);
-                                if (!LstErrors.Contains(errorYY))
+                                Error errorWidthTooSmall = new Error(Error.EError.Lane_WidthTooSmall, Error.ECategory.Lane, laneId);
+                                if (!LstErrors.Contains(errorWidthTooSmall))
                                 {
                                     // The same error kind is added at most once per lane, so a
                                     // lane with several bad segments still reports each kind once;
                                     // this relies on Error equality, which compares the values
                                     // given to its constructor.
-                                    LstErrors.Add(errorYY);
+                                    LstErrors.Add(errorWidthTooSmall);
                                 }
                             }
                             if (widthM > MaxLaneWidthM)
                             {
                                 // ERROR: Lane width too large
-                                Error errorWYY = new Error(Error.EError.Lane_WidthTooLarge, Error.ECategory.Lane, laneId);
-                                if (!LstErrors.Contains(errorWYY))
+                                Error errorWidthTooLarge = new Error(Error.EError.Lane_WidthTooLarge, Error.ECategory.Lane, laneId);
+                                if (!LstErrors.Contains(errorWidthTooLarge))
                                 {
-                                    LstErrors.Add(errorWYY);
+                                    LstErrors.Add(errorWidthTooLarge);
                                 }
                             }
                             // The limits are strict: a coordinate of 0 or equal to the image size
@@ -511,10 +511,10 @@ namespace Ralvero.Core.Types
                                                        || segments[sI].rigth <= 0 || segments[sI].bottom <= 0 || (segments[sI].rigth >= imgWidth && imgWidth > 0) || (segments[sI].bottom >= imgHeight && imgHeight > 0))
                             {
                                 // ERROR: Lane outside image
-                                Error errorOOII = new Error(Error.EError.Lane_OutsideImage, Error.ECategory.Lane, laneId);
-                                if (!LstErrors.Contains(errorOOII))
+                                Error errorOutsideImage = new Error(Error.EError.Lane_OutsideImage, Error.ECategory.Lane, laneId);
+                                if (!LstErrors.Contains(errorOutsideImage))
                                 {
-                                    LstErrors.Add(errorOOII);
+                                    LstErrors.Add(errorOutsideImage);
                                 }
                             }
                             // Length here is in pixels (the rounded-down Euclidean length), so a
@@ -523,10 +523,10 @@ namespace Ralvero.Core.Types
                             if (segments[sI].Length < MinLaneWidthPixel)
                             {
                                 // ERROR: Lane width too small
-                                Error errorXX = new Error(Error.EError.Lane_WidthPixelTooShort, Error.ECategory.Lane, laneId);
-                                if (!LstErrors.Contains(errorXX))
+                                Error errorWidthPixelTooShort = new Error(Error.EError.Lane_WidthPixelTooShort, Error.ECategory.Lane, laneId);
+                                if (!LstErrors.Contains(errorWidthPixelTooShort))
                                 {
-                                    LstErrors.Add(errorXX);
+                                    LstErrors.Add(errorWidthPixelTooShort);
                                 }
                             }
 
