@@ -60,7 +60,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
         }
 
         #region Connected server Eqt ip
-        private const string ConnectedServerIqtIp = "ConnectedServerEqtIp";
+        private const string ConnectedServerEqtIp = "ConnectedServerEqtIp";
         public static string connectedServerEqtIp
         {
             get
@@ -74,7 +74,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 {
                     // A missing value throws and gives "". Unlike the master address below,
                     // nothing is written back.
-                    string value = dataBaseKey.GetValue(ConnectedServerIqtIp).ToString();
+                    string value = dataBaseKey.GetValue(ConnectedServerEqtIp).ToString();
 
                     dataBaseKey.Close();
                     return value;
@@ -94,7 +94,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 {
                     // A null value leaves the stored address unchanged; it does not clear it.
                     if (value != null)
-                        dataBaseKey.SetValue(ConnectedServerIqtIp, value.ToString(), RegistryValueKind.String);
+                        dataBaseKey.SetValue(ConnectedServerEqtIp, value.ToString(), RegistryValueKind.String);
 
                     dataBaseKey.Close();
                 }
