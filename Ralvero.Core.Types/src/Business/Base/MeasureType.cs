@@ -716,14 +716,14 @@ namespace Ralvero.Core.Types.Business.Base
         /// </summary>
         public bool IsMeasureCustom()
         {
-            bool flag = true;
+            bool isCustom = true;
             try
             {
                 foreach (MeasureType measureType in MeasureType.GetCollection())
                 {
                     if (measureType.ToString().Trim('#') == this._mesType.Trim('#'))
                     {
-                        flag = false;
+                        isCustom = false;
                         break;
                     }
                 }
@@ -731,7 +731,7 @@ namespace Ralvero.Core.Types.Business.Base
             catch
             {
             }
-            return flag;
+            return isCustom;
         }
 
         /// <summary>

@@ -44,16 +44,16 @@ namespace Ralvero.Core.Types.Imp.Measure
 					// It fails when a type or unit contains spaces, or when the markers change
 					// with the language.
 					string[] array = strColumn.Replace(_language.types.mesName.GetString_GLOBAL_STRING_MES_C(), "").Replace(_language.types.mesName.GetString_GLOBAL_STRING_MES_L(), " ").Split(' ');
-					string value = array[0];
-					string value2 = array[1];
-					string value3 = array[2];
-					string text = array[3];
-					cameraId = int.Parse(value);
+					string cameraIdText = array[0];
+					string laneIdText = array[1];
+					string measureTypeText = array[2];
+					string unitText = array[3];
+					cameraId = int.Parse(cameraIdText);
 					measure = new CT_MeasuresCamera.CT_Measure();
 					measure.cameraId = cameraId;
-					measure.laneId = int.Parse(value2);
-					measure.LoadMeasureUnitFromString(_language, text);
-					measure.measureType = new CT_MeasureTypeML(value3, _language);
+					measure.laneId = int.Parse(laneIdText);
+					measure.LoadMeasureUnitFromString(_language, unitText);
+					measure.measureType = new CT_MeasureTypeML(measureTypeText, _language);
 					columnName = strColumn;
 					return true;
 				}
@@ -152,21 +152,21 @@ namespace Ralvero.Core.Types.Imp.Measure
 					{
 						continue;
 					}
-					CT_Column item2 = new CT_Column(_language, item.cameraId, measure, metricSystem);
-					if (!list.Contains(item2))
+					CT_Column column = new CT_Column(_language, item.cameraId, measure, metricSystem);
+					if (!list.Contains(column))
 					{
-						list.Add(item2);
+						list.Add(column);
 					}
 				}
 			}
 			DataTable dataTable = new DataTable();
 			string text = _language.types.mesName.GetString_GLOBAL_STRING_MES_TIME();
 			dataTable.Columns.Add(text);
-			foreach (CT_Column item3 in list)
+			foreach (CT_Column column in list)
 			{
-				dataTable.Columns.Add(item3.ToString());
+				dataTable.Columns.Add(column.ToString());
 			}
-			foreach (CT_MeasuresMCamera item4 in _measuresMCamera)
+			foreach (CT_MeasuresMCamera entry in _measuresMCamera)
 			{
 				DataRow dataRow = null;
 				foreach (DataRow row in dataTable.Rows)
@@ -174,36 +174,36 @@ namespace Ralvero.Core.Types.Imp.Measure
 					// Rows are matched by measure time, so entries sharing a timestamp merge into
 					// one row and later values overwrite earlier ones. The lookup parses every
 					// existing row, making the method quadratic in the number of entries.
-					if (DateTime.Parse(row[text].ToString()) == item4.measureTime)
+					if (DateTime.Parse(row[text].ToString()) == entry.measureTime)
 					{
 						dataRow = row;
 						break;
 					}
 				}
-				bool flag = dataRow == null;
+				bool isNewRow = dataRow == null;
 				if (dataRow == null)
 				{
 					dataRow = dataTable.NewRow();
 				}
-				dataRow[text] = item4.measureTime;
-				foreach (CT_MeasuresCamera item5 in item4.measuresByCamera)
+				dataRow[text] = entry.measureTime;
+				foreach (CT_MeasuresCamera cameraMeasures in entry.measuresByCamera)
 				{
-					if (cameraIdsToAdd != null && !cameraIdsToAdd.Contains(item5.cameraId))
+					if (cameraIdsToAdd != null && !cameraIdsToAdd.Contains(cameraMeasures.cameraId))
 					{
 						continue;
 					}
-					foreach (CT_MeasuresCamera.CT_Measure measure2 in item5.measures)
+					foreach (CT_MeasuresCamera.CT_Measure measure in cameraMeasures.measures)
 					{
-						CT_Column cT_Column = new CT_Column(_language, item5.cameraId, measure2, metricSystem);
+						CT_Column cT_Column = new CT_Column(_language, cameraMeasures.cameraId, measure, metricSystem);
 						// The camera filter is applied again here, but type and lane filtering
 						// relies on the column existing.
 						if (dataTable.Columns.Contains(cT_Column.ToString()))
 						{
-							dataRow[cT_Column.ToString()] = measure2.ConvertValueFromUnitEx(metricSystem);
+							dataRow[cT_Column.ToString()] = measure.ConvertValueFromUnitEx(metricSystem);
 						}
 					}
 				}
-				if (flag)
+				if (isNewRow)
 				{
 					dataTable.Rows.Add(dataRow);
 				}
@@ -234,10 +234,10 @@ namespace Ralvero.Core.Types.Imp.Measure
 				{
 					foreach (CT_MeasuresCamera.CT_Measure measure in item.measures)
 					{
-						CT_Column item2 = new CT_Column(_language, item.cameraId, measure, metricSystem);
-						if (!list.Contains(item2))
+						CT_Column column = new CT_Column(_language, item.cameraId, measure, metricSystem);
+						if (!list.Contains(column))
 						{
-							list.Add(item2);
+							list.Add(column);
 						}
 					}
 				}
@@ -259,21 +259,21 @@ namespace Ralvero.Core.Types.Imp.Measure
 					}
 					else if (list[i].cameraId == list[j].cameraId && list[i].measure.laneId > list[j].measure.laneId)
 					{
-						CT_Column value2 = list[i];
+						CT_Column value = list[i];
 						list[i] = list[j];
-						list[j] = value2;
+						list[j] = value;
 					}
 					else if (list[i].cameraId == list[j].cameraId && list[i].measure.laneId == list[j].measure.laneId && list[i].measure.measureType._strMeasureType.CompareTo(list[j].measure.measureType._strMeasureType) > 0)
 					{
-						CT_Column value3 = list[i];
+						CT_Column value = list[i];
 						list[i] = list[j];
-						list[j] = value3;
+						list[j] = value;
 					}
 				}
 			}
-			foreach (CT_Column item3 in list)
+			foreach (CT_Column column in list)
 			{
-				dataTable.Columns.Add(item3.ToString());
+				dataTable.Columns.Add(column.ToString());
 			}
 			return dataTable;
 		}
@@ -338,9 +338,9 @@ namespace Ralvero.Core.Types.Imp.Measure
 					item.LoadFromString(dtMeasures.Columns[i].ColumnName);
 					list.Add(item);
 				}
-				DateTime dateTime = DateTime.Parse(dtMeasures.Rows[1][0].ToString());
-				DateTime dateTime2 = DateTime.Parse(dtMeasures.Rows[2][0].ToString());
-				TimeSpan value = dateTime2.Subtract(dateTime);
+				DateTime row1Time = DateTime.Parse(dtMeasures.Rows[1][0].ToString());
+				DateTime row2Time = DateTime.Parse(dtMeasures.Rows[2][0].ToString());
+				TimeSpan value = row2Time.Subtract(row1Time);
 				// Whole seconds are truncated before scaling to milliseconds, so a 1.5 s gap gives
 				// 1000 ms, not 1500. The period is taken from rows 1 and 2 and applied to every
 				// row.
@@ -350,19 +350,19 @@ namespace Ralvero.Core.Types.Imp.Measure
 					CT_MeasuresMCamera cT_MeasuresMCamera = new CT_MeasuresMCamera(DateTime.Parse(row[0].ToString()));
 					cT_MeasuresMCamera.periodMSec = num;
 					CT_MeasuresCamera cT_MeasuresCamera = new CT_MeasuresCamera();
-					foreach (CT_Column item2 in list)
+					foreach (CT_Column column in list)
 					{
 						// A cell that fails to parse is skipped on its own, so one bad value does
 						// not drop the rest of the row.
 						try
 						{
 							CT_MeasuresCamera.CT_Measure cT_Measure = new CT_MeasuresCamera.CT_Measure();
-							cT_Measure.cameraId = item2.cameraId;
-							cT_Measure.laneId = item2.measure.laneId;
-							cT_Measure.measureType = item2.measure.measureType;
-							cT_Measure.unit = item2.measure.unit;
+							cT_Measure.cameraId = column.cameraId;
+							cT_Measure.laneId = column.measure.laneId;
+							cT_Measure.measureType = column.measure.measureType;
+							cT_Measure.unit = column.measure.unit;
 							cT_Measure.category = CT_MeasuresCamera.CT_Measure.TraficCategory();
-							string text = row[item2.ToString()].ToString();
+							string text = row[column.ToString()].ToString();
 							// Text that contains the invariant decimal separator is parsed
 							// invariantly. Any other text falls back to the current culture.
 							if (text.Contains(cultureInfo.NumberFormat.NumberDecimalSeparator))
@@ -377,14 +377,14 @@ namespace Ralvero.Core.Types.Imp.Measure
 							// camera's columns are split, it gets several entries, since the check
 							// compares only against the previous column's camera. A camera id of
 							// zero or less starts a new group on every column.
-							if (item2.cameraId != cT_MeasuresCamera.cameraId || cT_MeasuresCamera.cameraId <= 0)
+							if (column.cameraId != cT_MeasuresCamera.cameraId || cT_MeasuresCamera.cameraId <= 0)
 							{
 								if (cT_MeasuresCamera.cameraId > 0)
 								{
 									cT_MeasuresMCamera.AddMeasuresCamera(cT_MeasuresCamera);
 								}
 								cT_MeasuresCamera = new CT_MeasuresCamera();
-								cT_MeasuresCamera.cameraId = item2.cameraId;
+								cT_MeasuresCamera.cameraId = column.cameraId;
 							}
 							cT_MeasuresCamera.AddMeasure(cT_Measure);
 						}
@@ -430,8 +430,8 @@ namespace Ralvero.Core.Types.Imp.Measure
 				{
 					// DateTime.MinValue is passed along with the decompressed text. How it is used
 					// depends on CT_MeasuresMCamera.
-					CT_MeasuresMCamera item2 = new CT_MeasuresMCamera(Compression.Decompress_String(item), DateTime.MinValue);
-					_measuresMCamera.Add(item2);
+					CT_MeasuresMCamera entry = new CT_MeasuresMCamera(Compression.Decompress_String(item), DateTime.MinValue);
+					_measuresMCamera.Add(entry);
 				}
 				return true;
 			}
