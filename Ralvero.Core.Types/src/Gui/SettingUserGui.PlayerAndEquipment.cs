@@ -120,10 +120,10 @@ namespace Ralvero.Core.Types.Gui
                 }
                 try
                 {
-                    string str3 = xml.XML_ATTR_Get(node, "AspectRatio");
-                    if (str3 != null)
+                    string str = xml.XML_ATTR_Get(node, "AspectRatio");
+                    if (str != null)
                     {
-                        this.AspectRatio = (SettingUserGui.EAspectRatio)Enum.Parse(typeof(SettingUserGui.EAspectRatio), str3);
+                        this.AspectRatio = (SettingUserGui.EAspectRatio)Enum.Parse(typeof(SettingUserGui.EAspectRatio), str);
                     }
                 }
                 catch

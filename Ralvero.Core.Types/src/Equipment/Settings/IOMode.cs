@@ -216,9 +216,9 @@ namespace Ralvero.Core.Types.Equipment.Settings
 				
 				for (mode = IOMODE.NA; mode < IOMODE.IOMODE_COUNT; mode++)
 				{
-					IOMode eit = new IOMode(mode.ToString());
+					IOMode candidate = new IOMode(mode.ToString());
 
-					if (eit.ToLanguageString() == strClassifML)
+					if (candidate.ToLanguageString() == strClassifML)
 					{
 						this._mode = mode;
 						return;

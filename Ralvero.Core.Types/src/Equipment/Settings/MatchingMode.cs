@@ -216,9 +216,9 @@ namespace Ralvero.Core.Types.Equipment.Settings
 				
 				for (mode = MATCHINGMODE.NA; mode < MATCHINGMODE.MATCHINGMODE_COUNT; mode++)
 				{
-					MatchingMode eit = new MatchingMode(mode.ToString());
+					MatchingMode candidate = new MatchingMode(mode.ToString());
 
-					if (eit.ToLanguageString() == strClassifML)
+					if (candidate.ToLanguageString() == strClassifML)
 					{
 						this._mode = mode;
 						return;

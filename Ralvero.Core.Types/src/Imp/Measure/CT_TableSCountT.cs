@@ -424,11 +424,11 @@ namespace Ralvero.Core.Types.Imp.Measure
                     this.sCountPeriodsT	= new CT_SCountPeriodsT();
                 }
             }
-            catch (SystemException sex)
+            catch (SystemException ex)
             {
                 // Any read or parse failure throws away everything read so far and leaves an empty
                 // table.
-                System.Console.WriteLine(sex.ToString());
+                System.Console.WriteLine(ex.ToString());
                 this.sCountPeriodsT	= new CT_SCountPeriodsT();
             }
         }
