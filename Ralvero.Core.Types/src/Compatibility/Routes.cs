@@ -164,8 +164,7 @@ namespace Ralvero.Core.Types.Compatibility
 			{
 				return null;
 			}
-			CameraRoute route_RC1 = route.GetCameraByMp(cameraMp);
-			return route_RC1;
+			return route.GetCameraByMp(cameraMp);
 		}
 
 		#region Route stuff

@@ -316,8 +316,7 @@ namespace Ralvero.Core.Types.Equipment
       }
       public override string ToString()
       {
-        string strSnmpCapa = "SnmpSupport=" + snmpSupport.ToString();
-        return strSnmpCapa;
+        return "SnmpSupport=" + snmpSupport.ToString();
       }
       #endregion
  
@@ -494,8 +493,7 @@ namespace Ralvero.Core.Types.Equipment
         }
         public override string ToString()
         {
-          string self = "OidEntry=" + oidEntry.ToString() + " OidValue=" + oidValue.ToString() + " OidType=" + oidType.ToString() + " OidName=" + oidName.ToString();
-          return self;
+          return "OidEntry=" + oidEntry.ToString() + " OidValue=" + oidValue.ToString() + " OidType=" + oidType.ToString() + " OidName=" + oidName.ToString();
         }
         #endregion
       }
@@ -618,8 +616,7 @@ namespace Ralvero.Core.Types.Equipment
       }
       public override string ToString()
       {
-        string self = "FunctionType=" + functionType.ToString();
-        return self;
+        return "FunctionType=" + functionType.ToString();
       }
       #endregion
     }
@@ -758,8 +755,7 @@ namespace Ralvero.Core.Types.Equipment
       }
       public override string ToString()
       {
-        string self = codec.ToString() + " " + protocol.ToString() + " " + urlExt;
-        return self;
+        return codec.ToString() + " " + protocol.ToString() + " " + urlExt;
       }
       #endregion
   }

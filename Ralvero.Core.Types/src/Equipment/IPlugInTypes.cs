@@ -32,9 +32,7 @@ namespace Ralvero.Core.Types.Equipment
                     }
                     System.Xml.Serialization.XmlSerializer xmlSer = new System.Xml.Serialization.XmlSerializer(typeof(IPlugInSettings));
                     System.IO.StringReader stringReader = new System.IO.StringReader(xmlSettings);
-                    IPlugInSettings ipSett = (IPlugInSettings)xmlSer.Deserialize(stringReader);
-
-                    return ipSett;
+                    return (IPlugInSettings)xmlSer.Deserialize(stringReader);
                 }
                 catch
                 {
@@ -49,8 +47,7 @@ namespace Ralvero.Core.Types.Equipment
                 // fields, unlike FromXmlStr.
                 System.Xml.Serialization.XmlSerializer xmlSer = new System.Xml.Serialization.XmlSerializer(this.GetType());
                 xmlSer.Serialize(stringWriter, this);
-                string result = stringWriter.ToString();
-                return result;
+                return stringWriter.ToString();
             }
         }
 

@@ -148,8 +148,7 @@ namespace Ralvero.Core.Types.Business.Data
                 StringReader reader = new StringReader(xmlStr);
                 // Malformed XML or a wrong root element lands in the catch and also gives a
                 // default instance, so callers cannot tell a parse failure from empty input.
-                MeasureMultiCamera ret = (MeasureMultiCamera)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureMultiCamera)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -171,8 +170,7 @@ namespace Ralvero.Core.Types.Business.Data
                 string xmlStr = Compression.Decompress_String(xmlEncodedStr);
                 XmlSerializer deSerializer = new XmlSerializer(typeof(MeasureMultiCamera));
                 StringReader reader = new StringReader(xmlStr);
-                MeasureMultiCamera ret = (MeasureMultiCamera)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureMultiCamera)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -199,8 +197,7 @@ namespace Ralvero.Core.Types.Business.Data
             serializer.Serialize(writer, this);
             // This must stay paired with Compression.Decompress_String in
             // MeasureCameraFromXmlEncodedStr.
-            string s = Compression.Compress_String(writer.ToString());
-            return s;
+            return Compression.Compress_String(writer.ToString());
         }
 
         //---------------------------------------------------------------------

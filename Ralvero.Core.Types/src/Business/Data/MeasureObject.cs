@@ -136,8 +136,7 @@ namespace Ralvero.Core.Types.Business.Data
                 StringReader reader = new StringReader(xmlStr);
                 // Malformed XML lands in the catch and also gives a default instance,
                 // indistinguishable from empty input.
-                MeasureObject ret = (MeasureObject)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureObject)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -159,8 +158,7 @@ namespace Ralvero.Core.Types.Business.Data
                 string xmlStr = Compression.Decompress_String(xmlEncodedStr);
                 XmlSerializer deSerializer = new XmlSerializer(typeof(MeasureObject));
                 StringReader reader = new StringReader(xmlStr);
-                MeasureObject ret = (MeasureObject)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureObject)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -186,8 +184,7 @@ namespace Ralvero.Core.Types.Business.Data
             serializer.Serialize(writer, this);
             // This must stay paired with Compression.Decompress_String in
             // MeasureObjectFromXmlEncodedStr.
-            string s = Compression.Compress_String(writer.ToString());
-            return s;
+            return Compression.Compress_String(writer.ToString());
         }
 
         //---------------------------------------------------------------------

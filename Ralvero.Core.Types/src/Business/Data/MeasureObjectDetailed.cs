@@ -193,8 +193,7 @@ namespace Ralvero.Core.Types.Business.Data
                 StringReader reader = new StringReader(xmlStr);
                 // Malformed XML is caught and also gives a default instance, so a parse failure
                 // looks like empty input.
-                MeasureObjectDetailed ret = (MeasureObjectDetailed)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureObjectDetailed)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -216,8 +215,7 @@ namespace Ralvero.Core.Types.Business.Data
                 string xmlStr = Compression.Decompress_String(xmlEncodedStr);
                 XmlSerializer deSerializer = new XmlSerializer(typeof(MeasureObjectDetailed));
                 StringReader reader = new StringReader(xmlStr);
-                MeasureObjectDetailed ret = (MeasureObjectDetailed)deSerializer.Deserialize(reader);
-                return ret;
+                return (MeasureObjectDetailed)deSerializer.Deserialize(reader);
             }
             catch
             {
@@ -244,8 +242,7 @@ namespace Ralvero.Core.Types.Business.Data
             serializer.Serialize(writer, this);
             // This must stay paired with Compression.Decompress_String in
             // MeasureObjectDetailedFromXmlEncodedStr.
-            string s = Compression.Compress_String(writer.ToString());
-            return s;
+            return Compression.Compress_String(writer.ToString());
         }
 
         //---------------------------------------------------------------------

@@ -402,8 +402,7 @@ namespace Ralvero.Core.Types.Business.Data
             // as an InvalidOperationException from XmlSerializer.
             XmlSerializer deSerializer = new XmlSerializer(typeof(VideoClip));
             StringReader reader = new StringReader(xmlStr);
-            VideoClip controlInfo = (VideoClip)deSerializer.Deserialize(reader);
-            return controlInfo;
+            return (VideoClip)deSerializer.Deserialize(reader);
         }
 
         //---------------------------------------------------------------------

@@ -185,9 +185,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
             }
 
             // Example: model text followed by " C=3,7" for inputs with camera ids 3 and 7.
-            string dispStreamName = (eqtModel != null ? eqtModel.ToString() : "") + txtCams;
-
-            return dispStreamName;
+            return (eqtModel != null ? eqtModel.ToString() : "") + txtCams;
         }
 
 

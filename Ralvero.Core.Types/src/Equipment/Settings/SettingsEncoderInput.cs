@@ -535,8 +535,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
             {
                 if (liveStream != null)
                 {
-                    Stream str = liveStream.GetStream(eqtAddress, streamName, cameraId, input, httpAuth, rtspKeepAliveSec, rtspAuth, user, pwd);
-                    return str;
+                    return liveStream.GetStream(eqtAddress, streamName, cameraId, input, httpAuth, rtspKeepAliveSec, rtspAuth, user, pwd);
                 }
                 return null;
             }

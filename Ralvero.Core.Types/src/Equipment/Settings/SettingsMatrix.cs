@@ -52,8 +52,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
                 // Deserialisation
                 XmlSerializer x = new XmlSerializer(typeof(SettingsMatrix));
                 StringReader r = new StringReader(xmlStr);
-                SettingsMatrix settings = (SettingsMatrix)x.Deserialize(r);
-                return settings;
+                return (SettingsMatrix)x.Deserialize(r);
             }
             catch
             {

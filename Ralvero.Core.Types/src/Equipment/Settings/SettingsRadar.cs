@@ -89,8 +89,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
                 // Deserialisation
                 XmlSerializer x = new XmlSerializer(typeof(SettingsRadar));
                 StringReader stringReader = new StringReader(this.SerializableBuffer);
-                SettingsRadar set = (SettingsRadar)x.Deserialize(stringReader);
-                return set;
+                return (SettingsRadar)x.Deserialize(stringReader);
             }
             catch
             {
@@ -145,8 +144,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
                 // Deserialisation
                 XmlSerializer x = new XmlSerializer(typeof(SettingsRadar));
                 StringReader r = new StringReader(xmlStr);
-                SettingsRadar settings = (SettingsRadar)x.Deserialize(r);
-                return settings;
+                return (SettingsRadar)x.Deserialize(r);
             }
             catch
             {

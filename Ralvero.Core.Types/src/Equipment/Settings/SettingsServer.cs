@@ -320,8 +320,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
 
 		public override string ToString()
 		{
-			string rep = eqtModel.ToString();
-			return rep;
+			return eqtModel.ToString();
 		}
 	}
 

@@ -619,8 +619,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
                 }
                 catch
                 {
-                    Messages res = new Messages();
-                    return res;
+                    return new Messages();
                 }
             }
             public static Messages FromXmlStr(string xmlStr)
