@@ -131,7 +131,7 @@ namespace Ralvero.Core.Types.Classification
         {
             try
             {
-                if (obj == null || (Type)obj.GetType() == Type.GetType("System.DBNull"))
+                if (obj == null || obj.GetType() == Type.GetType("System.DBNull"))
                     return false;
                 return (_classif == ((Classification)obj)._classif);
             }

@@ -337,7 +337,7 @@ namespace Ralvero.Core.Types.Business.Data
         {
             try
             {
-                if (obj == null || (Type)obj.GetType() == Type.GetType("System.DBNull"))
+                if (obj == null || obj.GetType() == Type.GetType("System.DBNull"))
                     return false;
                 if (obj.GetType() != typeof(Ralvero.Core.Types.Business.Data.MeasureCamera))
                 {

@@ -878,7 +878,7 @@ namespace Ralvero.Core.Types.Imp.Measure
                         {
                             if (metricSystem == true)
                             {
-                                return (float)this.value;
+                                return this.value;
                             }
                             else
                             {
@@ -893,7 +893,7 @@ namespace Ralvero.Core.Types.Imp.Measure
                             }
                             else
                             {
-                                return (float)this.value;
+                                return this.value;
                             }
                         }
                         
@@ -905,13 +905,13 @@ namespace Ralvero.Core.Types.Imp.Measure
                             }
                             else
                             {
-                                return (float)this.value;
+                                return this.value;
                             }
                         }
                     
                     default:
                         {
-                            return (float)this.value;
+                            return this.value;
                         }
                 }
             }
