@@ -35,10 +35,10 @@ namespace Ralvero.Core.Http.Nkf
 				HttpWebResponse hr = (HttpWebResponse)res;
 				TextReader sr = new StreamReader( hr.GetResponseStream() );
 				String ret = sr.ReadToEnd();
-				String[] ret2 = ret.Split( new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
+				String[] lines = ret.Split( new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries );
 				hr.Close();
 
-				return ret2;
+				return lines;
 			}
 			catch( WebException ex )
 			{
@@ -59,9 +59,9 @@ namespace Ralvero.Core.Http.Nkf
 		{
 			foreach ( String param in paramList )
 			{                
-				String[] temp = param.Split( new char[] { '=' } );
-				if( temp[0] == ModelName )
-					return temp[1];
+				String[] keyValue = param.Split( new char[] { '=' } );
+				if( keyValue[0] == ModelName )
+					return keyValue[1];
 			}
 			return "";
 		}
@@ -70,9 +70,9 @@ namespace Ralvero.Core.Http.Nkf
 		{
 			foreach ( String param in paramList )
 			{                
-				String[] temp = param.Split( new char[] { '=' } );
-				if( temp[0] == FirmwareVersion )
-					return temp[1];
+				String[] keyValue = param.Split( new char[] { '=' } );
+				if( keyValue[0] == FirmwareVersion )
+					return keyValue[1];
 			}
 			return "";
 		}

@@ -107,13 +107,13 @@ namespace Ralvero.Core.Http.Nkf
                 // missing.
                 String[] reps = rep.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 res.Close();
-                foreach (String rep2 in reps)
+                foreach (String line in reps)
                 {
-                    String[] rep3 = rep2.Split('=');
-                    if (rep3.Length == 2)
+                    String[] keyValue = line.Split('=');
+                    if (keyValue.Length == 2)
                     {
-                        if (rep3[0].Contains("TimeServiceEnable")) ts = rep3[1].ToLower().Contains("true");
-                        else if (rep3[0].Contains("TimeServiceIpAddress")) timeServerIp = rep3[1];
+                        if (keyValue[0].Contains("TimeServiceEnable")) ts = keyValue[1].ToLower().Contains("true");
+                        else if (keyValue[0].Contains("TimeServiceIpAddress")) timeServerIp = keyValue[1];
                     }
                 }
                 // false means either disabled or unreachable; the two cases cannot be told apart
@@ -161,11 +161,11 @@ namespace Ralvero.Core.Http.Nkf
                 // Returns null without setting httpErrorString, so a null result may come with an
                 // empty error text.
                 if (res == null) return null;
-                HttpWebResponse res2 = (HttpWebResponse)res;
+                HttpWebResponse httpRes = (HttpWebResponse)res;
 
-                TextReader r = new StreamReader(res2.GetResponseStream());
+                TextReader r = new StreamReader(httpRes.GetResponseStream());
                 String rep = r.ReadToEnd();
-                res2.Close();
+                httpRes.Close();
                 // Each element is one "name=value" line; blank lines from CRLF pairs are dropped
                 // by RemoveEmptyEntries.
                 return rep.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);

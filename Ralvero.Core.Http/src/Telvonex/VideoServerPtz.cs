@@ -272,11 +272,11 @@ namespace Ralvero.Core.Http.Telvonex
                         // becomes "3=test3", giving Id 3 and Name "test3".
                         string presetread = line.Replace(presetPosNo, "");
                         string[] Preset = presetread.Split(new Char[] { '=' });
-                        int temp = 0;
+                        int presetId = 0;
                         // A name that itself contains '=' splits into more than two parts, so that
                         // preset is silently left out.
-                        if (Preset != null && Preset.Length == 2 && int.TryParse(Preset[0], out temp))
-                            list.Add(new Preset(temp, Preset[1]));
+                        if (Preset != null && Preset.Length == 2 && int.TryParse(Preset[0], out presetId))
+                            list.Add(new Preset(presetId, Preset[1]));
                     }
                     catch
                     {

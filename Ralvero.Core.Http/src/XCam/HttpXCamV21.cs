@@ -2940,13 +2940,13 @@ namespace Ralvero.Core.Http.XCam
 
                 // The event time follows the same rule: converted to local time and truncated to
                 // whole seconds.
-                DateTime dt2 = EventDateTimeUtc.ToLocalTime();
-                inc.evtTime = new DateTime(dt2.Year, dt2.Month, dt2.Day, dt2.Hour, dt2.Minute, dt2.Second);
+                DateTime evtLocal = EventDateTimeUtc.ToLocalTime();
+                inc.evtTime = new DateTime(evtLocal.Year, evtLocal.Month, evtLocal.Day, evtLocal.Hour, evtLocal.Minute, evtLocal.Second);
 
                 // The stop time is truncated the same way. A default StopDateTimeUtc,
                 // DateTime.MinValue, may convert to a value near the minimum and is kept as is.
-                DateTime dt3 = StopDateTimeUtc.ToLocalTime();
-                inc.endTime = new DateTime(dt3.Year, dt3.Month, dt3.Day, dt3.Hour, dt3.Minute, dt3.Second);
+                DateTime endLocal = StopDateTimeUtc.ToLocalTime();
+                inc.endTime = new DateTime(endLocal.Year, endLocal.Month, endLocal.Day, endLocal.Hour, endLocal.Minute, endLocal.Second);
 
                 inc.seqName = SeqName;
                 // The context image is decoded only when Base64 text is present; otherwise
