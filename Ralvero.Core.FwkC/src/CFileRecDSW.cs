@@ -783,7 +783,7 @@ namespace Ralvero.Core.FwkC
         private IncidentFileRec GetIncident(int incNumber)
         {
             Byte enCours;
-            int idCamera, idVoie, incType, colorCross, lineCross, incFilter;
+            int idCamera, idVoie, incType, ligCroix, colCroix, incFilter;
             int imgHeight = -1, imgWidth = -1;
             // The three 28-byte buffers receive native time structures that
             // ApiTypes.CT_TimeToDateTime reads. Every return path must free all four allocations.
@@ -793,12 +793,11 @@ namespace Ralvero.Core.FwkC
             IntPtr pTmpBoundingBoxes = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(CT_BOUNDING_BOXES)));
             StringBuilder tag = new StringBuilder(256);
 
-            // The out arguments colorCross and lineCross are bound to the native ligCroix and
-            // colCroix parameters in that order. The names are crossed relative to the native
-            // signature, so keep this order as it stands.
+            // The out arguments ligCroix and colCroix receive the native row and column of the
+            // cross, in the order of the native signature.
             if (CFileRecDSW.FILERECDS_W_FileGetIncidentsEx4(_hFileRec, incNumber, out idCamera, out idVoie, out incType, out enCours, out incFilter,
                                     pDateTimeStartEvt, pDateTimeStartInc, pDateTimeStopInc,
-                                    out colorCross, out lineCross, out imgHeight, out imgWidth, tag, pTmpBoundingBoxes) == 0)
+                                    out ligCroix, out colCroix, out imgHeight, out imgWidth, tag, pTmpBoundingBoxes) == 0)
             {
                 Marshal.FreeHGlobal(pDateTimeStartEvt);
                 Marshal.FreeHGlobal(pDateTimeStartInc);
@@ -829,8 +828,8 @@ namespace Ralvero.Core.FwkC
             }
             /* incident timing */
             DateTime start = ApiTypes.CT_TimeToDateTime(pDateTimeStartEvt);
-            DateTime inc1 = ApiTypes.CT_TimeToDateTime(pDateTimeStartInc);
-            DateTime inc2 = ApiTypes.CT_TimeToDateTime(pDateTimeStopInc);
+            DateTime startInc = ApiTypes.CT_TimeToDateTime(pDateTimeStartInc);
+            DateTime stopInc = ApiTypes.CT_TimeToDateTime(pDateTimeStopInc);
             Marshal.FreeHGlobal(pDateTimeStartEvt);
             Marshal.FreeHGlobal(pDateTimeStartInc);
             Marshal.FreeHGlobal(pDateTimeStopInc);
@@ -866,7 +865,7 @@ namespace Ralvero.Core.FwkC
 
             // Only the low 16 bits of the cross position are kept; for example 0x00050120 gives
             // 0x0120, which is 288.
-            return new IncidentFileRec(idCamera, idVoie, incident, start, inc1, inc2, filter, lineCross & 0xFFFF, colorCross & 0xFFFF, dir, boundingBoxes, imgWidth, imgHeight);
+            return new IncidentFileRec(idCamera, idVoie, incident, start, startInc, stopInc, filter, colCroix & 0xFFFF, ligCroix & 0xFFFF, dir, boundingBoxes, imgWidth, imgHeight);
         }
 
         public bool GotoImageByTime(DateTime time)
