@@ -123,7 +123,7 @@ namespace Ralvero.Core.Http.HttpClientDL
                 string str = "http://" + server + ":" + port + "/api/v1/predict";
 
                 Dictionary<string, object> postParameters = new Dictionary<string, object>();
-                PostMultiPart.FileParameter fileParam = new PostMultiPart.FileParameter((byte[])jpegImage, "image.jpg", "image/jpeg");
+                PostMultiPart.FileParameter fileParam = new PostMultiPart.FileParameter(jpegImage, "image.jpg", "image/jpeg");
                 postParameters.Add("image", fileParam);
 
                 var response = PostMultiPart.MultipartFormDataPost(str, "Someone", postParameters);

@@ -281,7 +281,7 @@ namespace Ralvero.Core.Http.Mjpeg
                 rest = boundary.Length - 1;
                 // Rescanning restarts boundary.Length-1 bytes back, so a boundary split across two
                 // reads is still found.
-                position = (int)bufferInsertPosition - rest;
+                position = bufferInsertPosition - rest;
             }
             else
             {
@@ -354,7 +354,7 @@ namespace Ralvero.Core.Http.Mjpeg
             else
             {
                 rest = boundary.Length - 1;
-                position = (int)bufferInsertPosition - rest;
+                position = bufferInsertPosition - rest;
             }
         }
 
@@ -374,7 +374,7 @@ namespace Ralvero.Core.Http.Mjpeg
             else
             {
                 rest = newLineDelimiterType.Length - 1;
-                position = (int)bufferInsertPosition - rest;
+                position = bufferInsertPosition - rest;
             }
         }
 

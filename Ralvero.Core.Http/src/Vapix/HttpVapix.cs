@@ -123,7 +123,7 @@ namespace Ralvero.Core.Http.Vapix
                 if (a as object == null && b as object != null) return false;
                 if (a as object == null && b as object == null) return true;
 
-                return a.MyEquals(b as object);
+                return a.MyEquals(b);
             }
 
             // --------------------------------------------------------------
@@ -135,7 +135,7 @@ namespace Ralvero.Core.Http.Vapix
                 if (a as object == null && b as object != null) return true;
                 if (a as object == null && b as object == null) return false;
 
-                return !a.MyEquals(b as object);
+                return !a.MyEquals(b);
             }
 
             // --------------------------------------------------------------
@@ -143,7 +143,7 @@ namespace Ralvero.Core.Http.Vapix
             // --------------------------------------------------------------
             public override bool Equals(object obj)
             {
-                return MyEquals(obj as object);
+                return MyEquals(obj);
             }
 
             // --------------------------------------------------------------
