@@ -70,8 +70,7 @@ namespace Ralvero.Core.Http.HttpClientDL
                     JavaScriptSerializer ser = new JavaScriptSerializer();
                     // Newlines are removed before parsing. Any parse failure returns null instead
                     // of throwing.
-                    DL_Result dlResult = ser.Deserialize<DL_Result>(strDlResult.Replace("\n", ""));
-                    return dlResult;
+                    return ser.Deserialize<DL_Result>(strDlResult.Replace("\n", ""));
                 }
                 catch
                 {
@@ -132,8 +131,7 @@ namespace Ralvero.Core.Http.HttpClientDL
                 string strJson = reader.ReadToEnd();
                 response.Close();
 
-                DlServerJSon.DL_Result result = DlServerJSon.DL_Result.Deserialize(strJson);
-                return result;
+                return DlServerJSon.DL_Result.Deserialize(strJson);
             }
             catch
             {

@@ -52,8 +52,7 @@ namespace Ralvero.Core.Http.SigniFire
                    MemoryStream buffer = new MemoryStream();
                    responseStream.CopyTo(buffer);
                    buffer.Position = 0;
-                   Bitmap result = new Bitmap(buffer);
-                   return result;
+                   return new Bitmap(buffer);
                }
             }catch {
                 return null;

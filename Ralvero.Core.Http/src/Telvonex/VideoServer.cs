@@ -699,9 +699,7 @@ namespace Ralvero.Core.Http.Telvonex
                 {
                     Bitmap b = new Bitmap(img.image, img.width / reduction, img.height / reduction);
 
-                    CT_Image img2 = new CT_Image(b, reduction);
-
-                    return img2;
+                    return new CT_Image(b, reduction);
                 }
 
                 return img;

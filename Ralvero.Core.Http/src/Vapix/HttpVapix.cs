@@ -225,8 +225,7 @@ namespace Ralvero.Core.Http.Vapix
 
             public static VapixResponse RESPONSE_UNKNOWN()
             {
-                VapixResponse response = new VapixResponse();
-                return response;
+                return new VapixResponse();
             }
 
             public bool IsError()
@@ -494,38 +493,32 @@ namespace Ralvero.Core.Http.Vapix
                 String model = ExtractModelFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(model))
                 {
-                    InfoObject mod = InfoObject.Create_SENSORMODEL_InfoObject(model);
-                    infos.Add(mod);
+                    infos.Add(InfoObject.Create_SENSORMODEL_InfoObject(model));
                 }
                 String cpu = ExtractCpuFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(cpu))
                 {
-                    InfoObject cp = InfoObject.Create_CPU_InfoObject(cpu);
-                    infos.Add(cp);
+                    infos.Add(InfoObject.Create_CPU_InfoObject(cpu));
                 }
                 String fw = ExtractFirmwareFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(fw))
                 {
-                    InfoObject fw_ = InfoObject.Create_SENSORFIRMWARE_InfoObject(fw);
-                    infos.Add(fw_);
+                    infos.Add(InfoObject.Create_SENSORFIRMWARE_InfoObject(fw));
                 }
                 String vapix = ExtractVapixVersionFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(vapix))
                 {
-                    InfoObject vap = InfoObject.Create_VAPIX_InfoObject(vapix);
-                    infos.Add(vap);
+                    infos.Add(InfoObject.Create_VAPIX_InfoObject(vapix));
                 }
                 String serial = ExtractSerialFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(serial))
                 {
-                    InfoObject ser = InfoObject.Create_Serial_InfoObject(serial);
-                    infos.Add(ser);
+                    infos.Add(InfoObject.Create_Serial_InfoObject(serial));
                 }
                 String deviceName = ExtractDeviceNameFromParamList(items_LST);
                 if (!string.IsNullOrEmpty(deviceName))
                 {
-                    InfoObject dev = InfoObject.Create_NAME_InfoObject(deviceName);
-                    infos.Add(dev);
+                    infos.Add(InfoObject.Create_NAME_InfoObject(deviceName));
                 }
             }
             catch (WebException we)

@@ -186,8 +186,7 @@ namespace Ralvero.Core.Http.XCam
             }
             public override string ToString()
             {
-                string str = "productname=" + ProductName + " productversion=" + SoftwareVersion + " state=" + State + " cpu=" + Cpu + " memory=" + Memory + " temperature=" + Temp + " fps=" + this.Fps;
-                return str;
+                return "productname=" + ProductName + " productversion=" + SoftwareVersion + " state=" + State + " cpu=" + Cpu + " memory=" + Memory + " temperature=" + Temp + " fps=" + this.Fps;
             }
         }
 
@@ -644,8 +643,7 @@ namespace Ralvero.Core.Http.XCam
 
                 // Only the first child's OuterXml is passed on. isXCamNg selects how CT_Mask reads
                 // the XML.
-                Ralvero.Core.Types.CT_Mask target = new CT_Mask(doc.FirstChild.OuterXml, isXCamNg);
-                return target;
+                return new CT_Mask(doc.FirstChild.OuterXml, isXCamNg);
             }
             catch
             {

@@ -3637,8 +3637,7 @@ namespace Ralvero.Core.Http.XCam
 
                 // The cast to string picks the Tuning constructor whose second parameter is a
                 // string.
-                Tuning tuning = new Tuning(response, (string)null);
-                return tuning;
+                return new Tuning(response, (string)null);
             }
             catch
             {
