@@ -1337,7 +1337,7 @@ namespace Ralvero.Core.FwkC
         /// <returns></returns>
         public bool IsInvalidImageTimeRequested(out DateTime invalidImageTime)
         {
-            IntPtr pTime = Marshal.AllocHGlobal((int)28);
+            IntPtr pTime = Marshal.AllocHGlobal(28);
             // DateTime.Now is only a placeholder output and is meaningful only when the method
             // returns true.
             invalidImageTime = DateTime.Now;
@@ -1383,7 +1383,7 @@ namespace Ralvero.Core.FwkC
         /// <returns></returns>
         public DateTime GetCurrentDateTime()
         {
-            IntPtr h = Marshal.AllocHGlobal((int)28);
+            IntPtr h = Marshal.AllocHGlobal(28);
 
             if (FILEREC_API_GetCurrentDateTime(_hFileRec, h) == 0)
             {

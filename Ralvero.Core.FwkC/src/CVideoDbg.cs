@@ -238,7 +238,7 @@ namespace Ralvero.Core.FwkC
             /// Marshaled as a fixed inline block of 256*32 = 8192 chars. The struct's CharSet is
             /// not set, so chars default to 1-byte ANSI here.
             /// </summary>
-            [MarshalAs(UnmanagedType.ByValArray, SizeConst = (int)NB_INDEX_MAX * (int)INDEX_SIZE32)]
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = NB_INDEX_MAX * INDEX_SIZE32)]
             public char[] index = new char[NB_INDEX_MAX * INDEX_SIZE32];
         }
 
