@@ -393,7 +393,7 @@ namespace Ralvero.Core.FwkC
 
         public string cameraName = "";
 
-        public IncFilter _filteredState = new IncFilter((IncFilter.INCFILTER)(7));
+        public IncFilter _filteredState = new IncFilter(IncFilter.INCFILTER.INCFILTER_COUNT);
 
         public List<Ralvero.Core.Types.IncidentFileRec> incidentList;
         //---------------------------------------------------------------------
@@ -516,9 +516,9 @@ namespace Ralvero.Core.FwkC
                 {
                 }
 
-                // Filter value 7 is used here as the "no file-level state" marker; the block below
+                // INCFILTER_COUNT is used here as the "no file-level state" marker; the block below
                 // replaces it with a state taken from the incidents.
-                _filteredState = new IncFilter((IncFilter.INCFILTER)(7));
+                _filteredState = new IncFilter(IncFilter.INCFILTER.INCFILTER_COUNT);
                 try
                 {
                     if ((strClassif.Length >= 4) && strClassif[3] != "")
@@ -537,13 +537,13 @@ namespace Ralvero.Core.FwkC
             }
 
             // When the file carries no filter state, the last incident's state is taken, but an
-            // incident with filter 3 wins: once value 3 is set, later incidents do not replace it.
-            if (_filteredState == null || _filteredState._incFilter == (IncFilter.INCFILTER)(7))
+            // Approved incident wins: once Approved is set, later incidents do not replace it.
+            if (_filteredState == null || _filteredState._incFilter == IncFilter.INCFILTER.INCFILTER_COUNT)
             {
                 if (incidentList != null)
                     foreach (IncidentFileRec fi in incidentList)
                     {
-                        if (_filteredState == null || _filteredState._incFilter == (IncFilter.INCFILTER)(7) || fi.incFilter._incFilter == (IncFilter.INCFILTER)(3))
+                        if (_filteredState == null || _filteredState._incFilter == IncFilter.INCFILTER.INCFILTER_COUNT || fi.incFilter._incFilter == IncFilter.INCFILTER.Approved)
                             _filteredState = fi.incFilter;
                     }
             }
@@ -1140,7 +1140,7 @@ namespace Ralvero.Core.FwkC
 
             // Type 24 is read as the custom type, and its name comes from the tag string instead
             // of the number.
-            if (typeIncid == 24) // custom
+            if (typeIncid == (int)IncType.INCTYPE.Custom) // custom
             {
                 incType = IncType.CUSTOM(tag.ToString());
             }

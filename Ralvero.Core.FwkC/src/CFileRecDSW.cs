@@ -839,11 +839,11 @@ namespace Ralvero.Core.FwkC
 
             Direction dir;
             // A value of 1 means approaching and 2 means outgoing. Any other value maps to NA.
-            if (dTmpBoundingBoxes.incDirection == 1)
+            if (dTmpBoundingBoxes.incDirection == (int)CT_INC_DIRECTION.INC_DIR_APPROCHE)
             {
                 dir = Direction.APPROACHING();
             }
-            else if (dTmpBoundingBoxes.incDirection == 2)
+            else if (dTmpBoundingBoxes.incDirection == (int)CT_INC_DIRECTION.INC_DIR_ELOIGNEMENT)
             {
                 dir = Direction.OUTGOING();
             }
