@@ -833,8 +833,8 @@ namespace Ralvero.Core.FwkC
             Marshal.FreeHGlobal(pDateTimeStartEvt);
             Marshal.FreeHGlobal(pDateTimeStartInc);
             Marshal.FreeHGlobal(pDateTimeStopInc);
-            // The bounding box buffer is marshalled into a managed struct before it is freed on
-            // line 784.
+            // The bounding box buffer is marshalled into a managed struct before it is freed
+            // below.
             CT_BOUNDING_BOXES dTmpBoundingBoxes = (CT_BOUNDING_BOXES)Marshal.PtrToStructure(pTmpBoundingBoxes, typeof(CT_BOUNDING_BOXES));
 
             Direction dir;
