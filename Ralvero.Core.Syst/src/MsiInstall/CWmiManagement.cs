@@ -462,7 +462,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                     inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
                     // 0x80000002 is the StdRegProv handle for HKEY_LOCAL_MACHINE. Because hDefKey
                     // is a uint in WMI, the value must stay unsigned.
-                    inParams["hDefKey"] = 0x80000002;
+                    inParams["hDefKey"] = CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE;
 
                     ManagementBaseObject outParams = reg.InvokeMethod("EnumKey", inParams, null);
                     string[] returnValue = (string[])outParams["sNames"];
@@ -479,8 +479,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                                 // grows with the number of registered patches. A null result here
                                 // makes the ToLower below throw. The catch then returns only the
                                 // products, without any patch entries.
-                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
-                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
+                                string msp = GetRegisterKeyString(ipDistante, username, password, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
+                                string loc = GetRegisterKeyString(ipDistante, username, password, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
 
                                 if (msp.ToLower().Contains("ralvero_"))
                                 {
@@ -645,7 +645,7 @@ namespace Ralvero.Core.Syst.MsiInstall
                     ManagementClass reg = new ManagementClass(wmiMngt2._scope, mp, null);
                     ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
                     inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
-                    inParams["hDefKey"] = 0x80000002;
+                    inParams["hDefKey"] = CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE;
 
                     ManagementBaseObject outParams = reg.InvokeMethod("EnumKey", inParams, null);
                     string[] returnValue = (string[])outParams["sNames"];
@@ -656,8 +656,8 @@ namespace Ralvero.Core.Syst.MsiInstall
                         {
                             foreach (string name in returnValue)
                             {
-                                string msp = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
-                                string loc = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
+                                string msp = GetRegisterKeyString(ipDistante, username, password, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList", "PackageName");
+                                string loc = GetRegisterKeyString(ipDistante, username, password, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, "SOFTWARE\\Classes\\Installer\\Patches\\" + name + "\\SourceList\\Net", "1");
 
                                 if (msp.ToLower().Contains("ralvero_"))
                                 {
@@ -1438,7 +1438,7 @@ namespace Ralvero.Core.Syst.MsiInstall
 
                         ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
                         inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Products";
-                        inParams["hDefKey"] = 0x80000002;
+                        inParams["hDefKey"] = CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE;
 
                         ManagementBaseObject outParams = reg.InvokeMethod("EnumKey", inParams, null);
                         string[] returnValue = (string[])outParams["sNames"];
@@ -1452,14 +1452,14 @@ namespace Ralvero.Core.Syst.MsiInstall
                                     // Products are matched by the ProductName value in their
                                     // registry key, compared with the WMI Name exactly and
                                     // case-sensitively. Each call opens a new connection.
-                                    string msiName = GetRegisterKeyString(ipDistante, username, password, 0x80000002, "SOFTWARE\\Classes\\Installer\\Products\\" + name, "ProductName");
+                                    string msiName = GetRegisterKeyString(ipDistante, username, password, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, "SOFTWARE\\Classes\\Installer\\Products\\" + name, "ProductName");
 
                                     for (int i = 0; i < erreur.Count; i++)
                                     {
                                         if (erreur[i].Equals(msiName))
                                         {
                                             //supprimer la cle de registre
-                                            if (!DeleteRegisterKey(mp, reg, 0x80000002, @"SOFTWARE\Classes\Installer\Products\" + name))
+                                            if (!DeleteRegisterKey(mp, reg, CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE, @"SOFTWARE\Classes\Installer\Products\" + name))
                                             {
                                                 success = false;
                                                 path = "CWmiManagement::UnInstallAllCitiMsi - \\\\" + ipDistante + " " + msiName;
