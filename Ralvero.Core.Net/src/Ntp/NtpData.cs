@@ -259,7 +259,7 @@ namespace Ralvero.Core.Net.Ntp
 								}
 								break;
 							case 4:
-								DateTime refDt = ComputeDate(GetMilliSeconds(12));
+								DateTime refDt = ComputeDate(GetMilliSeconds(offReferenceID));
 								TimeSpan ts = System.TimeZone.CurrentTimeZone.GetUtcOffset(DateTime.Now);
 
 								ret = (refDt + ts).ToString();
@@ -289,7 +289,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(16));
+				DateTime dt = ComputeDate(GetMilliSeconds(offReferenceTimestamp));
 				return dt;
 			}
 		}
@@ -298,12 +298,12 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				return (ComputeDate(GetMilliSeconds(24)));
+				return (ComputeDate(GetMilliSeconds(offOriginateTimestamp)));
 			}
 
 			set
 			{
-				SetDate(24, value);
+				SetDate(offOriginateTimestamp, value);
 			}
 		}
 
@@ -311,14 +311,14 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(32));
+				DateTime dt = ComputeDate(GetMilliSeconds(offReceiveTimestamp));
 
 				return dt;
 			}
 
 			set
 			{
-				SetDate(32, value);
+				SetDate(offReceiveTimestamp, value);
 			}
 		}
 
@@ -326,13 +326,13 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(40));
+				DateTime dt = ComputeDate(GetMilliSeconds(offTransmitTimestamp));
 
 				return dt;
 			}
 			set
 			{
-				SetDate(40, value);
+				SetDate(offTransmitTimestamp, value);
 			}
 		}
 
