@@ -681,7 +681,7 @@ namespace Ralvero.Core.Net.FtpClient
                 request.UseBinary = true;
                 // The 10-minute timeout covers the request, not the time the caller takes to read
                 // the returned stream.
-                request.Timeout = (int) DefaultTransferTimeOutMSec;
+                request.Timeout = DefaultTransferTimeOutMSec;
                 request.KeepAlive = false;
                 
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();

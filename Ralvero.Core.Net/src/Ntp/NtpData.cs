@@ -55,10 +55,10 @@ namespace Ralvero.Core.Net.Ntp
 			}
 			set
 			{
-				_ntpData[4] = (byte)0;
-				_ntpData[5] = (byte)0;
-				_ntpData[6] = (byte)0;
-				_ntpData[7] = (byte)0; 
+				_ntpData[4] = 0;
+				_ntpData[5] = 0;
+				_ntpData[6] = 0;
+				_ntpData[7] = 0; 
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				int indicator = (int)(_ntpData[0] >> 6);
+				int indicator = _ntpData[0] >> 6;
 				switch (indicator)
 				{
 					case 0: return _LeapIndicator.NoWarning;
@@ -211,7 +211,7 @@ namespace Ralvero.Core.Net.Ntp
 		{ 
 			get 
 			{ 
-				return (UInt32)Math.Round(Math.Pow(2, (double)_ntpData[2]));
+				return (UInt32)Math.Round(Math.Pow(2, _ntpData[2]));
 			}
 
 			set
@@ -224,7 +224,7 @@ namespace Ralvero.Core.Net.Ntp
 		{ 
 			get 
 			{
-				return (1000)*(Math.Pow(2, (double)(sbyte)_ntpData[3]));
+				return (1000)*(Math.Pow(2, (sbyte)_ntpData[3]));
 			}
 		}
 

@@ -52,7 +52,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         /// </summary>
         public byte[] ToBytes()
         {
-            var MsgSize = (int)6;
+            var MsgSize = 6;
             // Bytes 2 and 3 stay zero, the protocol identifier.
             var request = new byte[6 + MsgSize];
 

@@ -43,7 +43,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         public byte[] ToBytes()
         {
             // Body is unit id, function, address and value, always 6 bytes.
-            var MsgSize = (int)6;
+            var MsgSize = 6;
             var request = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));

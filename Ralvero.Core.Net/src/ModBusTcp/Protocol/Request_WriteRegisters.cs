@@ -59,7 +59,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         {
             // Body is unit id, function, address, count and byte count (7) plus the data, so 3
             // registers give 13 and a 19-byte frame.
-            var MsgSize = (int)(7 + 2 * Registers.Length);
+            var MsgSize = 7 + 2 * Registers.Length;
             var request = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));

@@ -57,7 +57,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         {
             // Body length is unit id, function and byte count (3) plus two bytes per register, so
             // 10 registers give 23.
-            var MsgSize =(int)(3 + 2 * Registers.Length);
+            var MsgSize =3 + 2 * Registers.Length;
             var request = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));

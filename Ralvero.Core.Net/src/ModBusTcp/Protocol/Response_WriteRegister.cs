@@ -59,7 +59,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         /// </summary>
         public byte[] ToBytes()
         {
-            var MsgSize = (int)6;
+            var MsgSize = 6;
             var request = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));

@@ -54,7 +54,7 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         public byte[] ToBytes()
         {
             // The reply carries only address and count, so the body is always 6 bytes.
-            var MsgSize = (int)6;
+            var MsgSize = 6;
             var request = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));
