@@ -317,15 +317,11 @@ namespace Ralvero.Core.Net
 					XmlSerializer ser = new XmlSerializer( typeof( LDAP_User ) );
 					System.IO.StringReader sr = new System.IO.StringReader( xmlSettings );
 					
-					LDAP_User loadedUser = (LDAP_User)ser.Deserialize( sr );
-
-					return loadedUser;
+					return (LDAP_User)ser.Deserialize( sr );
 				}
 				catch
 				{
-					LDAP_User defUser = new LDAP_User();
-
-					return defUser;
+					return new LDAP_User();
 				}
 			}
 

@@ -124,8 +124,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				byte indicator = (byte)((_ntpData[0] & 0x38) >> 3);
-				return indicator;
+				return (byte)((_ntpData[0] & 0x38) >> 3);
 			}
 		}
 
@@ -289,8 +288,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(offReferenceTimestamp));
-				return dt;
+				return ComputeDate(GetMilliSeconds(offReferenceTimestamp));
 			}
 		}
 
@@ -311,9 +309,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(offReceiveTimestamp));
-
-				return dt;
+				return ComputeDate(GetMilliSeconds(offReceiveTimestamp));
 			}
 
 			set
@@ -326,9 +322,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				DateTime dt = ComputeDate(GetMilliSeconds(offTransmitTimestamp));
-
-				return dt;
+				return ComputeDate(GetMilliSeconds(offTransmitTimestamp));
 			}
 			set
 			{
@@ -340,8 +334,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				int delay = (int)(UtcReceiveTimestamp - UtcOriginateTimestamp + (UtcReceptionTimestamp - UtcTransmitTimestamp)).TotalMilliseconds;
-				return delay;
+				return (int)(UtcReceiveTimestamp - UtcOriginateTimestamp + (UtcReceptionTimestamp - UtcTransmitTimestamp)).TotalMilliseconds;
 			}
 		}
 
@@ -349,8 +342,7 @@ namespace Ralvero.Core.Net.Ntp
 		{
 			get
 			{
-				int offset = (int)((UtcReceiveTimestamp - UtcOriginateTimestamp - (UtcReceptionTimestamp - UtcTransmitTimestamp)).TotalMilliseconds / 2);
-				return offset;
+				return (int)((UtcReceiveTimestamp - UtcOriginateTimestamp - (UtcReceptionTimestamp - UtcTransmitTimestamp)).TotalMilliseconds / 2);
 			}
 		}
 
@@ -399,9 +391,7 @@ namespace Ralvero.Core.Net.Ntp
 			{
 				fractpart = 256 * fractpart + _ntpData[offset + i];
 			}
-			ulong milliseconds = (intpart * 1000 + (fractpart * 1000) / 0x100000000);
-
-			return milliseconds;
+			return (intpart * 1000 + (fractpart * 1000) / 0x100000000);
 		}
 
 		public string ToMyString()
