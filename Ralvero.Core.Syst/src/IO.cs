@@ -223,7 +223,7 @@ namespace Ralvero.Core.Syst
                     _fileName = fileName;
                     _thread = new Thread(new ThreadStart(ThreadProc));
                     _thread.Start();
-                    DateTime nowPlusTimeout = DateTime.Now.AddMilliseconds((double)timeOutMSec);
+                    DateTime nowPlusTimeout = DateTime.Now.AddMilliseconds(timeOutMSec);
                     // A timeout of 0 means wait with no limit. For example, 500 ms ends the wait
                     // about 500 ms after the thread starts, checked every 10 ms.
                     while (_thread.IsAlive && ((DateTime.Now.CompareTo(nowPlusTimeout) < 0) || (timeOutMSec == 0)))
@@ -358,7 +358,7 @@ namespace Ralvero.Core.Syst
                     _directory = directory;
                     _thread = new Thread(new ThreadStart(ThreadProc));
                     _thread.Start();
-                    DateTime nowPlusTimeout = DateTime.Now.AddMilliseconds((double)timeOutMSec);
+                    DateTime nowPlusTimeout = DateTime.Now.AddMilliseconds(timeOutMSec);
                     // The timeout rules match FileAccess: 0 waits with no limit, and any other
                     // value is checked every 10 ms.
                     while (_thread.IsAlive && ((DateTime.Now.CompareTo(nowPlusTimeout) < 0) || (timeOutMSec == 0)))

@@ -232,7 +232,7 @@ namespace Ralvero.Core.Syst
             if (node.ChildNodes == null)
                 return null;
 
-            for (int i = 0; i < (int)node.ChildNodes.Count; i++)
+            for (int i = 0; i < node.ChildNodes.Count; i++)
             {
                 // Only direct children are searched. The name comparison is case-sensitive, and
                 // the first match wins.
@@ -254,7 +254,7 @@ namespace Ralvero.Core.Syst
         {
             if (node != null)
             {
-                for (int i = 0; i < (int)node.Attributes.Count; i++)
+                for (int i = 0; i < node.Attributes.Count; i++)
                 {
                     if (node.Attributes[i].Name.CompareTo(attrName) == 0)
                     {
@@ -271,7 +271,7 @@ namespace Ralvero.Core.Syst
 
             if (node != null)
             {
-                for (int i = 0; i < (int)node.Attributes.Count; i++)
+                for (int i = 0; i < node.Attributes.Count; i++)
                 {
                     if (node.Attributes[i].Name.CompareTo(attrName) == 0)
                     {
@@ -297,7 +297,7 @@ namespace Ralvero.Core.Syst
         public static object XML_ATTR_Get(XmlNode node, string attrName, System.Type type)
         {
             
-            for (int i = 0; i < (int)node.Attributes.Count; i++)
+            for (int i = 0; i < node.Attributes.Count; i++)
             {
                 if (node.Attributes[i].Name.CompareTo(attrName) == 0)
                 {
