@@ -1031,8 +1031,7 @@ namespace Ralvero.Core.Syst
         {
             // The "#.###" format gives an empty string for 0 bytes and drops the leading zero
             // below 1 MB, for example ".5".
-            string formatted = ((float)bytes/(1024*1024)).ToString("#.###");
-            return formatted;
+            return ((float)bytes/(1024*1024)).ToString("#.###");
         }
     }
 }

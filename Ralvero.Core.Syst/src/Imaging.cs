@@ -45,8 +45,7 @@ namespace Ralvero.Core.Syst
             try
             {
                 MemoryStream memoryStream  = new MemoryStream(System.Convert.FromBase64String(base64));
-                Image image = Image.FromStream(memoryStream);
-                return image;
+                return Image.FromStream(memoryStream);
             }
             catch
             {
@@ -57,8 +56,7 @@ namespace Ralvero.Core.Syst
         static public Image ImageFromBytes(byte[] bytes)
         {
             MemoryStream memoryStream = new MemoryStream(bytes);
-            Image image = Image.FromStream(memoryStream);
-            return image;
+            return Image.FromStream(memoryStream);
         }
 
         static public Bitmap BitmapFromBase64String(string base64)
@@ -87,8 +85,7 @@ namespace Ralvero.Core.Syst
                 MemoryStream memoryStream = new MemoryStream();
                 memoryStream.Write(bytes, 0, bytes.Length);
                 memoryStream.Position = 0;
-                Bitmap bitmap = new Bitmap(memoryStream);
-                return bitmap;
+                return new Bitmap(memoryStream);
             }
             catch { return null; }
         }
