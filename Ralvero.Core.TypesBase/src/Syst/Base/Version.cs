@@ -195,8 +195,7 @@ namespace Ralvero.Core.TypesBase.Syst.Base
         /// <returns> "true if version is superior to the version to compare with else false" </returns>
         public bool IsSuperior(string versionToCompare)
         {
-            Version versionToCompareObject = new Version(versionToCompare);
-            return this.IsSuperior(versionToCompareObject);
+            return this.IsSuperior(new Version(versionToCompare));
         }
         /// <param name="versionToCompare">"""The version to compare with current version"""</param>
         /// <param name="comparisonType">"""The type of comparison ( Major,Minor,Edition,PatchOrRC)"""</param>
