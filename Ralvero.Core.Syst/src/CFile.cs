@@ -180,8 +180,8 @@ namespace Ralvero.Core.Syst
             {
                 CreateFolder(pathDestination);
 
-                string[] Folders = Directory.GetFiles(pathOrigine);
-                foreach (string file in Folders)
+                string[] sourceFiles = Directory.GetFiles(pathOrigine);
+                foreach (string file in sourceFiles)
                 {
                     System.IO.FileInfo fileInfo = new FileInfo(file);
                     // An existing target file throws and stops the copy partway through.
@@ -189,12 +189,12 @@ namespace Ralvero.Core.Syst
                 }
                 if (recusirsive)
                 {
-                    string[] Dints = Directory.GetDirectories(pathOrigine);
-                    foreach (string dint in Dints)
+                    string[] subFolders = Directory.GetDirectories(pathOrigine);
+                    foreach (string subFolder in subFolders)
                     {
-                        CreateFolder(dint);
+                        CreateFolder(subFolder);
 
-                        string[] files = Directory.GetFiles(dint);
+                        string[] files = Directory.GetFiles(subFolder);
                         foreach (string file in files)
                         {
                             System.IO.FileInfo fileInfo = new FileInfo(file);

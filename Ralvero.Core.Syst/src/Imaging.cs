@@ -164,12 +164,12 @@ namespace Ralvero.Core.Syst
 
             // C# pour Resizer une image
             Image image = Imaging.ImageFromBase64String(base64);
-            int width = image.Height / reduction;
-            int height = image.Width / reduction;
+            int height = image.Height / reduction;
+            int width = image.Width / reduction;
 
-            Bitmap imageResized = new Bitmap(height, width);
+            Bitmap imageResized = new Bitmap(width, height);
             Graphics g = Graphics.FromImage(imageResized);
-            g.DrawImage(image, 0, 0, height, width);
+            g.DrawImage(image, 0, 0, width, height);
 
             return Imaging.ImageToJpegBase64String(imageResized, 75);
         }

@@ -451,13 +451,13 @@ namespace Ralvero.Core.Syst.MsiInstall
 
                 //***************** ADD MSP **************************
                 List<CMsiManagement> pspMngtList = new List<CMsiManagement>();
-                CWmiManagement wmiMngt2 = new CWmiManagement();
+                CWmiManagement regWmiMngt = new CWmiManagement();
                 // Patch data is not exposed by Win32_Product, so a second connection on
                 // root\default reads the Windows Installer patch keys through StdRegProv.
-                if (wmiMngt2.ConnectReg(ipDistante, username, password))
+                if (regWmiMngt.ConnectReg(ipDistante, username, password))
                 {
                     ManagementPath mp = new ManagementPath("StdRegProv");
-                    ManagementClass reg = new ManagementClass(wmiMngt2._scope, mp, null);
+                    ManagementClass reg = new ManagementClass(regWmiMngt._scope, mp, null);
                     ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
                     inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
                     // 0x80000002 is the StdRegProv handle for HKEY_LOCAL_MACHINE. Because hDefKey
@@ -638,11 +638,11 @@ namespace Ralvero.Core.Syst.MsiInstall
 
                 //***************** ADD MSP **************************
                 List<CMsiManagement> pspMngtList = new List<CMsiManagement>();
-                CWmiManagement wmiMngt2 = new CWmiManagement();
-                if (wmiMngt2.ConnectReg(ipDistante, username, password))
+                CWmiManagement regWmiMngt = new CWmiManagement();
+                if (regWmiMngt.ConnectReg(ipDistante, username, password))
                 {
                     ManagementPath mp = new ManagementPath("StdRegProv");
-                    ManagementClass reg = new ManagementClass(wmiMngt2._scope, mp, null);
+                    ManagementClass reg = new ManagementClass(regWmiMngt._scope, mp, null);
                     ManagementBaseObject inParams = reg.GetMethodParameters("EnumKey");
                     inParams["sSubKeyName"] = @"SOFTWARE\Classes\Installer\Patches";
                     inParams["hDefKey"] = CT_Registry.CT_Registry_HKEY.HKEY_LOCAL_MACHINE;
@@ -1709,11 +1709,11 @@ namespace Ralvero.Core.Syst.MsiInstall
 					}
 				}
 
-				ManagementBaseObject inParams2=reg.GetMethodParameters("DeleteKey");
-				inParams2["sSubKeyName"]=keyPath;
-				inParams2["hDefKey"]=hKey;
+				ManagementBaseObject deleteParams=reg.GetMethodParameters("DeleteKey");
+				deleteParams["sSubKeyName"]=keyPath;
+				deleteParams["hDefKey"]=hKey;
 
-				int result=Convert.ToInt32(reg.InvokeMethod("DeleteKey",inParams2,null)["returnValue"]);
+				int result=Convert.ToInt32(reg.InvokeMethod("DeleteKey",deleteParams,null)["returnValue"]);
 				// Result 2 means the key was not found, so a key that is already gone counts as
 				// deleted and repeated runs still succeed.
 				if ((result==0) || (result==2))
@@ -1770,17 +1770,17 @@ namespace Ralvero.Core.Syst.MsiInstall
 						ManagementClass dirClass=new ManagementClass(wmiMngt._scope,pathDir,null);
 
 						//methode delete
-						ManagementBaseObject inParams2=dirClass.GetMethodParameters("Delete");
+						ManagementBaseObject deleteParams=dirClass.GetMethodParameters("Delete");
 
 						foreach (ManagementObject folder in mc) 
 						{
-							string path2=folder.GetPropertyValue("Name").ToString();
+							string folderName=folder.GetPropertyValue("Name").ToString();
 					
 							//delete recursif du chemin sans la racine
-							if (!DeleteSubDirectory(wmiMngt,path2)) success=false;
+							if (!DeleteSubDirectory(wmiMngt,folderName)) success=false;
 
 							//delete de la racine
-							if (Convert.ToInt32(folder.InvokeMethod("Delete", inParams2, wmiMngt._option)["returnValue"])!=0) success=false;
+							if (Convert.ToInt32(folder.InvokeMethod("Delete", deleteParams, wmiMngt._option)["returnValue"])!=0) success=false;
 						}
 					}
 
@@ -1827,21 +1827,21 @@ namespace Ralvero.Core.Syst.MsiInstall
 			{
 				// ResultRole=PartComponent returns the children of path, not its parent. The path
 				// is inserted into the object path without any escaping.
-				ObjectQuery query2 = new ObjectQuery("Associators of {Win32_Directory.Name='" + path + "'} Where AssocClass=Win32_Subdirectory ResultRole=PartComponent");
-				ManagementObjectSearcher searcher2 = new ManagementObjectSearcher(wmiMngt._scope, query2);
+				ObjectQuery query = new ObjectQuery("Associators of {Win32_Directory.Name='" + path + "'} Where AssocClass=Win32_Subdirectory ResultRole=PartComponent");
+				ManagementObjectSearcher searcher = new ManagementObjectSearcher(wmiMngt._scope, query);
 
-				ManagementObjectCollection mc2 = searcher2.Get();
-				foreach (ManagementObject folder in mc2) 
+				ManagementObjectCollection mc = searcher.Get();
+				foreach (ManagementObject folder in mc) 
 				{
 
 					ManagementPath pathDir=new ManagementPath("Win32_Directory");
 					ManagementClass dirClass=new ManagementClass(wmiMngt._scope,pathDir,null);
 					ManagementBaseObject inParams=dirClass.GetMethodParameters("Delete");
 
-					string path2=folder.GetPropertyValue("Name").ToString();
+					string folderName=folder.GetPropertyValue("Name").ToString();
 
 					//delete recursif des sous chemin
-					if (!DeleteSubDirectory(wmiMngt,path2)) success=false;
+					if (!DeleteSubDirectory(wmiMngt,folderName)) success=false;
 				
 					//delete du sous chemin
 					if(Convert.ToInt32(folder.InvokeMethod("Delete", inParams, wmiMngt._option)["returnValue"])!=0) success= false;
