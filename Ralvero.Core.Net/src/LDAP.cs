@@ -447,15 +447,15 @@ namespace Ralvero.Core.Net
 							// nested OUs are included.
 							searchUsers.Filter = "(objectClass=user)";
 
-							SearchResultCollection results2 = searchUsers.FindAll();
-							if( results2 != null )
+							SearchResultCollection userResults = searchUsers.FindAll();
+							if( userResults != null )
 							{
-								foreach( SearchResult childResult2 in results2 )
+								foreach( SearchResult userResult in userResults )
 								{
 									LDAP_User user = new LDAP_User();
 									user.authenticationMode = _authenticationMode;
 
-									DirectoryEntry de = childResult2.GetDirectoryEntry();
+									DirectoryEntry de = userResult.GetDirectoryEntry();
 									if( de.Properties["distinguishedName"].Value != null )
 										user.dn = de.Properties["distinguishedName"].Value.ToString();
 									if( de.Properties["cn"].Value != null )
@@ -469,7 +469,7 @@ namespace Ralvero.Core.Net
 
 									users.Add( user );
 								}
-								results2.Dispose();
+								userResults.Dispose();
 							}
 						}
 						results.Dispose();
@@ -489,8 +489,8 @@ namespace Ralvero.Core.Net
 		{
 			// Retourne un string qui contient le dc=xx,dc=xx,etc ...
 			string res = "";
-			string[] start = ldapServerUrl.Split( new char[] { '/', ',' } );
-			foreach( string d in start )
+			string[] parts = ldapServerUrl.Split( new char[] { '/', ',' } );
+			foreach( string d in parts )
 			{
 				if( d.StartsWith( "dc=", StringComparison.OrdinalIgnoreCase ) )
 				{

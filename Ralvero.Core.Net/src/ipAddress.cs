@@ -16,8 +16,8 @@ namespace Ralvero.Core.Net
 				List<string> addrs = new List<string>();
 
 				// Cas ou il sont definit comme "ip1,ip2"
-				string[] start=ipAddress.Split(new char[] { ','});
-				foreach (string addr in start)
+				string[] parts=ipAddress.Split(new char[] { ','});
+				foreach (string addr in parts)
 				{
 					if (LocalHost.IsIpAddressV4( addr ))
 						addrs.Add(addr);

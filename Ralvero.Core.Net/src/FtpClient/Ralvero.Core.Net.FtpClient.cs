@@ -262,10 +262,10 @@ namespace Ralvero.Core.Net.FtpClient
             {
                 // Splits on backslash only, so "a/b/c.txt" is returned unchanged. Split never
                 // returns an empty array, so the Length check is never true.
-                string[] strings_ = fileAndPath.Split('\\');
-                if (strings_.Length == 0)
+                string[] parts = fileAndPath.Split('\\');
+                if (parts.Length == 0)
                     return fileAndPath;
-                return strings_[strings_.Length - 1];
+                return parts[parts.Length - 1];
             }
             catch
             {

@@ -58,27 +58,27 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
             // Body length is unit id, function and byte count (3) plus two bytes per register, so
             // 10 registers give 23.
             var MsgSize =3 + 2 * Registers.Length;
-            var request = new byte[6 + MsgSize];
+            var response = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));
-            request[0] = transIn[0]; request[1] = transIn[1];
+            response[0] = transIn[0]; response[1] = transIn[1];
 
             var msgIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)MsgSize));
-            request[4] = msgIn[0]; request[5] = msgIn[1];
+            response[4] = msgIn[0]; response[5] = msgIn[1];
 
-            request[6] = (byte)SlaveId;
-            request[7] = ModBusType.FunctionToByte(Function);
+            response[6] = (byte)SlaveId;
+            response[7] = ModBusType.FunctionToByte(Function);
             // The byte count fits in one byte only up to 127 registers; beyond that the cast
             // wraps.
-            request[8] = (byte)(2 * Registers.Length);
+            response[8] = (byte)(2 * Registers.Length);
 
             for (var i = 0; i < Registers.Length; i++)
             {
-                request[9 + i * 2] = (byte)((Registers[i] >> 8) & 0xFF);
-                request[10 + i * 2] = (byte)(Registers[i] & 0xFF);
+                response[9 + i * 2] = (byte)((Registers[i] >> 8) & 0xFF);
+                response[10 + i * 2] = (byte)(Registers[i] & 0xFF);
             }
 
-            return request;
+            return response;
         }
     }
 

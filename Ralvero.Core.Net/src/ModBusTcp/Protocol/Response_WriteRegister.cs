@@ -60,24 +60,24 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         public byte[] ToBytes()
         {
             var MsgSize = 6;
-            var request = new byte[6 + MsgSize];
+            var response = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));
-            request[0] = transIn[0]; request[1] = transIn[1];
+            response[0] = transIn[0]; response[1] = transIn[1];
 
             var msgIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)MsgSize));
-            request[4] = msgIn[0]; request[5] = msgIn[1];
+            response[4] = msgIn[0]; response[5] = msgIn[1];
 
-            request[6] = (byte)SlaveId;
-            request[7] = ModBusType.FunctionToByte(Function);
+            response[6] = (byte)SlaveId;
+            response[7] = ModBusType.FunctionToByte(Function);
 
             var addrIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)Address));
-            request[8] = addrIn[0]; request[9] = addrIn[1];
+            response[8] = addrIn[0]; response[9] = addrIn[1];
 
-            request[10] = (byte)(Register >> 8 & 0xFF);
-            request[11] = (byte)(Register & 0xFF);
+            response[10] = (byte)(Register >> 8 & 0xFF);
+            response[11] = (byte)(Register & 0xFF);
 
-            return request;
+            return response;
         }
     }
 

@@ -55,24 +55,24 @@ namespace Ralvero.Core.Net.ModBusTcp.Protocol
         {
             // The reply carries only address and count, so the body is always 6 bytes.
             var MsgSize = 6;
-            var request = new byte[6 + MsgSize];
+            var response = new byte[6 + MsgSize];
 
             var transIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TransactionId));
-            request[0] = transIn[0]; request[1] = transIn[1];
+            response[0] = transIn[0]; response[1] = transIn[1];
 
             var msgIn = System.BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)MsgSize));
-            request[4] = msgIn[0]; request[5] = msgIn[1];
+            response[4] = msgIn[0]; response[5] = msgIn[1];
 
-            request[6] = (byte)SlaveId;
-            request[7] = ModBusType.FunctionToByte(Function);
+            response[6] = (byte)SlaveId;
+            response[7] = ModBusType.FunctionToByte(Function);
 
             var addrIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)Address));
-            request[8] = addrIn[0]; request[9] = addrIn[1];
+            response[8] = addrIn[0]; response[9] = addrIn[1];
 
             var regsIn = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)RegistersWritten));
-            request[10] = regsIn[0]; request[11] = regsIn[1];
+            response[10] = regsIn[0]; response[11] = regsIn[1];
 
-            return request;
+            return response;
         }
 
     }
