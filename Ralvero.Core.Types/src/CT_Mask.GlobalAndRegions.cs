@@ -342,10 +342,10 @@ namespace Ralvero.Core.Types
                     }
                     try
                     {
-                        string str2 = xml.XML_ATTR_Get(nodeGlobal, CFG_ATTR_GLOBAL_IMGHEIGHT);
-                        if (str2 != null)
+                        string str = xml.XML_ATTR_Get(nodeGlobal, CFG_ATTR_GLOBAL_IMGHEIGHT);
+                        if (str != null)
                         {
-                            imgHeight = int.Parse(str2);
+                            imgHeight = int.Parse(str);
                         }
                     }
                     catch
@@ -353,10 +353,10 @@ namespace Ralvero.Core.Types
                     }
                     try
                     {
-                        string str3 = xml.XML_ATTR_Get(nodeGlobal, CFG_ATTR_GLOBAL_ANACOUNTER);
-                        if (str3 != null)
+                        string str = xml.XML_ATTR_Get(nodeGlobal, CFG_ATTR_GLOBAL_ANACOUNTER);
+                        if (str != null)
                         {
-                            anaCounter = int.Parse(str3);
+                            anaCounter = int.Parse(str);
                         }
                     }
                     catch

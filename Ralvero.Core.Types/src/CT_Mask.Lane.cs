@@ -108,10 +108,8 @@ namespace Ralvero.Core.Types
 					// cannot be written back, so they leave the incidents untouched.
 					set
 					{
-						CT_Inhibit value2 = value;
-
 						/* Pas en mode valeur d'inhibition immuable */
-						if ((value2 == CT_Inhibit.NA) || (value2 == CT_Inhibit.Sometimes))
+						if ((value == CT_Inhibit.NA) || (value == CT_Inhibit.Sometimes))
 							return;
 
 						/* Application de la valeur d'inhibition a toutes les voies */
@@ -119,9 +117,9 @@ namespace Ralvero.Core.Types
 						{
 							// Unlike the getter, this setter also writes to disabled incidents, so
 							// a later read can still return a different value.
-							if (value2 == CT_Inhibit.Always)
+							if (value == CT_Inhibit.Always)
 								_incidents[i].incInhibit = true;
-							if (value2 == CT_Inhibit.Never)
+							if (value == CT_Inhibit.Never)
 								_incidents[i].incInhibit = false;
 						}
 					}
