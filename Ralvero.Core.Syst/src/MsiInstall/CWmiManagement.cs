@@ -1774,10 +1774,10 @@ namespace Ralvero.Core.Syst.MsiInstall
 
 						foreach (ManagementObject folder in mc) 
 						{
-							string folderName=folder.GetPropertyValue("Name").ToString();
+							string folderPath=folder.GetPropertyValue("Name").ToString();
 					
 							//delete recursif du chemin sans la racine
-							if (!DeleteSubDirectory(wmiMngt,folderName)) success=false;
+							if (!DeleteSubDirectory(wmiMngt,folderPath)) success=false;
 
 							//delete de la racine
 							if (Convert.ToInt32(folder.InvokeMethod("Delete", deleteParams, wmiMngt._option)["returnValue"])!=0) success=false;
@@ -1838,10 +1838,10 @@ namespace Ralvero.Core.Syst.MsiInstall
 					ManagementClass dirClass=new ManagementClass(wmiMngt._scope,pathDir,null);
 					ManagementBaseObject inParams=dirClass.GetMethodParameters("Delete");
 
-					string folderName=folder.GetPropertyValue("Name").ToString();
+					string folderPath=folder.GetPropertyValue("Name").ToString();
 
 					//delete recursif des sous chemin
-					if (!DeleteSubDirectory(wmiMngt,folderName)) success=false;
+					if (!DeleteSubDirectory(wmiMngt,folderPath)) success=false;
 				
 					//delete du sous chemin
 					if(Convert.ToInt32(folder.InvokeMethod("Delete", inParams, wmiMngt._option)["returnValue"])!=0) success= false;
