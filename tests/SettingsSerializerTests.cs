@@ -50,6 +50,25 @@ namespace Apvd.Tests
         }
 
         [Fact]
+        public void DefaultCameraPasswordIsKeptInTheCredentialFileOnly()
+        {
+            // Saved as Main_OnUpdateSettings saves, loaded as Program.Main loads.
+            var settings = new APVDConfigSettings { VapixDefaultLogin = "admin", VapixDefaultPwd = "s3cret" };
+            var credentials = new APVDConfigCredentials();
+            credentials.Update(settings);
+            string settingsFile = Path.Combine(_dir, "Settings.xml");
+            string credentialFile = Path.Combine(_dir, "Credentials.locked");
+
+            Assert.True(settings.ToXmlFile(settingsFile));
+            Assert.True(credentials.ToXmlFile(credentialFile));
+            var loaded = (APVDConfigSettings)NotEncodedSerializer.FromXmlFile(settingsFile, typeof(APVDConfigSettings));
+            loaded.Update((APVDConfigCredentials)DPApiEncodedSerializer.FromXmlFile(credentialFile, typeof(APVDConfigCredentials)));
+
+            Assert.DoesNotContain("s3cret", File.ReadAllText(settingsFile));
+            Assert.Equal(("admin", "s3cret"), (loaded.VapixDefaultLogin, loaded.VapixDefaultPwd));
+        }
+
+        [Fact]
         public void PlainXmlIsRejectedAsACredentialFile()
         {
             // LoadCredentials renames a file it cannot decode to ".error"; that needs a throw here.

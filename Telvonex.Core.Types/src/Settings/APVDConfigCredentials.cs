@@ -12,6 +12,10 @@ namespace Telvonex.Core.Types.Settings
     public class APVDConfigCredentials : DPApiEncodedSerializer
     {
         public List<DeviceCredential> DeviceCredentials = new List<DeviceCredential>();
+        /// <summary>
+        /// Null in a file written before it held the default password; the settings' value then stays.
+        /// </summary>
+        public string VapixDefaultPwd = null;
 
         /// <summary>
         /// Replaces the whole list; a null settings object leaves it empty.
@@ -22,6 +26,8 @@ namespace Telvonex.Core.Types.Settings
 
             if (settings != null)
             {
+                this.VapixDefaultPwd = settings.VapixDefaultPwd;
+
                 foreach (var sDevice in settings.Devices)
                 {
                     var credentials = new DeviceCredential();

@@ -48,6 +48,10 @@ namespace Telvonex.Core.Types.Settings
 
         public string VapixDefaultLogin = "";
         public string VapixDefaultPwd = "";
+        /// <summary>
+        /// Kept out of the plain XML like the device passwords; it is carried in the credential file.
+        /// </summary>
+        public bool ShouldSerializeVapixDefaultPwd() { return false; } // don't serialize this
         public string SelectedLanguage = "";
         public string SelectedUnit = EUnits.Metric.ToString();
         public Boolean HideTutorial = false;
@@ -58,13 +62,15 @@ namespace Telvonex.Core.Types.Settings
         public List<CameraDeviceSettings> Devices = new List<CameraDeviceSettings>();
 
         /// <summary>
-        /// Copies logins back onto devices by ID; credentials with no matching device are dropped,
-        /// and a null argument changes nothing.
+        /// Copies the default password back, and logins onto devices by ID; credentials with no
+        /// matching device are dropped, and a null argument changes nothing.
         /// </summary>
         public void Update(APVDConfigCredentials credentials)
         {
             if (credentials != null)
             {
+                VapixDefaultPwd = credentials.VapixDefaultPwd ?? VapixDefaultPwd;
+
                 foreach (var cred in credentials.DeviceCredentials)
                 {
                     // If several devices share an ID, only the first one gets the login.
@@ -85,6 +91,7 @@ namespace Telvonex.Core.Types.Settings
         public APVDConfigCredentials ExtractCredentials()
         {
             APVDConfigCredentials conf = new APVDConfigCredentials();
+            conf.VapixDefaultPwd = VapixDefaultPwd;
 
             foreach (var sDevice in Devices)
             {
