@@ -154,19 +154,27 @@ namespace Ralvero.Core.Http.Mjpeg
         {
             get
             {
-                if (_framePeriodsMSec.Count > 0)
+                _mutex.WaitOne();
+                try
                 {
-                    // Moyenne
-                    int sum = 0;
-                    foreach (int period in _framePeriodsMSec)
+                    if (_framePeriodsMSec.Count > 0)
                     {
-                        sum += period;
+                        // Moyenne
+                        int sum = 0;
+                        foreach (int period in _framePeriodsMSec)
+                        {
+                            sum += period;
+                        }
+                        _frameRate = 1000 / (sum / _framePeriodsMSec.Count);
                     }
-                    _frameRate = 1000 / (sum / _framePeriodsMSec.Count);
+                    else
+                        _frameRate = -1;
+                    return _frameRate;
                 }
-                else
-                    _frameRate = -1;
-                return _frameRate;
+                finally
+                {
+                    _mutex.ReleaseMutex();
+                }
             }
         }
 
