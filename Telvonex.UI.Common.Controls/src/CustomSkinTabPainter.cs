@@ -26,6 +26,20 @@ namespace Telvonex.UI.Common.Controls
 
         protected override void DrawHeader(TabDrawArgs e)
         {
+            // The bar image is drawn only when the theme is not blue.
+            if (!_isBlueTheme)
+            {
+                var height = e.ViewInfo.HeaderInfo.Bounds.Height;
+                var bitmap = _supportMode ? CommonImg.GetBarSupport() : CommonImg.GetBar();
+                // The image is stretched to the header height plus one pixel and fixed to the
+                // right edge of the header.
+                e.Graphics.DrawImage(bitmap, e.Bounds.Width - bitmap.Width, 0, bitmap.Width, height + 1);
+            }
+
+            // The base header is drawn over the bar, which keeps the header buttons visible, and
+            // under the underline of the selected tab.
+            base.DrawHeader(e);
+
             // Headers can wrap into several rows, and each row has its own selected page.
             foreach (BaseTabRowViewInfo row in e.ViewInfo.HeaderInfo.Rows)
             {
@@ -42,19 +56,6 @@ namespace Telvonex.UI.Common.Controls
                     e.Graphics.DrawLine(new Pen(lineColor, 3), pageRec.X, y, pageRec.X + pageRec.Width, y);
                 }
             }
-
-            // The bar image is drawn only when the theme is not blue.
-            if (!_isBlueTheme)
-            {
-                var height = e.ViewInfo.HeaderInfo.Bounds.Height;
-                var bitmap = _supportMode ? CommonImg.GetBarSupport() : CommonImg.GetBar();
-                // The image is stretched to the header height plus one pixel and fixed to the
-                // right edge of the header.
-                e.Graphics.DrawImage(bitmap, e.Bounds.Width - bitmap.Width, 0, bitmap.Width, height + 1);
-            }
-
-            // The base header is drawn after the custom drawing, on top of it.
-            base.DrawHeader(e);
         }
     }
 
