@@ -17,6 +17,20 @@ namespace Telvonex.UI.Common.Images
 
         protected override void DrawHeader(TabDrawArgs e)
         {
+            if (!_isBlueTheme)
+            {
+                var tabRightHeight = e.ViewInfo.HeaderInfo.Bounds.Height;
+
+                var barRight = CommonImg.GetBar();
+                // Right-aligned: x is header width minus bar width, and the height is stretched to
+                // header height plus one.
+                e.Graphics.DrawImage(barRight, e.Bounds.Width - barRight.Width, 0, barRight.Width, tabRightHeight + 1);
+            }
+
+            // Runs after the bar, which stays under the header buttons, and before the underline,
+            // so the skin's own header painting does not cover it.
+            base.DrawHeader(e);
+
             foreach (DevExpress.XtraTab.ViewInfo.BaseTabRowViewInfo row in e.ViewInfo.HeaderInfo.Rows)
             {
                 for (var i = 0; i < row.Pages.Count; i++)
@@ -31,19 +45,6 @@ namespace Telvonex.UI.Common.Images
                     }
                 }
             }
-
-            if (!_isBlueTheme)
-            {
-                var tabRightHeight = e.ViewInfo.HeaderInfo.Bounds.Height;
-
-                var barRight = CommonImg.GetBar();
-                // Right-aligned: x is header width minus bar width, and the height is stretched to
-                // header height plus one.
-                e.Graphics.DrawImage(barRight, e.Bounds.Width - barRight.Width, 0, barRight.Width, tabRightHeight + 1);
-            }
-
-            // Runs after the custom drawing, so the skin's own header painting comes last.
-            base.DrawHeader(e);
         }
     }
 }
