@@ -259,7 +259,7 @@ namespace Ralvero.Core.Controls.Bitmaps
             public static Bitmap GetBmpFilterIncFinishedDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlListIncident.Filter_Inc_Finished_disabled; }
             public static Bitmap GetBmpFilterIncFinished() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlListIncident.Filter_Inc_Finished_norm; }
             public static Bitmap GetBmpFilterIncFinishedOver() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlListIncident.Filter_Inc_Finished_over; }
-            public static Bitmap GetBmpIncidentApproveDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlListIncident.Incident_DisapproveDisabled; }
+            public static Bitmap GetBmpIncidentApproveDisabled() { return Ralvero.Core.Controls.Bitmaps.Resources.CtrlListIncident.Incident_ApproveDisabled; }
         }
     }
 }

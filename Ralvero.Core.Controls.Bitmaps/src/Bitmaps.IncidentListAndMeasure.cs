@@ -38,8 +38,8 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             #region Bitmap : Bandeau - Incident désapprouvé
             /// <summary>
-            /// Disapprove has a disabled variant but approve has none, so a caller that greys out
-            /// both buttons cannot get a disabled approve image from this class.
+            /// The disabled approve image comes from GetBmpIncidentApproveDisabled, in the part of
+            /// this class in Bitmaps.ImportExport.cs.
             /// </summary>
             public static Bitmap GetBmpIncidentDisaproveDisabled()
             {
