@@ -972,7 +972,7 @@ namespace Ralvero.Core.Controls.Bitmaps {
              /// Pause button bitmap when it is disabled.
              /// </summary>
             public static Bitmap GetBmpPauseDisabled() {
-                return Resources.CtrlSlideshow.play_disabled;
+                return Resources.CtrlSlideshow.pause_disabled;
             }
     
             /// <summary>
