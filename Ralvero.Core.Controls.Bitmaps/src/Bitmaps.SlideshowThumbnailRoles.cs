@@ -646,7 +646,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpPlayer24Disabled()
             {
-                return Resources.CtrlThumbnail.player24H_norm;
+                return Resources.CtrlThumbnail.player24H_disabled;
             }
 
             // ===========================================================
