@@ -498,9 +498,9 @@ namespace Ralvero.Core.Controls.Bitmaps
                     case CAMERA_LPR_ELSAG:
                         return Equipments.State.GetEqt_CameraLpr();
                     case CAMERA_LPR_SURV:
-                        return Equipments.State.GetEqt_RelayIO(); ;
-                    case CAMERA_HAZMAT_SURV:
                         return Equipments.State.GetEqt_CameraLprSurvision();
+                    case CAMERA_HAZMAT_SURV:
+                        return Equipments.State.GetEqt_CameraHazMat();
                     case CAMERA_MGT_UNIT:
                         return Equipments.State.GetEqt_MgtUnit();
                     case CAMERA:
