@@ -669,7 +669,7 @@ namespace Ralvero.Core.Controls.Bitmaps
 
             public static Bitmap GetBmpFilterRedundancyDisabled()
             {
-                return Resources.CtrlAidFilter.LoadFromFile_disabled;
+                return Resources.CtrlAidFilter.FilterRedundancy_disabled;
             }
 
             /// <summary>
