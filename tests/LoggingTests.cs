@@ -69,5 +69,22 @@ namespace Apvd.Tests
         {
             Assert.False(CLog.Log("Module", CLog.CT_EVT_TYPE.ERROR, "Code", CLog.CT_FUNCTION.F_NONE, "someone", null));
         }
+
+        [Fact]
+        public void CopyFolderCopiesSubfoldersIntoTheDestinationAtEveryDepth()
+        {
+            string source = Path.Combine(_base, "source");
+            Directory.CreateDirectory(Path.Combine(source, "a", "b"));
+            File.WriteAllText(Path.Combine(source, "top.txt"), "top");
+            File.WriteAllText(Path.Combine(source, "a", "one.txt"), "one");
+            File.WriteAllText(Path.Combine(source, "a", "b", "two.txt"), "two");
+
+            Assert.True(new CFile().CopyFolder(source, Path.Combine(_base, "copy"), true));
+
+            Assert.Equal("top", File.ReadAllText(Path.Combine(_base, "copy", "top.txt")));
+            Assert.Equal("one", File.ReadAllText(Path.Combine(_base, "copy", "a", "one.txt")));
+            Assert.Equal("two", File.ReadAllText(Path.Combine(_base, "copy", "a", "b", "two.txt")));
+            Assert.False(File.Exists(Path.Combine(_base, "copy", "one.txt")));
+        }
     }
 }

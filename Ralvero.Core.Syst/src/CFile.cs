@@ -178,7 +178,7 @@ namespace Ralvero.Core.Syst
         {
             if (Connect(pathOrigine) && Connect(pathDestination))
             {
-                CreateFolder(pathDestination);
+                Directory.CreateDirectory(pathDestination);
 
                 string[] sourceFiles = Directory.GetFiles(pathOrigine);
                 foreach (string file in sourceFiles)
@@ -192,14 +192,7 @@ namespace Ralvero.Core.Syst
                     string[] subFolders = Directory.GetDirectories(pathOrigine);
                     foreach (string subFolder in subFolders)
                     {
-                        CreateFolder(subFolder);
-
-                        string[] files = Directory.GetFiles(subFolder);
-                        foreach (string file in files)
-                        {
-                            System.IO.FileInfo fileInfo = new FileInfo(file);
-                            File.Copy(fileInfo.FullName, pathDestination + "\\" + fileInfo.Name);
-                        }
+                        CopyFolder(subFolder, pathDestination + "\\" + new DirectoryInfo(subFolder).Name, recusirsive);
                     }
                 }
 
@@ -237,14 +230,14 @@ namespace Ralvero.Core.Syst
 
 
         /// <summary>
-        /// Returns true only for a \\server path, a non-empty Login and a successful ConnectAs. A
-        /// local path gives false, and callers then skip their operation. Login must be set first,
-        /// because a null Login throws here.
+        /// Returns true for a local path, which needs no connection. A \\server path needs a
+        /// non-empty Login and a successful ConnectAs; otherwise callers skip their operation.
+        /// Login must be set first for a \\server path, because a null Login throws there.
         /// </summary>
         public bool Connect(string path)
         {
             string server = GetServerName(path);
-            return server.Length > 0 && _Login.Length > 0 && new Impersonate().ConnectAs(server, _DomainName, _Login, _Password);
+            return server.Length == 0 || (_Login.Length > 0 && new Impersonate().ConnectAs(server, _DomainName, _Login, _Password));
         }
 
         /// <summary>
