@@ -86,5 +86,15 @@ namespace Apvd.Tests
             Assert.Equal("two", File.ReadAllText(Path.Combine(_base, "copy", "a", "b", "two.txt")));
             Assert.False(File.Exists(Path.Combine(_base, "copy", "one.txt")));
         }
+
+        [Fact]
+        public void XmlFileThatCannotBeParsedIsNotTakenForAnEmptyOne()
+        {
+            string file = Path.Combine(_base, "config.xml");
+            File.WriteAllText(file, "<Config><Camera Id=\"1\"></Config>");
+
+            Assert.ThrowsAny<System.Xml.XmlException>(() => new xml(file));
+            Assert.Equal("<Config></Config>", new xml(Path.Combine(_base, "missing.xml")).ToString());
+        }
     }
 }

@@ -24,14 +24,16 @@ namespace Ralvero.Core.Syst
         public xml(string xmlFileName)
         {
             _xmlDoc = new XmlDocument();
-            // A missing, unreadable or malformed file silently yields an empty <Config> root. A
-            // later Save then writes that empty root over the file.
+            // A missing file yields an empty <Config> root, which a later Save creates. A file that
+            // exists but cannot be read or parsed throws, so no Save writes the empty root over it.
             try
             {
                 _xmlDoc.Load(xmlFileName);
             }
             catch
             {
+                if (System.IO.File.Exists(xmlFileName))
+                    throw;
                 _xmlDoc.LoadXml("<Config></Config>");
             }
         }
