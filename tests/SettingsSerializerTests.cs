@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using Ralvero.Core.Types.Base.Serialization;
+using Ralvero.Core.Types.Equipment.Settings;
 using Telvonex.Core.Types.Settings;
 using Xunit;
 using static Ralvero.Core.CameraDevice.Types;
@@ -76,6 +77,20 @@ namespace Apvd.Tests
             Assert.True(new APVDConfigSettings().ToXmlFile(file));
 
             Assert.ThrowsAny<Exception>(() => DPApiEncodedSerializer.FromXmlFile(file, typeof(APVDConfigCredentials)));
+        }
+
+        // The library settings below keep their passwords in the fixed-key encrypted form, and
+        // still read the plain values that were stored before.
+        [Fact]
+        public void RecordingFolderPasswordIsSavedEncrypted()
+        {
+            var doc = new XmlDocument();
+            XmlNode node = new SettingsAnalyzerRecording { FolderAuthenticationPwd = "s3cret" }.ToXmlNode(doc);
+
+            Assert.DoesNotContain("s3cret", node.OuterXml);
+            Assert.Equal("s3cret", new SettingsAnalyzerRecording(node).FolderAuthenticationPwd);
+            ((XmlElement)node).SetAttribute("FolderAuthenticationPwd", "s3cret");
+            Assert.Equal("s3cret", new SettingsAnalyzerRecording(node).FolderAuthenticationPwd);
         }
     }
 }

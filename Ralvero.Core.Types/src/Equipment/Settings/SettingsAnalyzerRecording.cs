@@ -66,7 +66,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
             try { FolderAuthenticationUser = xml.XML_ATTR_Get(node, CFG_ATTR_FOLDERAUTHENTICATIONUSER); } catch { }
 
             //FolderAuthenticationPwd
-            try { FolderAuthenticationPwd = xml.XML_ATTR_Get(node, CFG_ATTR_FOLDERAUTHENTICATIONPWD); } catch { }
+            try { FolderAuthenticationPwd = xml.XML_ATTR_GetCrypted(node, CFG_ATTR_FOLDERAUTHENTICATIONPWD); } catch { }
 
             //FolderAuthenticationDomain
             try { FolderAuthenticationDomain = xml.XML_ATTR_Get(node, CFG_ATTR_FOLDERAUTHENTICATIONDOMAIN); } catch { }
@@ -107,7 +107,7 @@ namespace Ralvero.Core.Types.Equipment.Settings
             try             { xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_FOLDERAUTHENTICATIONUSER,        FolderAuthenticationUser));                      } catch { }
 
             //FolderAuthenticationPwd
-            try             { xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_FOLDERAUTHENTICATIONPWD,      FolderAuthenticationPwd)); } catch { }
+            try             { xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_CreateCrypted(xmlDoc, CFG_ATTR_FOLDERAUTHENTICATIONPWD,      FolderAuthenticationPwd)); } catch { }
 
             //FolderAuthenticationDomain
             try             { xml.XML_NODE_AppendAttribute(node, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_FOLDERAUTHENTICATIONDOMAIN,      FolderAuthenticationDomain)); } catch { }
