@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Ralvero.Core.Types.Base.Serialization;
 using Ralvero.Core.Types.Equipment.Settings;
+using Ralvero.Core.Types.Settings.UserAndRoles;
 using Telvonex.Core.Types.Settings;
 using Xunit;
 using static Ralvero.Core.CameraDevice.Types;
@@ -91,6 +92,19 @@ namespace Apvd.Tests
             Assert.Equal("s3cret", new SettingsAnalyzerRecording(node).FolderAuthenticationPwd);
             ((XmlElement)node).SetAttribute("FolderAuthenticationPwd", "s3cret");
             Assert.Equal("s3cret", new SettingsAnalyzerRecording(node).FolderAuthenticationPwd);
+        }
+
+        [Fact]
+        public void LdapSyncPasswordIsSavedEncrypted()
+        {
+            var ldap = new LdapSettings();
+            ldap.UserSynchro.UserPwd = "s3cret";
+            string xmlText = ldap.ToXmlString();
+
+            Assert.DoesNotContain("s3cret", xmlText);
+            Assert.Equal("s3cret", LdapSettings.FromXmlStr(xmlText).UserSynchro.UserPwd);
+            string plain = "<LdapSettings><UserSynchro><UserPwd>s3cret</UserPwd></UserSynchro></LdapSettings>";
+            Assert.Equal("s3cret", LdapSettings.FromXmlStr(plain).UserSynchro.UserPwd);
         }
     }
 }

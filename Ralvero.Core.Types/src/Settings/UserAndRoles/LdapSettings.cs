@@ -62,7 +62,8 @@ namespace Ralvero.Core.Types.Settings.UserAndRoles
 		{
             /// <summary>
             /// Only the encrypted form is kept in the private field. Each read decrypts, and each
-            /// write encrypts.
+            /// write encrypts. Only UserPwdCrypted is written; a UserPwd element in clear text, as
+            /// older files hold, is still read.
             /// </summary>
             public string UserPwd
             {
@@ -75,6 +76,22 @@ namespace Ralvero.Core.Types.Settings.UserAndRoles
                     this._userPwd = Cryptography.EncryptString(value);
                 }
             }           
+            public bool ShouldSerializeUserPwd() { return false; }
+
+            /// <summary>
+            /// The encrypted form of UserPwd, as written to XML.
+            /// </summary>
+            public string UserPwdCrypted
+            {
+                get
+                {
+                    return this._userPwd;
+                }
+                set
+                {
+                    this._userPwd = value;
+                }
+            }
 
 			public String UsersOu = "ou=users";
 
