@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Ralvero.Core.Types.Base.Serialization;
 using Ralvero.Core.Types.Equipment.Settings;
+using Ralvero.Core.Types.Settings;
 using Ralvero.Core.Types.Settings.UserAndRoles;
 using Telvonex.Core.Types.Settings;
 using Xunit;
@@ -105,6 +106,20 @@ namespace Apvd.Tests
             Assert.Equal("s3cret", LdapSettings.FromXmlStr(xmlText).UserSynchro.UserPwd);
             string plain = "<LdapSettings><UserSynchro><UserPwd>s3cret</UserPwd></UserSynchro></LdapSettings>";
             Assert.Equal("s3cret", LdapSettings.FromXmlStr(plain).UserSynchro.UserPwd);
+        }
+
+        [Fact]
+        public void SharePasswordsAreSavedEncrypted()
+        {
+            var logins = new SettingsLogin();
+            logins.SetLoginForRemoteComputer(new SettingsLogin.ComputerLogins.ComputerLogin("nas", "share") { password = "s3cret" });
+            logins.localComputers[0].defPwd = "d3fault";
+            string xmlText = logins.ToXmlString();
+
+            Assert.DoesNotContain("s3cret", xmlText);
+            Assert.DoesNotContain("d3fault", xmlText);
+            var loaded = new SettingsLogin(xmlText).localComputers[0];
+            Assert.Equal(("s3cret", "d3fault"), (loaded.listlogin[0].password, loaded.defPwd));
         }
     }
 }

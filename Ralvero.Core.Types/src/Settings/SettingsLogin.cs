@@ -405,7 +405,7 @@ namespace Ralvero.Core.Types.Settings
 				{}
 				try 
 				{
-					defPwd = xml.XML_ATTR_Get(nodeComputer, CFG_ATTR_DEFPWD);
+					defPwd = xml.XML_ATTR_GetCrypted(nodeComputer, CFG_ATTR_DEFPWD);
 					if (defPwd == null)
 					{
 						defPwd = "";
@@ -458,7 +458,7 @@ namespace Ralvero.Core.Types.Settings
 					xml.XML_NODE_AppendAttribute(loginTargetSettings, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_NAME, this._localComputerNameOrIp));
 					// cf "try IP Access then user logins" feature
 					xml.XML_NODE_AppendAttribute(loginTargetSettings, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DEFUSER, this.defUser));
-					xml.XML_NODE_AppendAttribute(loginTargetSettings, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DEFPWD, this.defPwd));
+					xml.XML_NODE_AppendAttribute(loginTargetSettings, xml.XML_ATTR_CreateCrypted(xmlDoc, CFG_ATTR_DEFPWD, this.defPwd));
 					xml.XML_NODE_AppendAttribute(loginTargetSettings, xml.XML_ATTR_Create(xmlDoc, CFG_ATTR_DEFDOMAIN, this.defDomain));
 				
 					XmlNode listLoginsNode = xml.XML_NODE_Create(xmlDoc, CFG_NODE_LOGINS.ToString());
@@ -613,7 +613,7 @@ namespace Ralvero.Core.Types.Settings
 					this._ressource = nodeLogin.Attributes[CFG_ATTR_TARGET_RESSOURCE].Value.ToString();
 					this._domain = nodeLogin.Attributes[CFG_ATTR_DOMAIN].Value.ToString();
 					this._userName = nodeLogin.Attributes[CFG_ATTR_USER].Value.ToString();
-					this._password = nodeLogin.Attributes[CFG_ATTR_PWD].Value.ToString();
+					this._password = xml.XML_ATTR_GetCrypted(nodeLogin, CFG_ATTR_PWD).ToString();
 				}
 				
 				/// <summary>
@@ -631,7 +631,7 @@ namespace Ralvero.Core.Types.Settings
 						xml.XML_NODE_AppendAttribute (nodeLogin, xml.XML_ATTR_Create (xmlDoc, CFG_ATTR_TARGET_RESSOURCE,			this._ressource)); 
 						xml.XML_NODE_AppendAttribute (nodeLogin, xml.XML_ATTR_Create (xmlDoc, CFG_ATTR_DOMAIN,						this._domain)); 
 						xml.XML_NODE_AppendAttribute (nodeLogin, xml.XML_ATTR_Create (xmlDoc, CFG_ATTR_USER,						this._userName)); 
-						xml.XML_NODE_AppendAttribute (nodeLogin, xml.XML_ATTR_Create (xmlDoc, CFG_ATTR_PWD,						this._password)); 
+						xml.XML_NODE_AppendAttribute (nodeLogin, xml.XML_ATTR_CreateCrypted (xmlDoc, CFG_ATTR_PWD,						this._password)); 
 
 						return nodeLogin;
 					}
