@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Ralvero.Core.Types.Base.Serialization;
 using Ralvero.Core.Types.Equipment.Settings;
+using Ralvero.Core.Types.Gui;
 using Ralvero.Core.Types.Settings;
 using Ralvero.Core.Types.Settings.UserAndRoles;
 using Telvonex.Core.Types.Settings;
@@ -120,6 +121,16 @@ namespace Apvd.Tests
             Assert.DoesNotContain("d3fault", xmlText);
             var loaded = new SettingsLogin(xmlText).localComputers[0];
             Assert.Equal(("s3cret", "d3fault"), (loaded.listlogin[0].password, loaded.defPwd));
+        }
+
+        [Fact]
+        public void LastUserPasswordIsSavedEncrypted()
+        {
+            string xmlText = new SettingUserGUI { String1 = "operator", String2 = "s3cret" }.ToXmlString();
+
+            Assert.DoesNotContain("s3cret", xmlText);
+            Assert.Equal("s3cret", new SettingUserGUI(xmlText).String2);
+            Assert.Equal("s3cret", new SettingUserGUI("<UserParams AttrString2=\"s3cret\" />").String2);
         }
     }
 }

@@ -265,7 +265,7 @@ namespace Ralvero.Core.Types.Gui
                 catch { }
 
                 String1 = GetStringSetting(userParamsNode, CFG_ATTR_STRING1, "");
-                String2 = GetStringSetting(userParamsNode, CFG_ATTR_STRING2, "");
+                String2 = xml.XML_ATTR_GetCrypted(userParamsNode, CFG_ATTR_STRING2) ?? "";
             }
         }
 
@@ -336,7 +336,7 @@ namespace Ralvero.Core.Types.Gui
             AddAttrToXml(CFG_ATTR_DISPLAYONLYINCTIMESTAMP, DisplayOnlyIncTimeStamp.ToString());
             AddAttrToXml(CFG_ATTR_PROPORIGINAL, this.PropOriginal.ToString());
             AddAttrToXml(CFG_ATTR_STRING1, String1);
-            AddAttrToXml(CFG_ATTR_STRING2, String2);
+            xml.AddAtributeToDocument(_xmlDoc, xml.XML_ATTR_CreateCrypted(_xmlDoc, CFG_ATTR_STRING2, String2));
 
             return _xmlDoc.InnerXml;
         }
