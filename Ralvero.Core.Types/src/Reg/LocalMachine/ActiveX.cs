@@ -12,8 +12,8 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
 	{
     /// <summary>
     /// Connection settings for the embedded viewer component, stored under StConfigKey.ActiveXKey
-    /// in HKLM: server address, user and password as plain registry strings. Reads return an empty
-    /// string when the key or value is unavailable, and writes fail silently.
+    /// in HKLM: server address and user as plain registry strings, the password encrypted. Reads
+    /// return an empty string when the key or value is unavailable, and writes fail silently.
     /// </summary>
     public class ActiveX
     {
@@ -204,7 +204,9 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                         string value = myKey.GetValue(SectionPwd).ToString();
                         if (value != null)
                         {
-                            return value;
+                            // Stored encrypted; a value that does not decrypt was stored in clear
+                            // text and is returned as it is.
+                            return Cryptography.DecryptString(value) ?? value;
                         }
                         else
                         {
@@ -237,7 +239,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     // A null assignment leaves the stored value unchanged.
                     if (value != null)
                     {
-                        myKey.SetValue(SectionPwd, value.ToString(), RegistryValueKind.String);
+                        myKey.SetValue(SectionPwd, Cryptography.EncryptString(value.ToString()), RegistryValueKind.String);
                     }
                     myKey.Close();
                 }
