@@ -201,7 +201,8 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 {
                     String ITEMP = Key.GetValue(anaImpersonationPassword).ToString();
                     Key.Close();
-                    return ITEMP;
+                    // Stored encrypted; a value that does not decrypt was stored in clear text.
+                    return Ralvero.Core.Syst.Cryptography.DecryptString(ITEMP) ?? ITEMP;
                 }
                 catch
                 {
@@ -213,7 +214,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 Microsoft.Win32.RegistryKey Key = GetFolders();
                 try
                 {
-                    Key.SetValue(anaImpersonationPassword, value, Microsoft.Win32.RegistryValueKind.String);
+                    Key.SetValue(anaImpersonationPassword, Ralvero.Core.Syst.Cryptography.EncryptString(value), Microsoft.Win32.RegistryValueKind.String);
                 }
                 catch
                 {
