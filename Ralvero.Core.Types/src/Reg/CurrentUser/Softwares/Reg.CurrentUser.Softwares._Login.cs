@@ -42,9 +42,9 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 		#region Private Static Methods
 
 		/// <summary>
-		/// Opens the key writable, creating it when absent, then applies a fresh RegistrySecurity
-		/// before returning it. Any failure, including SetAccessControl, yields null, and callers
-		/// treat null as "use the default and write nothing".
+		/// Opens the key writable, creating it when absent, then adds a read and set-value rule to
+		/// its access control before returning it. Any failure, including SetAccessControl, yields
+		/// null, and callers treat null as "use the default and write nothing".
 		/// </summary>
 		private static RegistryKey GetLoginKey()
 		{
@@ -56,10 +56,10 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					regKey = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\RALVERO\Login");
 				}
 
-				System.Security.AccessControl.RegistrySecurity regSecurity = new System.Security.AccessControl.RegistrySecurity();
+				System.Security.AccessControl.RegistrySecurity regSecurity = regKey.GetAccessControl();
 				// Major version 6 and above takes the IIS_IUSRS group; older systems take the
 				// host-local ASPNET account. A rule that cannot be built (for example, an unknown
-				// account) is skipped, so an empty rule set may still be applied.
+				// account) is skipped, and the existing access list is still written back.
 				if (System.Environment.OSVersion.Version.Major >= 6)
 				{
 					string username = "IIS_IUSRS";
@@ -67,7 +67,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					{
 						regSecurity.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(
 							username, 
-							System.Security.AccessControl.RegistryRights.FullControl, 
+							System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, 
 							System.Security.AccessControl.AccessControlType.Allow));
 					}
 					catch {}
@@ -79,7 +79,7 @@ namespace Ralvero.Core.Types.Reg.CurrentUser.Softwares
 					{
 						regSecurity.AddAccessRule(new System.Security.AccessControl.RegistryAccessRule(
 							username, 
-							System.Security.AccessControl.RegistryRights.FullControl, 
+							System.Security.AccessControl.RegistryRights.ReadKey | System.Security.AccessControl.RegistryRights.SetValue, 
 							System.Security.AccessControl.AccessControlType.Allow));
 					}
 					catch {}
