@@ -21,8 +21,8 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
         private const string SectionUser = "User";
         private const string SectionPwd = "Pwd";
         /// <summary>
-        /// Opens or creates the key and grants the web server identity full control. The grant is
-        /// the same as in AlternativeIpAddress.GrantAcces, repeated inline here.
+        /// Opens or creates the key and adds a read and set-value rule for the web server identity to
+        /// its access list; the getters write their defaults back, so set-value is needed.
         /// </summary>
         private static RegistryKey ActiveXKey()
         {
@@ -39,7 +39,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                 {
                     myKey = Registry.LocalMachine.OpenSubKey(StConfigKey.ActiveXKey, false);
                 }
-                RegistrySecurity regSec = new RegistrySecurity();
+                RegistrySecurity regSec = myKey.GetAccessControl();
                 // From OS major version 6 the IIS_IUSRS group is used. Earlier systems use the
                 // machine's local ASPNET account.
                 if (Environment.OSVersion.Version.Major >= 6L)
@@ -47,9 +47,9 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string strGroupSystem = "IIS_IUSRS";
                     try
                     {
-                        // A rule that cannot be resolved is skipped, and the key's security is
-                        // still set from the remaining rules.
-                        regSec.AddAccessRule(new RegistryAccessRule(strGroupSystem, RegistryRights.FullControl, AccessControlType.Allow));
+                        // A rule that cannot be resolved is skipped, and the existing access list
+                        // is still written back.
+                        regSec.AddAccessRule(new RegistryAccessRule(strGroupSystem, RegistryRights.ReadKey | RegistryRights.SetValue, AccessControlType.Allow));
                     }
                     catch { }
                 }
@@ -58,7 +58,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     string strUserName = Dns.GetHostName() + "\\ASPNET";
                     try
                     {
-                        regSec.AddAccessRule(new RegistryAccessRule(strUserName, RegistryRights.FullControl, AccessControlType.Allow));
+                        regSec.AddAccessRule(new RegistryAccessRule(strUserName, RegistryRights.ReadKey | RegistryRights.SetValue, AccessControlType.Allow));
                     }
                     catch { }
                 }
