@@ -27,7 +27,7 @@ namespace Ralvero.Core.Types.Reg.LocalMachine
                     Key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\RALVERO\\SYSTEM\\FOLDERS");
                 }
 
-                System.Security.AccessControl.RegistrySecurity Rs = new System.Security.AccessControl.RegistrySecurity();
+                System.Security.AccessControl.RegistrySecurity Rs = Key.GetAccessControl();
                 String ITEMP;
                 if (System.Environment.OSVersion.Version.Major >= 6)
                 {
