@@ -4,6 +4,7 @@ using System.Xml;
 using Ralvero.Core.Types.Base.Serialization;
 using Ralvero.Core.Types.Equipment.Settings;
 using Ralvero.Core.Types.Gui;
+using Ralvero.Core.Types.Gui.MediaManager;
 using Ralvero.Core.Types.Settings;
 using Ralvero.Core.Types.Settings.UserAndRoles;
 using Telvonex.Core.Types.Settings;
@@ -131,6 +132,14 @@ namespace Apvd.Tests
             Assert.DoesNotContain("s3cret", xmlText);
             Assert.Equal("s3cret", new SettingUserGUI(xmlText).String2);
             Assert.Equal("s3cret", new SettingUserGUI("<UserParams AttrString2=\"s3cret\" />").String2);
+        }
+
+        [Fact]
+        public void TabRolesComeBackFromTheirXml()
+        {
+            string xml = "<TabSettings><UserRoleList><string>Operator</string></UserRoleList></TabSettings>";
+
+            Assert.Contains("<string>Operator</string>", TabSettings.TabSettingsFromXmlStr(xml).ToXmlString());
         }
     }
 }

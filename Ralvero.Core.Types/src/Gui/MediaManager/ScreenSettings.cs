@@ -86,7 +86,7 @@ namespace Ralvero.Core.Types.Gui.MediaManager
         {
         }
 
-        List<string> UserRoleList = new List<string>();
+        public List<string> UserRoleList = new List<string>();
         
         
         /// <summary>
