@@ -141,5 +141,16 @@ namespace Apvd.Tests
 
             Assert.Contains("<string>Operator</string>", TabSettings.TabSettingsFromXmlStr(xml).ToXmlString());
         }
+
+        [Fact]
+        public void SettingsListComesBackFromItsXml()
+        {
+            string xml = "<SettingCtrlList xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">"
+                + "<_list><SettingCtrl><category>CategoryCount</category><name>Port</name><value xsi:type=\"xsd:int\">80</value></SettingCtrl></_list></SettingCtrlList>";
+
+            var loaded = SettingCtrlList.SettingCtrlListFromXmlStr(SettingCtrlList.SettingCtrlListFromXmlStr(xml).ToXmlString());
+
+            Assert.Equal(80, loaded.GetIntSetting(SettingCtrl.Category.CategoryCount, "Port"));
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace Ralvero.Core.Types.Gui
 			/// </summary>
 			COLUMNS_COUNT			// !!!!!! ALWAYS LAST !!!!!!
 		}
-		private List<SettingCtrl> _list = new List<SettingCtrl> ();
+		public List<SettingCtrl> _list = new List<SettingCtrl> ();
 
 		public SettingCtrlList () 
 		{
