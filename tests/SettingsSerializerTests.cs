@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Xml;
+using Ralvero.Core.Types;
 using Ralvero.Core.Types.Base.Serialization;
 using Ralvero.Core.Types.Equipment.Settings;
 using Ralvero.Core.Types.Gui;
@@ -132,6 +133,14 @@ namespace Apvd.Tests
             Assert.DoesNotContain("s3cret", xmlText);
             Assert.Equal("s3cret", new SettingUserGUI(xmlText).String2);
             Assert.Equal("s3cret", new SettingUserGUI("<UserParams AttrString2=\"s3cret\" />").String2);
+        }
+
+        [Fact]
+        public void TuningReadFromValidXmlReportsNoError()
+        {
+            new CT_Tuning(new CT_Tuning().ToXmlString(), out bool xmlError);
+
+            Assert.False(xmlError);
         }
 
         [Fact]

@@ -534,9 +534,8 @@ namespace Ralvero.Core.Types
 			else
 				newUnCompress = compressedXmlString;
 
-			// The flag is true when the XML loaded, despite its name; false means an empty or
-			// unparsable string.
-			xmlError = this.LoadFromUnCompressedString(newUnCompress);
+			// The flag is true for an empty or unparsable string, false when the XML loaded.
+			xmlError = !this.LoadFromUnCompressedString(newUnCompress);
 		}
 
 		//this is used to load a SQL tuning in a file
