@@ -7,6 +7,7 @@ using Ralvero.Core.Types.Equipment.Settings;
 using Ralvero.Core.Types.Gui;
 using Ralvero.Core.Types.Gui.MediaManager;
 using Ralvero.Core.Types.Settings;
+using Ralvero.Core.Types.Settings.AidFilter;
 using Ralvero.Core.Types.Settings.UserAndRoles;
 using Telvonex.Core.Types.Settings;
 using Xunit;
@@ -160,6 +161,13 @@ namespace Apvd.Tests
             var loaded = SettingCtrlList.SettingCtrlListFromXmlStr(SettingCtrlList.SettingCtrlListFromXmlStr(xml).ToXmlString());
 
             Assert.Equal(80, loaded.GetIntSetting(SettingCtrl.Category.CategoryCount, "Port"));
+        }
+
+        [Fact]
+        public void EmptyOrUnreadableFilterTypeReadsAsAll()
+        {
+            Assert.Equal(FilterType.ALL(), FilterType.FilterTypeFromXmlStr(""));
+            Assert.Equal(FilterType.ALL(), FilterType.FilterTypeFromXmlStr("not xml"));
         }
     }
 }

@@ -70,15 +70,14 @@ namespace Ralvero.Core.Types.Settings.AidFilter
 		}
 
         /// <summary>
-        /// Null, empty or unparsable input returns a parameterless instance, so the result is
-        /// Combination, not "all".
+        /// Null, empty or unparsable input returns "all", like the other parsers.
         /// </summary>
         public static FilterType FilterTypeFromXmlStr(string xmlFilterType)
         {
             try
             {
                 if (xmlFilterType == null || xmlFilterType == "")
-                    return new FilterType();
+                    return ALL();
 
                 XmlSerializer serializer = new XmlSerializer(typeof(FilterType));
                 StringReader reader = new StringReader(xmlFilterType);
@@ -86,7 +85,7 @@ namespace Ralvero.Core.Types.Settings.AidFilter
             }
             catch
             {
-                return new FilterType();
+                return ALL();
             }
         }
 
