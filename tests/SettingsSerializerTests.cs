@@ -9,6 +9,7 @@ using Ralvero.Core.Types.Gui.MediaManager;
 using Ralvero.Core.Types.Settings;
 using Ralvero.Core.Types.Settings.AidFilter;
 using Ralvero.Core.Types.Settings.UserAndRoles;
+using Ralvero.Core.Types.Syst.Data;
 using Telvonex.Core.Types.Settings;
 using Xunit;
 using static Ralvero.Core.CameraDevice.Types;
@@ -168,6 +169,19 @@ namespace Apvd.Tests
         {
             Assert.Equal(FilterType.ALL(), FilterType.FilterTypeFromXmlStr(""));
             Assert.Equal(FilterType.ALL(), FilterType.FilterTypeFromXmlStr("not xml"));
+        }
+
+        [Fact]
+        public void CameraOrderWithOrientationIsTransitive()
+        {
+            var comparer = new CameraRefComparerWithCameraOrientation();
+            var far = new CameraRef { MetricPoint = 200 };
+            var near = new CameraRef { MetricPoint = 100 };
+            var between = new CameraRef { MetricPoint = 150, LookingPosMp = true };
+
+            Assert.True(comparer.Compare(far, near) < 0);
+            Assert.True(comparer.Compare(near, between) < 0);
+            Assert.True(comparer.Compare(far, between) < 0);
         }
     }
 }

@@ -114,29 +114,14 @@ namespace Ralvero.Core.Types.Syst.Data
                 }
                 else
                 {
-                    // Cameras looking opposite ways fall back to the plain CameraRefComparer rule:
-                    // metric point first, then the false-looking camera first on a tie.
-                    if (x.MetricPoint > y.MetricPoint)
+                    // Cameras looking opposite ways: the false-looking camera comes first whatever
+                    // the metric points, so each direction stays one block and the order is
+                    // transitive.
+                    if (x.LookingPosMp)
                     {
                         return 1;
                     }
-                    else if (x.MetricPoint == y.MetricPoint)
-                    {
-                        if (x.LookingPosMp && !y.LookingPosMp)
-                        {
-                            return 1;
-                        }
-                        else if (!x.LookingPosMp && y.LookingPosMp)
-                        {
-                            return -1;
-                        }
-
-                        return 0;
-                    }
-                    else
-                    {
-                        return -1;
-                    }
+                    return -1;
                 }
             }
         }
