@@ -70,6 +70,7 @@ namespace Apvd.Tests
             Assert.False(CLog.Log("Module", CLog.CT_EVT_TYPE.ERROR, "Code", CLog.CT_FUNCTION.F_NONE, "someone", null));
         }
 
+        // The file and XML helpers of the same library.
         [Fact]
         public void CopyFolderCopiesSubfoldersIntoTheDestinationAtEveryDepth()
         {

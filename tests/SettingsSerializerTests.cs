@@ -137,6 +137,7 @@ namespace Apvd.Tests
             Assert.Equal("s3cret", new SettingUserGUI("<UserParams AttrString2=\"s3cret\" />").String2);
         }
 
+        // Other library types: what their XML and parsers give back, and the camera order.
         [Fact]
         public void TuningReadFromValidXmlReportsNoError()
         {
