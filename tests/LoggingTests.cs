@@ -89,6 +89,36 @@ namespace Apvd.Tests
         }
 
         [Fact]
+        public void FileOperationsReportFalseWhenTheServerIsNotConnected()
+        {
+            // No Login, so Connect to the \\server path fails without a network call and nothing is done
+            CFile file = new CFile { Login = "" };
+            string path = @"\\srv\data\a.txt";
+
+            Assert.False(file.DeleteFile(path));
+            Assert.False(file.RenameFile(path, "b.txt"));
+            Assert.False(file.CopyFile(path, @"\\srv\data\b.txt"));
+            Assert.False(file.MoveFile(path, @"\\srv\data\b.txt"));
+            Assert.False(file.CreateFolder(@"\\srv\data\new"));
+            Assert.False(file.DeleteFolder(@"\\srv\data\old", true));
+            Assert.False(file.MoveFolder(@"\\srv\data\old", @"\\srv\data\new"));
+            Assert.False(file.CopyFolder(@"\\srv\data\old", @"\\srv\data\new", true));
+        }
+
+        [Fact]
+        public void RenameFileKeepsAFolderNamedLikeTheFile()
+        {
+            // Only the trailing file name is taken off to find the folder the new name goes into
+            string folder = Path.Combine(_base, "a.txt");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "a.txt"), "a");
+
+            Assert.True(new CFile().RenameFile(Path.Combine(folder, "a.txt"), "b.txt"));
+
+            Assert.Equal("a", File.ReadAllText(Path.Combine(folder, "b.txt")));
+        }
+
+        [Fact]
         public void XmlFileThatCannotBeParsedIsNotTakenForAnEmptyOne()
         {
             string file = Path.Combine(_base, "config.xml");

@@ -70,8 +70,9 @@ namespace Ralvero.Core.Syst
                     File.Delete(path);
                 }
                 Disconnect(path);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool RenameFile(string oldPath, string newFileName)
@@ -90,8 +91,9 @@ namespace Ralvero.Core.Syst
                 }
                 Disconnect(oldPath);
                 Disconnect(newFileName);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool CopyFile(string oldPath, string newPath)
@@ -114,8 +116,9 @@ namespace Ralvero.Core.Syst
 
                 Disconnect(oldPath);
                 Disconnect(newPath);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool MoveFile(string oldPath, string newPath)
@@ -135,8 +138,9 @@ namespace Ralvero.Core.Syst
 
                 Disconnect(oldPath);
                 Disconnect(newPath);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool CreateFolder(string path)
@@ -145,8 +149,9 @@ namespace Ralvero.Core.Syst
             {
                 Directory.CreateDirectory(path);
                 Disconnect(path);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool DeleteFolder(string path, bool recursive)
@@ -156,9 +161,10 @@ namespace Ralvero.Core.Syst
                 // With recursive false, a folder that is not empty throws IOException.
                 Directory.Delete(path, recursive);
                 Disconnect(path);
+                return true;
             }
 
-            return true;
+            return false;
         }
 
         public bool MoveFolder(string pathOrigine, string pathDestination)
@@ -169,8 +175,9 @@ namespace Ralvero.Core.Syst
                 Directory.Move(pathOrigine, pathDestination);
                 Disconnect(pathOrigine);
                 Disconnect(pathDestination);
+                return true;
             }
-            return true;
+            return false;
         }
 
 
@@ -198,8 +205,9 @@ namespace Ralvero.Core.Syst
 
                 Disconnect(pathOrigine);
                 Disconnect(pathDestination);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public bool IsPathValid(string path)
@@ -215,15 +223,15 @@ namespace Ralvero.Core.Syst
         }
 
         /// <summary>
-        /// Removes the file name text, e.g. \\srv\share\a.txt gives \\srv\share\ with the trailing
-        /// separator kept. A path ending in a separator has an empty file name, and Replace then
-        /// throws ArgumentException.
+        /// Removes the trailing file name, e.g. \\srv\share\a.txt gives \\srv\share\ with the
+        /// trailing separator kept. A path ending in a separator has an empty file name and is
+        /// returned unchanged.
         /// </summary>
         public string GetPathWithoutFileName(string path)
         {
             string pathWithoutFilename = path;
             string filename = Path.GetFileName(path);
-            pathWithoutFilename = pathWithoutFilename.Replace(filename, "");
+            pathWithoutFilename = pathWithoutFilename.Substring(0, path.Length - filename.Length);
             return pathWithoutFilename;
         }
 
