@@ -1826,8 +1826,8 @@ namespace Ralvero.Core.Syst.MsiInstall
 			try
 			{
 				// ResultRole=PartComponent returns the children of path, not its parent. The path
-				// is inserted into the object path without any escaping.
-				ObjectQuery query = new ObjectQuery("Associators of {Win32_Directory.Name='" + path + "'} Where AssocClass=Win32_Subdirectory ResultRole=PartComponent");
+				// is inserted into the object path with backslashes doubled and quotes escaped.
+				ObjectQuery query = new ObjectQuery("Associators of {Win32_Directory.Name='" + path.Replace(@"\",@"\\").Replace("'", @"\'") + "'} Where AssocClass=Win32_Subdirectory ResultRole=PartComponent");
 				ManagementObjectSearcher searcher = new ManagementObjectSearcher(wmiMngt._scope, query);
 
 				ManagementObjectCollection mc = searcher.Get();
