@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
+using Ralvero.Core.Http.SigniFire;
 using Ralvero.Core.Http.Telvonex;
 using Ralvero.Core.Http.XCam;
 using Ralvero.Core.Types;
@@ -104,6 +105,13 @@ namespace Apvd.Tests
             Assert.NotNull(loaded);
             Assert.Equal(640, loaded.global.imgWidth);
             Assert.True(loaded.geometry.IsSimilarTo(mask.geometry));
+        }
+
+        // A fire camera that refuses the status request gives no inventory, not both alarms off.
+        [Fact]
+        public void FireCameraWithoutStatusGivesNoInventory()
+        {
+            Assert.Null(SigniFire.GetIpCameraInfoG("127.0.0.1:" + _port, User, "wrong", 1));
         }
     }
 }

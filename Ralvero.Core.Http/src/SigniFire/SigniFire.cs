@@ -148,9 +148,10 @@ namespace Ralvero.Core.Http.SigniFire
             bool smoke;
             bool flame;
             string httpResponse;
-            // The return value is ignored. If the status request fails, both detectors are added
-            // with state false, the same as a healthy camera with no alarm.
-            GetStatus(ip, user, pwd, out smoke, out flame, out httpResponse);
+            // A failed status request throws, so GetIpCameraInfoG returns null rather than
+            // detectors with state false, which would look like a healthy camera with no alarm.
+            if (!GetStatus(ip, user, pwd, out smoke, out flame, out httpResponse))
+                throw new Exception("No status from " + ip);
             result.detectors.Add(new EncoderVideoInput.Detector(IncTypeSmoke, new IncType(IncTypeSmoke), smoke));
             result.detectors.Add(new EncoderVideoInput.Detector(IncTypeFlame, new IncType(IncTypeFlame), flame));
 
