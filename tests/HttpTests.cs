@@ -113,5 +113,12 @@ namespace Apvd.Tests
         {
             Assert.Null(SigniFire.GetIpCameraInfoG("127.0.0.1:" + _port, User, "wrong", 1));
         }
+
+        // A video-clip notice that the app refuses is reported as failed, not as sent.
+        [Fact]
+        public void RefusedVideoClipStartIsNotReportedAsSent()
+        {
+            Assert.Throws<WebException>(() => HttpXCamV21.StartVideoClip("127.0.0.1", _port, User, "wrong", new HttpXCamV21.VideoClip("clip.mp4")));
+        }
     }
 }

@@ -4219,8 +4219,11 @@ namespace Ralvero.Core.Http.XCam
         {
             String method = NOTIF.startvideoclip.ToString();
 
-            // The request is built with the Text content type and the clip XML as its body.
+            // The request is built with the Text content type and the clip XML as its body. The
+            // 204 answer has no body for HasSucceeded to read, so fetching it is the check: an
+            // error status throws.
             HttpWebRequest request = GetWebRequest(ip, port, user, pwd, method, HttpXCamProtocol.ContentType.Text, video.ToXmlString());
+            HttpXCamProtocol.GetWebResponse(request);
             return true;
         }
 
@@ -4230,6 +4233,7 @@ namespace Ralvero.Core.Http.XCam
             String method = NOTIF.stopvideoclip.ToString();
 
             HttpWebRequest request = GetWebRequest(ip, port, user, pwd, method, HttpXCamProtocol.ContentType.Text, video.ToXmlString());
+            HttpXCamProtocol.GetWebResponse(request);
             return true;
         }
 
@@ -4239,6 +4243,7 @@ namespace Ralvero.Core.Http.XCam
             String method = NOTIF.videocliptransferred.ToString();
 
             HttpWebRequest request = GetWebRequest(ip, port, user, pwd, method, HttpXCamProtocol.ContentType.Text, video.ToXmlString());
+            HttpXCamProtocol.GetWebResponse(request);
             return true;
         }
 
@@ -4248,6 +4253,7 @@ namespace Ralvero.Core.Http.XCam
             String method = NOTIF.deletevideoclip.ToString();
 
             HttpWebRequest request = GetWebRequest(ip, port, user, pwd, method, HttpXCamProtocol.ContentType.Text, video.ToXmlString());
+            HttpXCamProtocol.GetWebResponse(request);
             return true;
         }
 
