@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Ralvero.Core.Types;
 using Ralvero.Core.Types.Base.Serialization;
+using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Types.Equipment.Settings;
 using Ralvero.Core.Types.Gui;
 using Ralvero.Core.Types.Gui.MediaManager;
@@ -183,6 +184,17 @@ namespace Apvd.Tests
             Assert.True(comparer.Compare(far, near) < 0);
             Assert.True(comparer.Compare(near, between) < 0);
             Assert.True(comparer.Compare(far, between) < 0);
+        }
+
+        // A later external tag of the same name replaces the value the state reads.
+        [Fact]
+        public void UpdatedExternalTagReplacesTheLocalValue()
+        {
+            var info = new EqtInfoState.InfoGeneric(EqtType.CAMERA_IP(), 1);
+            info.AddOrUpdateTag(new Ralvero.Core.Types.Syst.Base.Tag { Name = "ModelName", Value = "old" });
+            info.AddOrUpdateTag(new Ralvero.Core.Types.Syst.Base.Tag { Name = "ModelName", Value = "new" });
+
+            Assert.Equal("new", info.GetTagValueString("ModelName"));
         }
     }
 }

@@ -410,8 +410,8 @@ namespace Ralvero.Core.Types.Equipment
 			}
 
 			/// <summary>
-			/// If the name is already in tags, that entry is kept as it is. Only the tagExList
-			/// entry is replaced, by this same instance.
+			/// Replaces by name in both lists, or appends: tags gets a converted copy, tagExList
+			/// this same instance.
 			/// </summary>
 			public void	AddOrUpdateTag(Syst.Base.Tag tag)
 			{
@@ -421,6 +421,7 @@ namespace Ralvero.Core.Types.Equipment
 					if (tags[i].Name == tag.Name)
 					{
 						bFound = true;
+						tags[i] = new Tag(tag);
 					}
 				}
 				if (bFound == false)
