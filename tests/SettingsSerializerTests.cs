@@ -7,6 +7,7 @@ using Ralvero.Core.Types.Equipment;
 using Ralvero.Core.Types.Equipment.Settings;
 using Ralvero.Core.Types.Gui;
 using Ralvero.Core.Types.Gui.MediaManager;
+using Ralvero.Core.Types.LogicConfig;
 using Ralvero.Core.Types.Settings;
 using Ralvero.Core.Types.Settings.AidFilter;
 using Ralvero.Core.Types.Settings.UserAndRoles;
@@ -195,6 +196,19 @@ namespace Apvd.Tests
             info.AddOrUpdateTag(new Ralvero.Core.Types.Syst.Base.Tag { Name = "ModelName", Value = "new" });
 
             Assert.Equal("new", info.GetTagValueString("ModelName"));
+        }
+
+        // A metric 1.1 logic configuration read from its document keeps its thresholds in metres.
+        [Fact]
+        public void MetricLogicConfigDocumentKeepsMetres()
+        {
+            var config = new CT_TypesLogicConfig.CT_LogicConfig_1_1(true);
+            config.linkBarList.Add(new CT_TypesLogicConfig.CT_LinkBar_1_1(CT_TypesLogicConfig.CT_LinkBarBase.Type.LINK, 1, true));
+
+            var loaded = new CT_TypesLogicConfig.CT_LogicConfig_1_1(config.ToXmlDoc(), true);
+
+            foreach (var trafficEvent in loaded.linkBarList.list[0].listTraficEvents)
+                Assert.DoesNotContain(trafficEvent.thresList, thres => thres.unit == CT_Units.Unit.Foot);
         }
     }
 }

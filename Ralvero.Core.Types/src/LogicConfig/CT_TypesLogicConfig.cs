@@ -4171,8 +4171,9 @@ namespace Ralvero.Core.Types.LogicConfig
                 }
             }
             //*****************************************************************************
-            public CT_LogicConfig_1_1(XmlDocument xmlDoc)
+            public CT_LogicConfig_1_1(XmlDocument xmlDoc, bool metric)
             {
+                _metric = metric;
                 LoadFromXmlDocument(xmlDoc);
             }
             //*****************************************************************************
