@@ -210,5 +210,28 @@ namespace Apvd.Tests
             foreach (var trafficEvent in loaded.linkBarList.list[0].listTraficEvents)
                 Assert.DoesNotContain(trafficEvent.thresList, thres => thres.unit == CT_Units.Unit.Foot);
         }
+
+        // Dates, flags, doubles and longs written to a CSV file come back from it.
+        [Fact]
+        public void CsvRowComesBackFromItsFile()
+        {
+            string file = Path.Combine(_dir, "rows.csv");
+            var row = new CsvRow { When = new DateTime(2024, 3, 5, 14, 7, 9), On = true, Ratio = 0.25, Count = 5000000000 };
+
+            Assert.True(Csv.CreateCsvFileFromObjectList(file, new System.Collections.Generic.List<object> { row }, ";"));
+            // The reader ends lines at CR, as the writer does on Windows; Mono writes LF alone.
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\n", "\r\n"));
+            var loaded = (CsvRow)Assert.Single(Csv.GetObjectListFromCsvFile(file, typeof(CsvRow), ";"));
+
+            Assert.Equal((row.When, row.On, row.Ratio, row.Count), (loaded.When, loaded.On, loaded.Ratio, loaded.Count));
+        }
+
+        public class CsvRow
+        {
+            public DateTime When { get; set; }
+            public bool On { get; set; }
+            public double Ratio { get; set; }
+            public long Count { get; set; }
+        }
     }
 }

@@ -175,6 +175,14 @@ namespace Ralvero.Core.Types
 									p2.SetValue(o, val[i], null);
 								else if(p2.PropertyType == typeof(EqtAddress))
 									p2.SetValue(o, new EqtAddress(val[i]), null);
+								else if(p2.PropertyType == typeof(DateTime))
+									p2.SetValue(o, DateTimeConv.StringToDateTime(val[i]), null);
+								else if(p2.PropertyType == typeof(bool))
+									p2.SetValue(o, bool.Parse(val[i]), null);
+								else if(p2.PropertyType == typeof(double))
+									p2.SetValue(o, double.Parse(val[i]), null);
+								else if(p2.PropertyType == typeof(long))
+									p2.SetValue(o, long.Parse(val[i]), null);
 								else if(p2.PropertyType == typeof(StreamSettings))
 								{
 									string newValue = val[i];
