@@ -125,11 +125,16 @@ namespace Ralvero.Core.Http.Mjpeg
             try
             {
                 // The decoded bitmap is copied because Mjpeg disposes it right after this handler
-                // returns.
+                // returns. The previous copies are disposed once replaced, under the mutex that
+                // every reader of them takes.
+                Bitmap lastBitmap = _lastMjpegBitmap;
+                Bitmap newBitmap = _newMjpegBitmap;
                 _lastMjpegBitmap = new Bitmap(e.Bitmap);
                 // A separate copy is kept for GetNewJpegImage, which sets it to null after taking
                 // it, so that method can tell whether a frame is unread.
                 _newMjpegBitmap = new Bitmap(_lastMjpegBitmap);
+                if (lastBitmap != null) lastBitmap.Dispose();
+                if (newBitmap != null) newBitmap.Dispose();
                 if (_hWnd != IntPtr.Zero)
                      DisplayLastImage(_hWnd, _hDcWidth, _hDcHeight, _srcX, _srcY, _srcWidth, _srcHeight, 0, 0);
             }
@@ -138,7 +143,8 @@ namespace Ralvero.Core.Http.Mjpeg
             }
             _mutex.ReleaseMutex();
             // Raised after the mutex is released, so subscribers may call back into this class.
-            // The bitmap passed is the shared latest frame, not a copy.
+            // The bitmap passed is the shared latest frame, not a copy; it is disposed when the
+            // next frame arrives, so a subscriber that keeps it must copy it.
             if (OnImage != null) OnImage(_lastMjpegBitmap, e.Jpeg);
         }
 
@@ -147,8 +153,8 @@ namespace Ralvero.Core.Http.Mjpeg
 
         /// <summary>
         /// Average frames per second from the recorded periods. Example: periods 40, 40 and 40 ms
-        /// give 1000 / 40 = 25. Both divisions are integer divisions, so an average period under 1
-        /// ms makes the inner division 0 and throws.
+        /// give 1000 / 40 = 25. Both divisions are integer divisions; an average period under 1 ms
+        /// counts as 1 ms, giving 1000.
         /// </summary>
         public int FrameRate
         {
@@ -165,7 +171,7 @@ namespace Ralvero.Core.Http.Mjpeg
                         {
                             sum += period;
                         }
-                        _frameRate = 1000 / (sum / _framePeriodsMSec.Count);
+                        _frameRate = 1000 / Math.Max(1, sum / _framePeriodsMSec.Count);
                     }
                     else
                         _frameRate = -1;
@@ -182,10 +188,9 @@ namespace Ralvero.Core.Http.Mjpeg
         {
             get
             {
-                if (_lastMjpegBitmap != null)
-                    return _lastMjpegBitmap.Width;
-                else
-                    return -1;
+                _mutex.WaitOne();
+                try { return _lastMjpegBitmap != null ? _lastMjpegBitmap.Width : -1; }
+                finally { _mutex.ReleaseMutex(); }
             }
         }
 
@@ -193,10 +198,9 @@ namespace Ralvero.Core.Http.Mjpeg
         {
             get
             {
-                if (_lastMjpegBitmap != null)
-                    return _lastMjpegBitmap.Height;
-                else
-                    return -1;
+                _mutex.WaitOne();
+                try { return _lastMjpegBitmap != null ? _lastMjpegBitmap.Height : -1; }
+                finally { _mutex.ReleaseMutex(); }
             }
         }
 
@@ -452,16 +456,24 @@ namespace Ralvero.Core.Http.Mjpeg
         /// </summary>
         public Bitmap GetNewJpegImage(int timeOutSec)
         {
-            // Reads and clears _newMjpegBitmap without the mutex, so a frame that arrives during
-            // the copy can be cleared without ever being returned.
+            // Copies and clears _newMjpegBitmap under the mutex, as each new frame disposes the
+            // copy it replaces.
             DateTime dtStart = DateTime.UtcNow;
             while (DateTime.UtcNow < dtStart.AddSeconds(timeOutSec))
             {
                 if (_newMjpegBitmap != null)
                 {
-                    Bitmap bmp = new Bitmap(_newMjpegBitmap);
-                    _newMjpegBitmap = null; // L'image vient d'être décodée
-                    return bmp;
+                    _mutex.WaitOne();
+                    try
+                    {
+                        Bitmap bmp = new Bitmap(_newMjpegBitmap);
+                        _newMjpegBitmap = null; // L'image vient d'être décodée
+                        return bmp;
+                    }
+                    finally
+                    {
+                        _mutex.ReleaseMutex();
+                    }
                 }
                 Thread.Sleep(LiveMjpeg.MaxFramePeriodsCount);
             }
@@ -470,9 +482,17 @@ namespace Ralvero.Core.Http.Mjpeg
                 return null;
 
             // Le Thread n'a pas été assez rapide, on prend quand même la dernière image
-            Bitmap bmp2 = new Bitmap(_newMjpegBitmap);
-            _newMjpegBitmap = null;
-            return bmp2;
+            _mutex.WaitOne();
+            try
+            {
+                Bitmap bmp2 = new Bitmap(_newMjpegBitmap);
+                _newMjpegBitmap = null;
+                return bmp2;
+            }
+            finally
+            {
+                _mutex.ReleaseMutex();
+            }
         }
     }
 }
