@@ -80,6 +80,16 @@ namespace Apvd.Tests
             Assert.Equal("B8A44F0C11D2", VideoServer.GetSerialNumber(parameters));
         }
 
+        // A camera whose parameters list no image formats still gives its info, with no encoders.
+        [Fact]
+        public void CameraInfoWithoutImageFormatsIsKeptWithNoEncoders()
+        {
+            var info = VideoServer.GetIpCameraInfoG("127.0.0.1", _port, User, Pwd, 1, null, false);
+
+            Assert.NotNull(info);
+            Assert.Empty(info.encoderInputs[0].encoders);
+        }
+
         [Fact]
         public void WrongPasswordGivesNoParametersAndTheHttpError()
         {

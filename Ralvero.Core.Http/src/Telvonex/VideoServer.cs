@@ -300,7 +300,7 @@ namespace Ralvero.Core.Http.Telvonex
                     return refinedCodecList;
                 }
             }
-            return null;
+            return new List<StreamCodec>();
         }
 
         /// <summary>
